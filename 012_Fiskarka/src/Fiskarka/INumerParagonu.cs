@@ -1,0 +1,10 @@
+namespace Fiskarka.Fiskarka
+{
+    /// <summary>
+    /// Receipt number exchanged with the printer as text.
+    /// </summary>
+    public interface INumerParagonu
+    {
+        string NumerParagonu { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SyroZa.Entities.Enum
+{
+    public enum ICPremiaCardChangeStatus
+    {
+        /// <summary>
+        /// The requested change to a card's state.
+        /// </summary>
+        activate,
+        block
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Xml.Serialization;
+using Newtonsoft.Json;
+
+namespace SyroZa.Entities.ICPremia
+{
+    /// <summary>
+    /// The string fields write null as an empty element, so after an XML round trip they hold ""
+    /// rather than null.
+    /// </summary>
+    [XmlRootAttribute("ICPCustomerPoint")]
+    public class ICPCustomerPoint
+    {
+        [XmlIgnore]
+        public string Data { get; set; }
+        [XmlElement("Data", IsNullable = false)]
+        [JsonIgnore]
+        public string SerializableData
+        {
+            get { return (Data == null ? "" : Data.ToString()); }
+            set { this.Data = Convert.ToString(value); }
+        }
+        [XmlIgnore]
+        public string Dokument { get; set; }
+        [XmlElement("Dokument", IsNullable = false)]
+        [JsonIgnore]
+        public string SerializableDokument
+        {
+            get { return (Dokument == null ? "" : Dokument.ToString()); }
+            set { this.Dokument = Convert.ToString(value); }
+        }
+
+        [XmlIgnore]
+        public string Filia { get; set; }
+        [XmlElement("Filia", IsNullable = false)]
+        [JsonIgnore]
+        public string SerializableFilia
+        {
+            get { return (Filia == null ? "" : Filia.ToString()); }
+            set { this.Filia = Convert.ToString(value); }
+        }
+
+        [XmlIgnore]
+        public decimal? Wartosc { get; set; }
+        [XmlElement("Wartosc", IsNullable = false)]
+        [JsonIgnore]
+        public string SerializableWartosc
+        {
+            // ToString and Convert.ToDecimal both use the current culture, so 12.5 may be written
+            // as "12,5" and must be read back under the same culture.
+            get { return (Wartosc == null ? "" : Wartosc.ToString()); }
+            // Convert.ToDecimal throws FormatException on an empty or non-numeric string.
+            set { this.Wartosc = Convert.ToDecimal(value); }
+        }
+
+        [XmlIgnore]
+        public decimal? Kwota { get; set; }
+        [XmlElement("Kwota", IsNullable = false)]
+        [JsonIgnore]
+        public string SerializableKwota
+        {
+            get { return (Kwota == null ? "" : Kwota.ToString()); }
+            // Kwota follows the same culture and empty-string rules as Wartosc.
+            set { this.Kwota = Convert.ToDecimal(value); }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SyroZa.Entities.Query
+{
+    /// <summary>
+    /// Selects documents by customer code.
+    /// </summary>
+    public class DokSpQuery
+    {
+        public string KhKod { get; set; }
+    }
+}

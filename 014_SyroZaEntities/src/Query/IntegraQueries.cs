@@ -1,0 +1,6 @@
+using SyroZa.Entities.Enum;
+using SyroZa.Entities.Query;
+
+namespace SyroZa.Entities.Query
+{
+}

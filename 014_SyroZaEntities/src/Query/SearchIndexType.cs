@@ -1,0 +1,11 @@
+namespace SyroZa.Entities.Query
+{
+    public enum SearchIndexType
+    {
+        /// <summary>
+        /// OnlyByIC is the default.
+        /// </summary>
+        OnlyByIC,
+        ByIcAndTecDoc
+    }
+}

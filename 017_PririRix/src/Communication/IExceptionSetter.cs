@@ -1,0 +1,8 @@
+using System;
+
+namespace PririRix.Communication {
+    public interface IExceptionSetter
+    {
+        void SetException(Exception exception);
+    }
+}

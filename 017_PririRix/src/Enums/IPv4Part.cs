@@ -1,0 +1,7 @@
+namespace PririRix.Enums
+{
+    public enum IPv4Part
+    {
+       A, B,C, D
+    }
+}

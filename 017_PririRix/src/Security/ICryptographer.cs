@@ -1,0 +1,7 @@
+namespace PririRix.Security {
+    public interface ICryptographer
+    {
+        byte[] Encrypt(byte[] data);
+        byte[] Decrypt(byte[] data);
+    }
+}

@@ -1,0 +1,15 @@
+namespace IXVONO.Data
+{
+    public class ParameterControl : Parameter
+    {
+
+        #region Constructors...
+        public ParameterControl(string name, object value) : base(name, value) { }
+        #endregion
+
+        public override Parameter Clone()
+        {
+            return new ParameterControl(ParameterName, this.Value);
+        }
+    }
+}

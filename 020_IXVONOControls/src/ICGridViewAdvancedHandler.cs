@@ -1,0 +1,17 @@
+using DevExpress.XtraGrid.Registrator;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.Drawing;
+using DevExpress.XtraGrid.Views.Grid.Handler;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using IXVONO.Controls.Interface;
+
+namespace IXVONO.Controls
+{
+    public class ICGridViewAdvancedHandler : GridHandler
+    {
+        public ICGridViewAdvancedHandler(GridView gridView)
+              : base(gridView)
+        {
+        }
+    }
+}

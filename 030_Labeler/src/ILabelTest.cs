@@ -1,0 +1,10 @@
+namespace Labeler
+{
+    /// <summary>
+    /// Implemented by printers that can print a test label.
+    /// </summary>
+    public interface ILabelTest
+    {
+        void PrintTest();
+    }
+}

@@ -1,0 +1,9 @@
+namespace plugin_ksiegowosc.Model.Kaper
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class Artykul
+    {
+    }
+}

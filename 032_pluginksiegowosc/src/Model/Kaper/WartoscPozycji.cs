@@ -1,0 +1,9 @@
+namespace plugin_ksiegowosc.Model.Kaper
+{
+    /// <summary>
+    /// Has no members. Serializing it gives an empty element.
+    /// </summary>
+    public class WartoscPozycji
+    {
+    }
+}
