@@ -10,8 +10,10 @@ namespace GCv3
     {
         
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
+            // The database comes from the first argument, else from the ConnectionString setting in GCv3.exe.config.
+            Settings.Settings.ConnectionString = args.Length > 0 ? args[0] : System.Configuration.ConfigurationManager.AppSettings["ConnectionString"];
             Console.Write(@"Autoryzacja... ");
             Other.GoogleAuth.GetCalendarService();
             Console.WriteLine("GOTOWE");

@@ -22,7 +22,7 @@ namespace GCv3
                 toChanged.Descritpion = changed.Opis.Replace(Environment.NewLine, "\n");
             }
 
-            toChanged.SowaId = changed.Id;
+            toChanged.SowaId = (decimal?)changed.Id;
             toChanged.CalendarId = changed.CalendarId;
             // The first calendar id seen is kept, so a later move to another calendar leaves
             // OrginalCalendarId unchanged.
