@@ -30,9 +30,15 @@ namespace DAL {
 	[AttributeUsage(AttributeTargets.Class)]
 	public class Exclude : Attribute {
 		public string FieldName { get; set; }
+		public string[] FieldNames { get; set; }
 
 		public Exclude(string fieldName) {
 			FieldName = fieldName;
+			FieldNames = new string[] { fieldName };
+		}
+
+		public Exclude(string[] fieldNames) {
+			FieldNames = fieldNames;
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace DAL {
 			Exclude[] excluded = (Exclude[])t.GetCustomAttributes(typeof(Exclude), true);
 			foreach (FieldInfo field in fields) {
 				// State flags and excluded fields are never columns.
-				if (field.Name == "_IsDirty" || field.Name == "_IsNull" || excluded.Count(x => x.FieldName == field.Name) > 0)
+				if (field.Name == "_IsDirty" || field.Name == "_IsNull" || excluded.Count(x => x.FieldNames.Contains(field.Name)) > 0)
 					continue;
 				object[] v1 = field.GetCustomAttributes(typeof(ColumnInfo), true);
 				if (v1 != null && v1.Length > 0) {

@@ -1,4 +1,3 @@
-using DAL.Client;
 using System;
 using System.Linq.Expressions;
 using System.Data;

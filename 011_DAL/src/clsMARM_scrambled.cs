@@ -57,36 +57,36 @@ namespace DAL
 
 		public new System.Collections.Generic.List<clsMARM> List()
 		{
-			return DecryptInArrayList(base.List());
+			return DecryptInArrayList(clsMARM.List());
 		}
 		public new System.Collections.Generic.List<clsMARM> List(System.Data.SqlClient.SqlTransaction pTrans)
 		{
-			return DecryptInArrayList(base.List(pTrans));
+			return DecryptInArrayList(clsMARM.List(pTrans));
 		}
 		public new System.Collections.Generic.List<clsMARM> List(string sql)
 		{
-			return DecryptInArrayList(base.List(sql));
+			return DecryptInArrayList(clsMARM.List(sql));
 		}
 		public new System.Collections.Generic.List<clsMARM> List(string sql, System.Data.SqlClient.SqlTransaction pTrans)
 		{
-			return DecryptInArrayList(base.List(sql, pTrans));
+			return DecryptInArrayList(clsMARM.List(sql, pTrans));
 		}
 
         public new DataTable ListDT()
         {
-            return DecryptInDataTable(base.ListDT());
+            return DecryptInDataTable(clsMARM.ListDT());
         }
         public new DataTable ListDT(System.Data.SqlClient.SqlTransaction pTrans)
         {
-            return DecryptInDataTable(base.ListDT(pTrans)); 
+            return DecryptInDataTable(clsMARM.ListDT(pTrans)); 
         } 
         public new DataTable ListDT(string sql) 
         { 
-            return DecryptInDataTable(base.ListDT(sql, null)); 
+            return DecryptInDataTable(clsMARM.ListDT(sql, null)); 
         } 
         public new DataTable ListDT(string sql, System.Data.SqlClient.SqlTransaction pTrans)
         {
-            return DecryptInDataTable(base.ListDT(sql, pTrans));
+            return DecryptInDataTable(clsMARM.ListDT(sql, pTrans));
 
         }
 

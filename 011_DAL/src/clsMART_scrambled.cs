@@ -54,36 +54,36 @@ namespace  DAL
 
 		public new System.Collections.Generic.List<clsMART> List()
 		{
-			return DecryptInArrayList(base.List());
+			return DecryptInArrayList(clsMART.List());
 		}
 		public new System.Collections.Generic.List<clsMART> List(System.Data.SqlClient.SqlTransaction pTrans)
 		{
-			return DecryptInArrayList(base.List(pTrans));
+			return DecryptInArrayList(clsMART.List(pTrans));
 		}
 		public new System.Collections.Generic.List<clsMART> List(string sql)
 		{
-			return DecryptInArrayList(base.List(sql));
+			return DecryptInArrayList(clsMART.List(sql));
 		}
 		public new System.Collections.Generic.List<clsMART> List(string sql, System.Data.SqlClient.SqlTransaction pTrans)
 		{
-			return DecryptInArrayList(base.List(sql, pTrans));
+			return DecryptInArrayList(clsMART.List(sql, pTrans));
 		}
 
         public new DataTable ListDT()
         {
-            return DecryptInDataTable(base.ListDT());
+            return DecryptInDataTable(clsMART.ListDT());
         }
         public new DataTable ListDT(System.Data.SqlClient.SqlTransaction pTrans)
         {
-            return DecryptInDataTable(base.ListDT(pTrans)); 
+            return DecryptInDataTable(clsMART.ListDT(pTrans)); 
         } 
         public new DataTable ListDT(string sql) 
         { 
-            return DecryptInDataTable(base.ListDT(sql)); 
+            return DecryptInDataTable(clsMART.ListDT(sql)); 
         } 
         public new DataTable ListDT(string sql, System.Data.SqlClient.SqlTransaction pTrans)
         {
-            return DecryptInDataTable(base.ListDT(sql, pTrans));
+            return DecryptInDataTable(clsMART.ListDT(sql, pTrans));
         }
 
         /// <summary>

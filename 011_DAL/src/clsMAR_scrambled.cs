@@ -52,36 +52,36 @@ namespace DAL
         /// </summary>
         public new System.Collections.ArrayList List()
         {
-            return DecryptInArrayList(base.List());
+            return DecryptInArrayList(new System.Collections.ArrayList(clsMAR.List()));
         }
         public new System.Collections.ArrayList List(System.Data.SqlClient.SqlTransaction pTrans)
         {
-            return DecryptInArrayList(base.List(pTrans));
+            return DecryptInArrayList(new System.Collections.ArrayList(clsMAR.List(pTrans)));
         }
         public new System.Collections.ArrayList List(string sql)
         {
-            return DecryptInArrayList(base.List(sql));
+            return DecryptInArrayList(new System.Collections.ArrayList(clsMAR.List(sql)));
         }
         public new System.Collections.ArrayList List(string sql, System.Data.SqlClient.SqlTransaction pTrans)
         {
-            return DecryptInArrayList(List(sql, pTrans));
+            return DecryptInArrayList(new System.Collections.ArrayList(clsMAR.List(sql, pTrans)));
         }
 
         public new DataTable ListDT()
         {
-            return DecryptInDataTable(base.ListDT());
+            return DecryptInDataTable(clsMAR.ListDT());
         }
         public new DataTable ListDT(System.Data.SqlClient.SqlTransaction pTrans)
         {
-            return DecryptInDataTable(base.ListDT(pTrans));
+            return DecryptInDataTable(clsMAR.ListDT(pTrans));
         }
         public new DataTable ListDT(string sql)
         {
-            return DecryptInDataTable(base.ListDT(sql));
+            return DecryptInDataTable(clsMAR.ListDT(sql));
         }
         public new DataTable ListDT(string sql, System.Data.SqlClient.SqlTransaction pTrans)
         {
-            return DecryptInDataTable(base.ListDT(sql, pTrans));
+            return DecryptInDataTable(clsMAR.ListDT(sql, pTrans));
 
         }
 
