@@ -162,7 +162,7 @@ CREATE TABLE CFG (
 	TYP varchar(40) NOT NULL,
 	NAZWA varchar(40) NOT NULL,
 	WARTOSC varchar(512) NOT NULL,
-	OPIS varchar(255) NOT NULL,
+	OPIS varchar(255) NOT NULL DEFAULT '', -- 013_GCv3 inserts settings without OPIS
 	RECVERSION rowversion
 );
 
@@ -998,7 +998,7 @@ CREATE TABLE ZAMO (
 	ZAMN numeric(10,0) NULL,
 	PRC numeric(10,0) NULL,
 	RODZAJ varchar(3) NOT NULL,
-	SCIEZKA varchar(200) NOT NULL,
+	SCIEZKA varchar(200) NOT NULL DEFAULT '', -- 013_GCv3 inserts notes without a path
 	OPIS varchar(5000) NOT NULL,
 	DATAO datetime NULL,
 	RECVERSION rowversion
@@ -1046,11 +1046,14 @@ CREATE TABLE ZAMT (
 	DATAPOTW datetime NULL,
 	TYP smallint NOT NULL,
 	NUMREJ varchar(10) NOT NULL,
-	POJAZD varchar(100) NOT NULL,
-	KONTAKT varchar(100) NOT NULL,
+	POJAZD varchar(100) NOT NULL DEFAULT '', -- 013_GCv3 inserts appointments without these two
+	KONTAKT varchar(100) NOT NULL DEFAULT '',
 	ZAMO numeric(10,0) NULL,
 	PRC numeric(10,0) NULL,
 	KTH numeric(10,0) NULL,
+	CALYDZIEN bit NOT NULL DEFAULT 0, -- 013_GCv3: all-day appointment
+	ETYKIETA int NOT NULL DEFAULT 0, -- 013_GCv3: label
+	REKURENCJA varchar(255) NULL, -- 013_GCv3: recurrence of a recurring appointment (TYP 1)
 	RECVERSION rowversion
 );
 
@@ -1127,6 +1130,8 @@ CREATE TABLE ZASG (
 	NAZWA varchar(200) NOT NULL,
 	OPIS varchar(255) NOT NULL,
 	LP tinyint NOT NULL,
+	GOOGLEID varchar(255) NULL, -- 013_GCv3: the work stand's Google calendar
+	LASTSYNC datetime NULL, -- 013_GCv3
 	RECVERSION rowversion
 );
 
@@ -1136,4 +1141,16 @@ CREATE TABLE ZDJ (
 	ZAMN numeric(10,0) NULL,
 	DATA datetime NULL,
 	RECVERSION rowversion
+);
+
+-- 013_GCv3: the link between a workshop appointment (ZAMT) and its Google Calendar event, with the
+-- appointment's row version and both sides' hashes as of the last sync.
+CREATE TABLE TerminarzSync (
+	id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	sowaId numeric(10,0) NULL,
+	sowaRowVer binary(8) NULL,
+	sowaCRC varchar(32) NULL,
+	googleId varchar(255) NULL,
+	googlEtag varchar(100) NULL,
+	googleCRC varchar(32) NULL
 );
