@@ -203,6 +203,8 @@ namespace SqlServerStandIn {
 		static long Drain(SqliteDataReader r) { long n = 0; while (r.Read()) n++; return n; }
 
 		SqliteCommand Command(List<Token> st) {
+			// A + next to a variable that holds text joins strings.
+			st = st.Select((x, i) => x.IsOp("+") && (TextVar(st, i - 1) || TextVar(st, i + 1)) ? new Token(Tok.Op, "||") : x).ToList();
 			var t = Translator.Translate(st);
 			for (int i = 0; i < t.Count; i++) {
 				if (t[i].Kind != Tok.Var || !t[i].Text.StartsWith("@@")) continue;
@@ -221,6 +223,8 @@ namespace SqlServerStandIn {
 			}
 			return cmd;
 		}
+
+		bool TextVar(List<Token> t, int i) => i >= 0 && i < t.Count && t[i].Kind == Tok.Var && vars.TryGetValue(t[i].Text, out var v) && v is string;
 
 		/// <summary>A client value as SQLite stores it: dates as 'yyyy-MM-dd HH:mm:ss.fff' text, guids upper-case text, bits 0/1.</summary>
 		public static object ToSqlite(object v) {

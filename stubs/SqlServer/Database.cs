@@ -177,6 +177,13 @@ namespace SqlServerStandIn {
 						"UPDATE __tds_dbts SET v = v + 1; " +
 						$"UPDATE {qt} SET {qr} = unhex(printf('%016X', (SELECT v FROM __tds_dbts))) WHERE rowid = NEW.rowid; END");
 			}
+			// Dates are kept as 'yyyy-MM-dd HH:mm:ss.fff' text, so that they compare in order; other
+			// forms that a statement writes ('2020-01-31', '2020-01-31T10:00:00') are brought to it.
+			var dates = declared.Where(x => SqlType.FromName(x.Item2).Kind == Kind.DateTime).Select(x => new Token(Tok.Quoted, x.Item1).ToString()).ToList();
+			if (dates.Count > 0)
+				foreach (var ev in new[] { "INSERT", "UPDATE OF " + string.Join(", ", dates) })
+					Exec(c, $"CREATE TRIGGER {new Token(Tok.Quoted, "__tds_dates_" + ev.Substring(0, 6) + "_" + table)} AFTER {ev} ON {qt} BEGIN " +
+						$"UPDATE {qt} SET {string.Join(", ", dates.Select(d => $"{d} = coalesce(strftime('%Y-%m-%d %H:%M:%f', {d}), {d})"))} WHERE rowid = NEW.rowid; END");
 			var map = Columns(table);
 			lock (map) {
 				map.Clear();

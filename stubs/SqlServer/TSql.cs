@@ -33,8 +33,9 @@ namespace SqlServerStandIn {
 				if (c == '-' && i + 1 < n && sql[i + 1] == '-') { while (i < n && sql[i] != '\n') i++; continue; }
 				if (c == '/' && i + 1 < n && sql[i + 1] == '*') { int e = sql.IndexOf("*/", i + 2); i = e < 0 ? n : e + 2; continue; }
 				if ((c == 'N' || c == 'n') && i + 1 < n && sql[i + 1] == '\'') { i++; continue; }
-				if (c == '\'') {
-					int s = i++;
+				if ((c == 'x' || c == 'X') && i + 1 < n && sql[i + 1] == '\'') i++;   // x'..' blob literal: kept whole
+				if (c == '\'' || sql[i] == '\'') {
+					int s = c == '\'' ? i++ : i++ - 1;
 					while (i < n) { if (sql[i] == '\'') { if (i + 1 < n && sql[i + 1] == '\'') i += 2; else break; } else i++; }
 					i++;
 					list.Add(new Token(Tok.String, sql.Substring(s, Math.Min(i, n) - s)));
