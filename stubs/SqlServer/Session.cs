@@ -122,7 +122,6 @@ namespace SqlServerStandIn {
 		}
 
 		void Login(byte[] d) {
-			var r = new TdsReader(d);
 			int size = BitConverter.ToInt32(d, 8);
 			if (size >= 512 && size <= 32767) packetSize = size;
 			string database = new TdsReader(d, BitConverter.ToUInt16(d, 68)).Unicode(BitConverter.ToUInt16(d, 70));

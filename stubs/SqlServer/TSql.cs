@@ -122,8 +122,7 @@ namespace SqlServerStandIn {
 							Flush();
 							continue;
 						}
-						if (t.Is("begin")) Flush();
-						else Flush();
+						Flush();
 						continue;
 					}
 					if (t.Is("end") || t.Is("else")) { cur.Add(t); Flush(); continue; }
