@@ -145,7 +145,10 @@ namespace SqlServerStandIn {
 				if (first.Is("create") && cur.Any(x => x.Is("view"))) return false;
 				return true;
 			}
-			if (t.Is("set")) return !(first.Is("update") && !cur.Any(x => x.Is("set")));
+			if (t.Is("set")) {
+				var dml = first.Is("with") ? cur.FirstOrDefault(x => IsDml(x) && Depth0(cur, x)) : first;
+				return !(dml != null && dml.Is("update") && !cur.SkipWhile(x => x != dml).Any(x => x.Is("set")));
+			}
 			if (t.Is("with")) return !(i + 1 < all.Count && all[i + 1].IsOp("("));
 			if (t.Is("insert") || t.Is("update") || t.Is("delete")) {
 				if (first.Is("with") && !cur.Skip(1).Any(x => IsDml(x) && Depth0(cur, x))) return false;
@@ -190,12 +193,13 @@ namespace SqlServerStandIn {
 	/// ((nolock), with (...)), TOP n, isnull, len, substring, left, right, charindex, getdate(),
 	/// year/month/day, convert, @@identity/scope_identity(), object_id('...'), newid(), string +.
 	/// </summary>
-	static class Translator {
+	static partial class Translator {
 		/// <summary>Tells whether a column name holds text in the loaded schema (for string +).</summary>
 		public static Func<string, bool> IsTextColumn = _ => false;
 
 		static readonly List<Func<List<Token>, List<Token>>> Rules = new List<Func<List<Token>, List<Token>>> {
-			DropSchemaPrefix, DropTableHints, Functions, TopToLimit, StringConcat
+			DropSchemaPrefix, DropTableHints, Functions, TopToLimit, StringConcat,
+			DeleteWithoutFrom, UpdateFrom, IfnullComparedToNumber, SysColumns
 		};
 
 		public static List<Token> Translate(List<Token> tokens) {
@@ -270,7 +274,7 @@ namespace SqlServerStandIn {
 					case "right": repl = $"substr({a0}, -({a1}))"; break;
 					case "charindex": repl = $"instr({a1}, {a0})"; break;
 					case "convert": repl = $"cast({a1} as {a0})"; break;
-					case "object_id": repl = $"(select 1 from sqlite_master where type in ('table', 'view') and name = replace(replace({a0}, 'tempdb..', ''), 'dbo.', ''))"; break;
+					case "object_id": repl = $"(select name from sqlite_master where type in ('table', 'view') and name = replace(replace({a0}, 'tempdb..', ''), 'dbo.', ''))"; break;
 				}
 				if (repl != null) { r.AddRange(P(repl)); i = close; continue; }
 				r.Add(Renames.TryGetValue(x.Text, out var nn) ? new Token(Tok.Word, nn) : x);
