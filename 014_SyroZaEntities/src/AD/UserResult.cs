@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PririRix.Utils.Location;
+using Country = PririRix.CountryEnum;
 
 namespace SyroZa.Entities.AD
 {

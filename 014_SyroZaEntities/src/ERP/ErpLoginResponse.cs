@@ -1,5 +1,5 @@
 using SyroZa.Entities.AD;
-using PririRix.Utils.Location;
+using Country = PririRix.CountryEnum;
 
 namespace SyroZa.Entities.ERP
 {

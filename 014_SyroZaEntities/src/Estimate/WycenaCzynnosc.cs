@@ -17,7 +17,8 @@ namespace SyroZa.Entities.Estimate
 
         /// <summary>
         /// repairTime must not be null. A missing Time becomes 0. Only the exact, case-sensitive
-        /// NodeType "OPE_F" gives Product; every other value, null included, gives RepairTime.
+        /// NodeType "OPE_F" (a fixed operation) gives OperacjaDodatkowa; every other value, null included,
+        /// gives CzynnoscSkladowa.
         /// </summary>
         public WycenaCzynnosc(ERPRepairTime repairTime)
         {
@@ -27,7 +28,7 @@ namespace SyroZa.Entities.Estimate
             Ile = repairTime.Time.HasValue ? repairTime.Time.Value : 0;
             InfoId = repairTime.Id;
             CzyWykluczony = false;
-            Typ = repairTime.NodeType == "OPE_F" ? WycenaCzynnoscTyp.Product : WycenaCzynnoscTyp.RepairTime;
+            Typ = repairTime.NodeType == "OPE_F" ? WycenaCzynnoscTyp.OperacjaDodatkowa : WycenaCzynnoscTyp.CzynnoscSkladowa;
         }
 
         public long Id { get; set; }

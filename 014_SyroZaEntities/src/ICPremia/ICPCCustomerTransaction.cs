@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using SyroZa.Entities.Base;
 
 namespace SyroZa.Entities.ICPremia
 {

@@ -1,9 +1,6 @@
 using System;
-using SyroZa.Entities.ValueReferance;
-using SyroZa.Entities.Base;
 using IXVONO.Globalization;
 using System.Xml.Serialization;
-using PririRix.Entities;
 using Newtonsoft.Json;
 
 namespace SyroZa.Entities.Orders

@@ -1,5 +1,4 @@
 using System;
-using IXVONO.Library;
 using System.Xml.Serialization;
 namespace SyroZa.Entities.Query
 {

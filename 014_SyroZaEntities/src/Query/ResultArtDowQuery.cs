@@ -1,4 +1,3 @@
-using IXVONO.Library;
 
 namespace SyroZa.Entities.Query
 {

@@ -1,4 +1,3 @@
-using IXVONO.Library;
 using System.Xml.Serialization;
 
 namespace SyroZa.Entities.Query

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using IXVONO.Library;
 
 namespace SyroZa.Entities.Query
 {

@@ -3,7 +3,7 @@ using System.Security;
 using SyroZa.Entities.Fleet;
 using SyroZa.Entities.User;
 using PririRix.Converters;
-using PririRix.Utils.Location;
+using Country = PririRix.CountryEnum;
 using Newtonsoft.Json;
 
 namespace SyroZa.Entities.User

@@ -1,6 +1,6 @@
 using System.Security;
 using PririRix.Utils;
-using PririRix.Utils.Location;
+using Country = PririRix.CountryEnum;
 
 namespace SyroZa.Entities.User
 {
