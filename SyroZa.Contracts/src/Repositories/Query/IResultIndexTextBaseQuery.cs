@@ -1,0 +1,7 @@
+namespace SyroZa.Contracts.Repositories.Query
+{
+    public interface IResultIndexTextBaseQuery : IResultQuery
+    {
+        string SearchString { get; set; }
+    }
+}
