@@ -78,6 +78,11 @@ namespace SyroZa.Entities.ERP
         public List<string> KhFilie { get; set; }
         
         public List<string> KhFilieDESC { get; set; }
+
+        /// <summary>
+        /// Codes of the bezzwrot element, split on ","; null when the reply has none.
+        /// </summary>
+        public List<string> BZlist { get; set; }
         
         public string DefaultCurrency { get; set; }
 
@@ -155,6 +160,11 @@ namespace SyroZa.Entities.ERP
                 {
                     string filieDESC = item.RequiredElement<string>("filie_kh_desc");
                     newKhInfo.KhFilieDESC = new List<string>(filieDESC.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries));
+                }
+
+                if (item.Element("bezzwrot") != null)
+                {
+                    newKhInfo.BZlist = new List<string>(item.RequiredElement<string>("bezzwrot").Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries));
                 }
 
                 #endregion

@@ -32,5 +32,7 @@ namespace SyroZa.Entities.Fleet.Tires
         /// Null when no disposal reason is set.
         /// </summary>
         public KeyValuePair<string, string>? PowodUtylizacji { get; set; }
+
+        public bool IsSelected { get; set; }
     }
 }
