@@ -5,9 +5,7 @@ using System.Text;
 using System.Threading;
 using System.Xml.Linq;
 
-using PririRix.DataRequests;
 using BrisaTia.Contracts;
-using BrisaTia.DATA.ServiceClient.Payments;
 using SyroZa.Entities.Payments;
 
 namespace BrisaTia.DATA.Tools
