@@ -421,10 +421,9 @@ namespace BrisaTia.Model.Fleet
 
             set
             {
-                // This setter does not recompute CanCopyTire, although this field is part of the
-                // copy condition.
                 BaseData.ZastosowanieOponyString = value;
                 NotifyPropertyChanged(nameof(ZastosowanieOponyString));
+                OnTireRequiredPropertyChanged();
             }
         }
 
