@@ -382,6 +382,8 @@ namespace JaldeVo
         tpiREGON = 1,
         
         tpiPESEL = 2,
+
+        OICFP_BIT_NIP = 0,
     }
     
     [System.Runtime.InteropServices.GuidAttribute("2BC59FF4-3AD8-41A3-9EC5-0C002CAA4DB5")]
@@ -686,6 +688,10 @@ namespace JaldeVo
         ofpdtPercentage = 0,
         
         ofpdtCash = 1,
+
+        OICFP_DISCONTTYPE_DISCPERCENT = 0,
+
+        OICFP_DISCONTTYPE_DISCWOTAX = 1,
     }
     
     /// <summary>

@@ -1283,5 +1283,17 @@ namespace JaldeVo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(447)]
         System.IntPtr CreateRepositoryDataTransferInfo();
+        /// <summary>
+        /// The driver's plain properties: driver and port settings, the open state and the texts
+        /// of the last error.
+        /// </summary>
+        string PrinterDriver { get; set; }
+        string PortName { get; set; }
+        bool UseExternalDisplay { get; set; }
+        string PortConfigString { get; set; }
+        int Timeout { get; set; }
+        bool Active { get; set; }
+        string LastErrorMessage { get; }
+        string LastNativeErrorMessage { get; }
     }
 }

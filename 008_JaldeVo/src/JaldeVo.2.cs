@@ -753,6 +753,8 @@ namespace JaldeVo {
         ofpretBlockMode = 2,
         
         ofpretNew = 3,
+
+        OICFP_RECEND_CASH = 0,
     }
     
     [System.Runtime.InteropServices.GuidAttribute("39CFA02C-4220-4665-A93C-3E2D182CD1AE")]

@@ -1606,5 +1606,14 @@ namespace JaldeVo
         [DispId(447)]
         [method: MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         public virtual extern IntPtr CreateRepositoryDataTransferInfo();
+
+        public virtual extern string PrinterDriver { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string PortName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool UseExternalDisplay { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string PortConfigString { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern int Timeout { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern bool Active { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string LastErrorMessage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string LastNativeErrorMessage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

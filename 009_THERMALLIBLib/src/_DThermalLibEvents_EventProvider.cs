@@ -47,9 +47,8 @@ namespace THERMALLIBLib {
         }
 
         public void Dispose() {
-            Finalize();
-            // Finalize has already done the cleanup, so the finalizer is suppressed to keep it
-            // from running a second time.
+            if (m_ConnectionPoint != null) foreach (_DThermalLibEvents_SinkHelper sink in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+            // Every connected sink is unadvised above, so the finalizer is suppressed.
             GC.SuppressFinalize(this);
         }
     }

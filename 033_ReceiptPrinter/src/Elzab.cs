@@ -270,7 +270,7 @@ namespace ReceiptPrinter
             // place.
             if (wynik != 0)
             {
-                var sb = new StringBuilder();
+                var sb = new StringBuilder(700);
                 pErrMessage(wynik, sb);
                 errorMsg = sb.ToString();
                 return false;

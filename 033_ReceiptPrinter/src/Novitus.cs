@@ -169,7 +169,7 @@ namespace ReceiptPrinter
 
 
                         var summary = print.CreateReceiptSummary();
-                        summary.Amounts.Add(JaldeVo.OICFPAmountQualifier.OICFP_AQ_TOTAL, "Suma", (decimal)totalSale, "Wartość paragonu");
+                        summary.Amounts.Add((int)JaldeVo.OICFPAmountQualifier.OICFP_AQ_TOTAL, "Suma", (decimal)totalSale, "Wartość paragonu");
                         if (!string.IsNullOrEmpty(receiptSystemNumber))
                         {
                             summary.SystemNumber = receiptSystemNumber;
