@@ -125,7 +125,7 @@ namespace ElzabDrv
                     if (wynikZakonczenia == 0)
                     {
                         Console.WriteLine("Program zakończony bezbłędnie");
-                        status = true;
+                        status = false;
                         return true;
                     }
                 }
