@@ -143,14 +143,14 @@ namespace PelveBexServer
 				throw new HttpError(404, "No resource at /" + string.Join("/", s));
 			if (s[0] == "changes" && s.Length == 1 && method == "GET")
 				return Page("changes", _resources.Select(ChangeRow), query);
-			if (s.Length == 1 && method == "GET")
+			if (s[0] != "changes" && s.Length == 1 && method == "GET")
 				return Page(s[0], Live(s[0]).Select(Render), query);
-			if (s.Length == 1 && method == "POST")
+			if (s[0] != "changes" && s.Length == 1 && method == "POST")
 			{
 				status = 201;
 				return Render(Create(s[0], ReadBody(text), null));
 			}
-			var item = Find(s[0], s[1]);
+			var item = s.Length > 1 ? Find(s[0], s[1]) : null;
 			if (s.Length == 2)
 			{
 				switch (method)
