@@ -16,6 +16,8 @@ namespace SqlServerStandIn {
 		Dictionary<string, object> vars;
 		long rowcount;
 		public int TranCount;
+		/// <summary>The temporary tables this session created; they are dropped when it ends.</summary>
+		public readonly List<string> TempTables = new List<string>();
 
 		public Batch(Database db, SqliteConnection c, Session session) { this.db = db; this.c = c; this.session = session; }
 
@@ -92,7 +94,11 @@ namespace SqlServerStandIn {
 			if (w.Is("return")) throw new Return();
 			if (w.Is("begin") || w.Is("commit") || w.Is("rollback") || w.Is("save")) { Transaction(w.Text.ToLowerInvariant()); return; }
 			if (w.Is("create") && st.Count > 1) {
-				if (st[1].Is("table")) { db.CreateTable(c, st); return; }
+				if (st[1].Is("table")) {
+					db.CreateTable(c, st);
+					if (st[2].Text.StartsWith("#")) TempTables.Add(st[2].Text);
+					return;
+				}
 				if (st[1].Is("type")) { db.CreateType(st); return; }
 				if (st.Any(x => x.Is("index"))) {
 					var t = st.Where(x => !x.Is("clustered") && !x.Is("nonclustered")).ToList();

@@ -55,7 +55,7 @@ namespace SqlServerStandIn {
 				using var r = cmd.ExecuteReader();
 				while (r.Read()) Columns(r.GetString(0))[r.GetString(1)] = r.GetString(2);
 			}
-			// Global temporary tables (##NAME) end with the server.
+			// Temporary tables left by sessions of a stopped server end with it.
 			foreach (var t in columns.Keys.Where(k => k.StartsWith("#")).ToList()) DropTable(c, t);
 			if (empty && schemaFile != null) {
 				var session = new Batch(this, c, null);

@@ -61,6 +61,8 @@ namespace SqlServerStandIn {
 			catch (SocketException) { }
 			finally {
 				try { if (batch.TranCount > 0) batch.Rollback(); } catch { }
+				// Temporary tables (#NAME, ##NAME) end with the session that created them.
+				foreach (var t in batch.TempTables) try { db.DropTable(c, t); } catch { }
 				c.Dispose();
 				client.Dispose();
 			}
