@@ -586,7 +586,7 @@ namespace IXVONO.Common
             while (true)                                                        // Prolog start
             {
                 outputIndex = inputStartIndex + outputStartIndex;
-                edi = inputIndex + ebp;                                     
+                edi = inputIndex + inputStartIndex;                                     
                 bool stopWhile = true;
                 // The first pass skips the literal copy so that a flag bit is read before any byte
                 // is written.
@@ -928,22 +928,22 @@ namespace IXVONO.Common
                 eax -= edi;
                 edi = eax;
                 eax = inputStartIndex;
-                ebx = eax + outputStartIndex;
+                outputIndex = eax + outputStartIndex;
                 // Copying one byte at a time lets a match overlap its own output. With offset 1
                 // the last byte is repeated.
                 eax = OutputData[edi];
                 edi++;
                 outputStartIndex++;
-                OutputData[ebx] = (byte)eax;
+                OutputData[outputIndex] = (byte)eax;
 
                 // Together with the byte above, eax_20+1 bytes are copied in total.
                 do
                 {
-                    ebx = inputStartIndex + outputStartIndex;
+                    outputIndex = inputStartIndex + outputStartIndex;
                     eax = OutputData[edi];
                     edi++;
                     outputStartIndex++;
-                    OutputData[ebx] = (byte)eax;
+                    OutputData[outputIndex] = (byte)eax;
                     eax_20--;
                 } while (eax_20 != 0);
             }
