@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using oblaLio.Web.Shared.DTO;
 
 namespace oblaLio.ApiClient
@@ -7,13 +8,16 @@ namespace oblaLio.ApiClient
     {
         private static oblaLioApiClient GetApiClient()
         {
-            return new oblaLioApiClient("http://192.168.1.110:63720/api/");
+            return new oblaLioApiClient(ConfigurationManager.AppSettings["ApiAddress"] ?? "http://192.168.1.110:63720/api/");
         }
 
         [STAThread]
         public static void Main(string[] args)
         {
             RssCheck();
+            ChcekLock();
+            TestSubscription();
+            TestVersionVerification();
 
             Console.ReadLine();
         }
@@ -54,6 +58,7 @@ namespace oblaLio.ApiClient
             var sub = subApi.EndOfSub("111-111-11-11");
             sub.Wait();
             var res = sub.Result;
+            Console.WriteLine(res.HasValue ? res.Value.ToString("yyyy-MM-dd") : "(brak)");
         }
 
         private static void TestVersionVerification()
