@@ -63,7 +63,9 @@ namespace Tests
             Console.SetOut(output);
             try { VersionKeyManager.GenerateRSAKey(); }
             finally { Console.SetOut(console); }
-            var lines = output.ToString().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+            // Other tests running meanwhile may write to the console too.
+            var lines = Array.FindAll(output.ToString().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries),
+                line => line.StartsWith("<RSAKeyValue>"));
 
             Assert.Equal(2, lines.Length);
             Assert.Contains("<D>", lines[0]);

@@ -4,7 +4,7 @@
  * Windows windows here, so this library keeps a small table of window states and logs each call
  * to stderr. The windows that start minimised are the handles listed in USER32_ICONIC
  * (comma-separated, decimal or 0x hex); every other handle is a normal window.
- * Mono loads it for user32.dll through the dllmap in TeldaNix.ReopeneSowa.exe.config.
+ * Mono loads it for [DllImport("user32.dll")] by the name libuser32.so beside the program.
  */
 #include <stdint.h>
 #include <stdio.h>
