@@ -14,8 +14,8 @@ namespace ThermalPrinter
         decimal[] PTU { get; }             //Podatki VAT.
         string LCD { set; }                //Tekst wyświetlany na LCD.
         string PrinterVersion { get; }     //Numer i versja drukarki.
-        int GetStateENQ { get; }              //Stan drukarki.
-        int GetStateDLE { get; }              //Stan drukarki.
+        byte GetStateENQ { get; }              //Stan drukarki.
+        byte GetStateDLE { get; }              //Stan drukarki.
         string GetStateDescription { get; }   //Opis stanu drukarki.
         /// <summary>
         /// Starts a receipt for the given number of items; must precede BillAddPosition and

@@ -64,8 +64,8 @@ namespace ThermalPrinter
                 return version + " v." + date;
             }
         }
-        public int GetStateENQ { get { return printer.ENQ(); } }
-        public int GetStateDLE { get { return printer.DLE(); } }
+        public byte GetStateENQ { get { return printer.ENQ(); } }
+        public byte GetStateDLE { get { return printer.DLE(); } }
 
         public string GetStateDescription
         {

@@ -11,18 +11,47 @@ namespace ThermalPrinter
         public enum Printer
         {
             Velsavel,
-            Elzab
+            Elzab,
+            VELSAVEL_ELZAB
+        }
+
+        /// <summary>
+        /// Status bits of the printer's answer to ENQ (0x60 | FSK 8 | CMD 4 | PAR 2 | TRF 1): the last
+        /// transaction was completed, the last command was carried out.
+        /// </summary>
+        public enum PrinterStatusEx : byte
+        {
+            ENQ_STATUS_READY = 0x01,
+            ENQ_STATUS_PRINTER_OK = 0x04
+        }
+
+        /// <summary>
+        /// Status bits of the answer to DLE (0x70 | ONL 4 | PE 2 | ERR 1): the error that keeps the
+        /// printer off line.
+        /// </summary>
+        public enum DeviceStatusEx : byte
+        {
+            DLE_STATUS_ERROR_TYPE_OFFLINE = 0x01
+        }
+
+        /// <summary>
+        /// The number of lines given to BillBegin; 0 leaves it open, as a standard receipt does.
+        /// </summary>
+        public enum BillType : byte
+        {
+            STANDARD = 0
         }
 
         private TPVelsavel printer;
 
         public ThermalPrinter(Printer printer, byte com)
         {
-            // Only Velsavel creates a driver; for Elzab the field stays null, so any member other
-            // than Disconnect will throw a NullReferenceException.
+            // Only Velsavel and VELSAVEL_ELZAB create a driver; for Elzab the field stays null, so
+            // any member other than Disconnect will throw a NullReferenceException.
             switch (printer)
             {
                 case Printer.Velsavel:
+                case Printer.VELSAVEL_ELZAB:
                     this.printer = new TPVelsavel(com);
                     break;
                 case Printer.Elzab:
@@ -50,8 +79,8 @@ namespace ThermalPrinter
         public decimal[] PTU { get { return null; } }
         public string LCD { set { printer.LCD = value; } }
         public string PrinterVersion { get { return printer.PrinterVersion; } }
-        public int GetStateENQ { get { return printer.GetStateENQ; } }
-        public int GetStateDLE { get { return printer.GetStateDLE; } }
+        public byte GetStateENQ { get { return printer.GetStateENQ; } }
+        public byte GetStateDLE { get { return printer.GetStateDLE; } }
         public string GetStateDescription { get { return printer.GetStateDescription; } }
 
         /// <summary>

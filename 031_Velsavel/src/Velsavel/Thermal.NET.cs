@@ -460,8 +460,7 @@ namespace Velsavel
         
 
         /// <summary>
-        /// The finalizer is suppressed first so the collector will not run Finalize again after
-        /// this explicit call.
+        /// The finalizer is suppressed; DfThermal has no finalizer of its own to run here.
         /// </summary>
         public void __dtor()
         {
@@ -470,7 +469,6 @@ namespace Velsavel
     
     
             System.GC.SuppressFinalize(this);
-            Finalize(); 
         }
     }
 }
