@@ -1,3 +1,4 @@
+extern alias velsavel031;
 using System;
 using System.IO;
 using Xunit;
@@ -92,7 +93,7 @@ public class ThermalPrinter035Tests : IDisposable
     [Fact]
     public void Velsavel031Win2MazUsesTheNationalCharacterTables()
     {
-        var df = new Velsavel.DfThermal();
+        var df = new velsavel031::Velsavel.DfThermal();
         Assert.Equal("\u008Fr\u00A2d\u00A6", df.Win2Maz("Ąródź"));
     }
 }
