@@ -162,7 +162,7 @@ namespace IXVONO.Data
             _command = null;
             switch (Connection.DatabaseDriver)
             {
-                case IXVONO.Common.DatabaseDriverType.SQL:
+                case Common.DatabaseDriverType.MsSqlServer:
                     _command = new System.Data.SqlClient.SqlCommand();
                     (_command as System.Data.SqlClient.SqlCommand).Connection = (System.Data.SqlClient.SqlConnection) Connection.Connection;
                     break;
@@ -213,7 +213,7 @@ namespace IXVONO.Data
 
                 switch (Connection.DatabaseDriver)
                 {
-                    case IXVONO.Common.DatabaseDriverType.SQL:
+                    case Common.DatabaseDriverType.MsSqlServer:
                         (Command as System.Data.SqlClient.SqlCommand).Parameters.Clear();
                         foreach (IXVONO.Data.Parameter p in Parameters)
                         {
@@ -237,7 +237,7 @@ namespace IXVONO.Data
             {
                 switch (Connection.DatabaseDriver)
                 {
-                    case IXVONO.Common.DatabaseDriverType.SQL:
+                    case Common.DatabaseDriverType.MsSqlServer:
                         foreach (System.Data.SqlClient.SqlParameter sqlp in (Command as System.Data.SqlClient.SqlCommand).Parameters)
                             if (sqlp.Direction == System.Data.ParameterDirection.InputOutput || sqlp.Direction == System.Data.ParameterDirection.Output)
                                 Parameters[sqlp.ParameterName].Value = sqlp.Value;

@@ -17,7 +17,7 @@ namespace IXVONO.Data
 			{
 				foreach (Parameter parameter in this)
 				{
-					if (parameterName == parameter.ParameterName) return parameter;
+					if (string.Equals(parameterName, parameter.ParameterName, StringComparison.OrdinalIgnoreCase)) return parameter;
 				}
 
 				throw new System.Exception(string.Format("Item '{0}' not found.", parameterName));
@@ -27,7 +27,7 @@ namespace IXVONO.Data
 				int index = -1;
 				foreach (Parameter parameter in this)
 				{
-					if (parameterName == parameter.ParameterName)
+					if (string.Equals(parameterName, parameter.ParameterName, StringComparison.OrdinalIgnoreCase))
 						index = this.IndexOf(parameter);
 				}
 				if (index >= 0)
@@ -221,7 +221,7 @@ namespace IXVONO.Data
 		{
 			foreach (Parameter parameter in this)
 			{
-				if (parameterName == parameter.ParameterName)
+				if (string.Equals(parameterName, parameter.ParameterName, StringComparison.OrdinalIgnoreCase))
 						return true;
 			}
 			return false;
@@ -230,7 +230,7 @@ namespace IXVONO.Data
 		{
 			foreach (Parameter parameter in this)
 			{
-				if (parameter.GetType().Equals(parameterType) && parameterName == parameter.ParameterName)
+				if (parameter.GetType().Equals(parameterType) && string.Equals(parameterName, parameter.ParameterName, StringComparison.OrdinalIgnoreCase))
 						return true;
 			}
 			return false;

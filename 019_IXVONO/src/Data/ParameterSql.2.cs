@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.OleDb;
 using IXVONO.Data;
-using IC.DataSource;
 using System.Windows.Forms;
 using IXVONO.Exception;
 

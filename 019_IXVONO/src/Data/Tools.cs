@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Data;
 using System.Windows.Forms;
-using IC.DataSource;
 using IXVONO.Interfaces;
 using IXVONO.Exception;
 

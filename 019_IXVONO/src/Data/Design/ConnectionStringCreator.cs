@@ -1,0 +1,11 @@
+using System.Drawing.Design;
+
+namespace IXVONO.Data.Design
+{
+    /// <summary>
+    /// Kreator ConnectionString połączenia (edytor czasu projektowania).
+    /// </summary>
+    public class ConnectionStringCreator : UITypeEditor
+    {
+    }
+}
