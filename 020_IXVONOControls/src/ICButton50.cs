@@ -68,7 +68,7 @@ namespace IXVONO.Controls
                 if (_icon != null && string.Empty != _icon)
                 {
                     // Icon size follows ButtonSize: 48 pixels for Size50, 32 for any other value.
-                    Image = Tools.Resources.LoadImage(_icon,Size2Int());
+                    Image = IXVONO.Tools.Resources.LoadImage(_icon,Size2Int());
                     Refresh();
                 }
 

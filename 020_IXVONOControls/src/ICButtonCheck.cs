@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using System.ComponentModel;
-using DevExpress.Accessibility;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils.Design;
 
 namespace IXVONO.Controls
 {

@@ -1,6 +1,5 @@
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.Drawing;
 using DevExpress.XtraGrid.Views.Grid.Handler;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using IXVONO.Controls.Interface;

@@ -210,8 +210,8 @@ namespace IXVONO.Controls.Design
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.label = new IXVONO.Controls.Design.ICLabel();
-			this.textEdit = new IXVONO.Controls.Design.ICTextEdit();
+			this.label = new IXVONO.Controls.ICLabel();
+			this.textEdit = new IXVONO.Controls.ICTextEdit();
 			((System.ComponentModel.ISupportInitialize)(this.textEdit.Properties)).BeginInit();
 			this.SuspendLayout();
 			// 
