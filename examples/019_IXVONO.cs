@@ -99,7 +99,11 @@ namespace Examples
             // Binding source filled part by part through its table adapter, with a parameter, an
             // autofilter (SQL WHERE) and a local filter (BindingSource.Filter).
             DataSet dataSet = new DataSet();
-            dataSet.Tables.Add("TOWARY");
+            DataTable towary = dataSet.Tables.Add("TOWARY");
+            towary.Columns.Add("ID", typeof(int));
+            towary.Columns.Add("NAZWA", typeof(string));
+            towary.Columns.Add("CENA", typeof(decimal));
+            towary.Columns.Add("DATA", typeof(DateTime));
             ICBindingSource bindingSource = new ICBindingSource { DataSource = dataSet, DataMember = "TOWARY" };
             ICTableAdapterUniversal adapter = new ICTableAdapterUniversal(connection) { AllowPartialFilling = true, MaxRows = 3, Buffer = 1 };
             adapter.BindingSource = bindingSource;
@@ -109,7 +113,7 @@ namespace Examples
             bindingSource.Parameters.Add(new ParameterSqlAutofilter("NAZWA_F", "NAZWA", "%A%", "LIKE", string.Empty, true));
             bindingSource.Parameters.Add(new ParameterSqlLocal("LOKALNY", "CENA < 150"));
             bindingSource.Fill();
-            Console.WriteLine("SQL run: " + adapter.SelectCommandText.Replace("\r\n", " "));
+            Console.WriteLine("SQL run: " + adapter.SelectCommandText.Replace("\r\n", " ").Trim());
             PrintRows("First part", bindingSource);
             bindingSource.MoveEnd();
             PrintRows("After MoveEnd (next part)", bindingSource);
