@@ -259,3 +259,109 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class Ixvono019DatabaseTests : Xunit.IClassFixture<SqlServerFixture>
+    {
+        private readonly ICConnection _connection;
+
+        public Ixvono019DatabaseTests(SqlServerFixture server)
+        {
+            _connection = new ICConnection(server.ConnectionString) { AutokillConnection = false };
+            new ICCommand(_connection, "DELETE FROM IXVONO_TOWAR").ExecuteNonQuery();
+            string[] names = { "Alternator", "Akumulator", "Filtr", "Amortyzator", "Opona", "Pasek", "Halogen" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                ICCommand insert = new ICCommand(_connection, "INSERT INTO IXVONO_TOWAR (ID, NAZWA, CENA, DATA) VALUES (@ID, @NAZWA, @CENA, @DATA)");
+                insert.Parameters.Add("ID", i + 1);
+                insert.Parameters.Add("NAZWA", names[i]);
+                insert.Parameters.Add("CENA", 10m * (i + 1));
+                insert.Parameters.Add("DATA", new DateTime(2024, i + 1, 10));
+                insert.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void Connection_ClosesItselfAfterIdleTime()
+        {
+            ICConnection connection = new ICConnection(_connection.ConnectionString) { AutokillConnectionTime = 1 };
+            connection.Open();
+            connection.Close();
+            Assert.True(connection.IsOpen);
+            DateTime until = DateTime.Now.AddSeconds(3);
+            while (connection.IsOpen && DateTime.Now < until)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.False(connection.IsOpen);
+
+            _connection.Open();
+            _connection.Close();
+            Assert.False(_connection.IsOpen);
+        }
+
+        [Fact]
+        public void Command_ReturnsOutputParameterAndScalars()
+        {
+            ICCommand command = new ICCommand(_connection, "SELECT @ile = COUNT(*) FROM IXVONO_TOWAR WHERE CENA >= @min");
+            command.Parameters.Add("MIN", 40m);
+            command.Parameters.Add(new ParameterSql("ILE", 0, ParameterDirection.Output));
+            command.ExecuteNonQuery();
+
+            Assert.Equal(4, command.Parameters["ILE"].Value);
+            Assert.Equal("Opona", new ICCommand(_connection, "SELECT NAZWA FROM IXVONO_TOWAR WHERE ID = 5").ExecuteScalarString());
+            Assert.Equal(7, new ICCommand(_connection, "SELECT COUNT(*) FROM IXVONO_TOWAR").ExecuteScalarInt32());
+        }
+
+        private static ICBindingSource BindingSource(ICConnection connection, out ICTableAdapterUniversal adapter)
+        {
+            DataSet dataSet = new DataSet();
+            DataTable table = dataSet.Tables.Add("T");
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("NAZWA", typeof(string));
+            table.Columns.Add("CENA", typeof(decimal));
+            ICBindingSource bindingSource = new ICBindingSource { DataSource = dataSet, DataMember = "T" };
+            adapter = new ICTableAdapterUniversal(connection) { AllowPartialFilling = true, MaxRows = 2, Buffer = 1, HideDbExceptions = false };
+            adapter.BindingSource = bindingSource;
+            adapter.SelectCommandText = SqlTools.GetSelectCommandWithAutoFilter("SELECT ID, NAZWA, CENA FROM IXVONO_TOWAR WHERE CENA >= @min ORDER BY ID");
+            return bindingSource;
+        }
+
+        [Fact]
+        public void BindingSource_FillsPartsWithParametersFiltersAndOrder()
+        {
+            ICTableAdapterUniversal adapter;
+            ICBindingSource bindingSource = BindingSource(_connection, out adapter);
+            int parts = 0;
+            bindingSource.PartFilled += (s, e) => parts++;
+            bindingSource.Parameters.Add("MIN", 10m);
+            bindingSource.Parameters.Add(new ParameterSqlAutofilter("NAZWA_F", "NAZWA", "A%", "LIKE"));
+            bindingSource.Parameters.Add(new ParameterSqlLocal("LOKALNY", "CENA < 40"));
+            bindingSource.Parameters.Add("ORDER_BY", "ORDER BY CENA DESC");
+
+            Assert.Equal(2, bindingSource.Fill());
+            Assert.Equal(1, bindingSource.Count);
+            Assert.Equal("Akumulator", bindingSource.CurrentDataRow["NAZWA"]);
+            bindingSource.MoveEnd();
+            Assert.Equal(3, adapter.RowCount);
+            Assert.Equal(2, bindingSource.Count);
+            Assert.Equal(2, parts);
+            Assert.Contains("ORDER BY CENA DESC", adapter.SelectCommandText);
+            Assert.Contains("NAZWA LIKE @NAZWA_F", adapter.SelectCommandText);
+        }
+
+        [Fact]
+        public void BindingSource_ParameterMissingFromList_IsRefused()
+        {
+            ICTableAdapterUniversal adapter;
+            ICBindingSource bindingSource = BindingSource(_connection, out adapter);
+            ICException error = Assert.Throws<ICException>(() => bindingSource.Fill());
+            Assert.Contains("min", error.Message);
+
+            adapter.HideDbExceptions = true;
+            Assert.Equal(-1, bindingSource.Fill());
+        }
+    }
+}
