@@ -262,6 +262,7 @@ namespace Tests
 
 namespace Tests
 {
+    [Xunit.Collection("IXVONO windows")]
     public class Ixvono019DatabaseTests : Xunit.IClassFixture<SqlServerFixture>
     {
         private readonly ICConnection _connection;

@@ -14,6 +14,7 @@ using HorizontalAlignment = IXVONO.Controls.Common.HorizontalAlignment;
 
 namespace Tests
 {
+    [Collection("IXVONO windows")]
     public class IxvonoControls020GridFilterTests : IDisposable
     {
         private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
@@ -124,6 +125,7 @@ namespace Tests
         }
     }
 
+    [Collection("IXVONO windows")]
     public class IxvonoControls020ControlsTests
     {
         [Fact]
@@ -310,6 +312,66 @@ namespace Tests
             Assert.Equal("B", combo.SelectedKey);
             Assert.Equal("Beta", combo.SelectedValue);
             Assert.Equal(42, new ICTextBoxGeneric<int> { Text = "42" }.Value());
+        }
+    }
+}
+
+namespace Tests
+{
+    [Collection("IXVONO windows")]
+    public class IxvonoControls020DatabaseTests : IClassFixture<SqlServerFixture>
+    {
+        private readonly ICConnection _connection;
+
+        public IxvonoControls020DatabaseTests(SqlServerFixture server)
+        {
+            _connection = new ICConnection(server.ConnectionString) { AutokillConnection = false };
+            new ICCommand(_connection, "DELETE FROM IXVONO_TOWAR").ExecuteNonQuery();
+            for (int i = 0; i < 6; i++)
+            {
+                ICCommand insert = new ICCommand(_connection, "INSERT INTO IXVONO_TOWAR (ID, NAZWA, CENA, DATA) VALUES (@ID, @NAZWA, @CENA, @DATA)");
+                insert.Parameters.Add("ID", i + 1);
+                insert.Parameters.Add("NAZWA", "Towar " + i);
+                insert.Parameters.Add("CENA", 10m * i);
+                insert.Parameters.Add("DATA", new DateTime(2023, 11, 20, 13, 30, 0).AddMonths(i));
+                insert.ExecuteNonQuery();
+            }
+        }
+
+        [Theory]
+        [InlineData("DATA", "2024", 4)]
+        [InlineData("DATA", "1/2024", 1)]
+        [InlineData("CENA", ">=20", 4)]
+        public void FilterRow_RequeriesTheAdapter(string field, string filter, int rows)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                DataSet dataSet = new DataSet();
+                dataSet.Tables.Add("T");
+                ICBindingSource bindingSource = new ICBindingSource { DataSource = dataSet, DataMember = "T" };
+                ICTableAdapterUniversal adapter = new ICTableAdapterUniversal(_connection) { AllowPartialFilling = true, HideDbExceptions = false };
+                adapter.BindingSource = bindingSource;
+                adapter.SelectCommandText = "SELECT ID, NAZWA, CENA, CAST(DATA AS date) AS DATA FROM IXVONO_TOWAR ORDER BY ID";
+                Assert.Equal(6, bindingSource.Fill());
+                ICGridControlAdvanced grid = new ICGridControlAdvanced { BindingSource = bindingSource };
+                ICGridViewAdvanced view = (ICGridViewAdvanced)grid.MainView;
+                view.ShowAutoFilterRow = true;
+                view.SelectCommadTextParsed = true;
+
+                view.SetColumnFilter("col" + field, filter);
+                view.PrepareAutoFilter();
+                foreach (Parameter parameter in view.AutofilterParameters)
+                    bindingSource.Parameters.Add(parameter);
+
+                Assert.Equal(rows, bindingSource.Fill());
+                Assert.Equal(rows, bindingSource.Count);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -99,8 +99,7 @@ namespace DevExpress.XtraGrid
         {
             GridView view = _mainView as GridView;
             bool show = view != null && view.OptionsView.ShowAutoFilterRow;
-            ColumnHeadersHeight = show ? 2 * HeaderHeight : HeaderHeight;
-            ColumnHeadersDefaultCellStyle.Alignment = show ? DataGridViewContentAlignment.TopLeft : DataGridViewContentAlignment.MiddleLeft;
+            ColumnHeadersHeight = show ? 2 * HeaderHeight + 14 : HeaderHeight;
             foreach (TextBox box in _filterBoxes.Values)
                 box.Visible = false;
             if (!show)
@@ -121,7 +120,7 @@ namespace DevExpress.XtraGrid
                     Controls.Add(box);
                 }
                 Rectangle cell = GetColumnDisplayRectangle(gridColumn.Index, false);
-                box.Bounds = new Rectangle(cell.X + 1, HeaderHeight, Math.Max(cell.Width - 2, 0), HeaderHeight - 2);
+                box.Bounds = new Rectangle(cell.X + 1, ColumnHeadersHeight - HeaderHeight, Math.Max(cell.Width - 2, 0), HeaderHeight - 2);
                 box.Enabled = column.OptionsFilter.AllowAutoFilter;
                 box.Visible = cell.Width > 0;
             }

@@ -195,7 +195,7 @@ namespace SqlServerStandIn {
 		public static Func<string, bool> IsTextColumn = _ => false;
 
 		static readonly List<Func<List<Token>, List<Token>>> Rules = new List<Func<List<Token>, List<Token>>> {
-			DropSchemaPrefix, DropTableHints, Functions, TopToLimit, StringConcat
+			DropSchemaPrefix, DropTableHints, Functions, DateCasts, TopToLimit, StringConcat
 		};
 
 		public static List<Token> Translate(List<Token> tokens) {
@@ -274,6 +274,37 @@ namespace SqlServerStandIn {
 				}
 				if (repl != null) { r.AddRange(P(repl)); i = close; continue; }
 				r.Add(Renames.TryGetValue(x.Text, out var nn) ? new Token(Tok.Word, nn) : x);
+			}
+			return r;
+		}
+
+		static readonly HashSet<string> Comparisons = new HashSet<string> { "=", "<", ">", "<=", ">=", "<>", "!=" };
+
+		/// <summary>
+		/// (019_IXVONO/020_IXVONOControls' grid filter row) CAST(x AS date) keeps the date part, in
+		/// the stand-in's date text form; a variable compared with it is read as T-SQL reads date
+		/// text, mm/dd/yyyy or ISO.
+		/// </summary>
+		static List<Token> DateCasts(List<Token> t) {
+			var r = new List<Token>();
+			bool date = false;
+			for (int i = 0; i < t.Count; i++) {
+				if (t[i].Is("cast") && i + 1 < t.Count && t[i + 1].IsOp("(")) {
+					int close = TSql.Close(t, i + 1);
+					if (close - 2 > i + 1 && t[close - 2].Is("as") && t[close - 1].Is("date")) {
+						r.AddRange(P($"strftime('%Y-%m-%d 00:00:00.000', {TSql.Join(DateCasts(t.GetRange(i + 2, close - i - 4)))})"));
+						i = close;
+						date = true;
+						continue;
+					}
+				}
+				if (date && i + 1 < t.Count && t[i].Kind == Tok.Op && Comparisons.Contains(t[i].Text) && t[i + 1].Kind == Tok.Var) {
+					string v = t[++i].Text;
+					r.Add(t[i - 1]);
+					r.AddRange(P($"(case when {v} like '__/__/____' then substr({v}, 7, 4) || '-' || substr({v}, 1, 2) || '-' || substr({v}, 4, 2) || ' 00:00:00.000' else {v} end)"));
+				}
+				else r.Add(t[i]);
+				date = false;
 			}
 			return r;
 		}
