@@ -1137,3 +1137,12 @@ CREATE TABLE ZDJ (
 	DATA datetime NULL,
 	RECVERSION rowversion
 );
+
+-- 019_IXVONO and 020_IXVONOControls: the goods list that their examples fill through ICBindingSource
+-- (SELECT with parameters, part-by-part loading, the grid's filter row).
+CREATE TABLE IXVONO_TOWAR (
+	ID int NOT NULL PRIMARY KEY,
+	NAZWA varchar(40) NOT NULL,
+	CENA numeric(9,2) NOT NULL,
+	DATA datetime NULL
+);
