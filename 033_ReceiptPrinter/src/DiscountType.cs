@@ -10,6 +10,10 @@ namespace ReceiptPrinter
         /// <summary>
         /// Discount is a percentage, expected to be at most 100.
         /// </summary>
-        Precentage
+        Precentage,
+        /// <summary>
+        /// The name callers of newer versions use for Cash (034).
+        /// </summary>
+        Amount = Cash
     }
 }

@@ -60,6 +60,19 @@ public class Ustawienia : IPrinterSettings
         set { SetValue("database", value); }
     }
 
+    // 034: SQL login of the database; an empty user means Windows authentication.
+    public string User
+    {
+        get { return (string)GetValue("user", ""); }
+        set { SetValue("user", value); }
+    }
+
+    public string Password
+    {
+        get { return (string)GetValue("password", ""); }
+        set { SetValue("password", value); }
+    }
+
     public string COM
     {
         get { return (string)GetValue("port", "COM4"); }

@@ -11,7 +11,9 @@ namespace Fiskarka.Fiskarka
         public enum RabatRodzaj
         {
             Kwotowy,
-            Procentowy
+            Procentowy,
+            // The name callers of newer versions use for Procentowy (034).
+            Procent = Procentowy
         }
         private RabatRodzaj jakiRabat;
         private char vat;

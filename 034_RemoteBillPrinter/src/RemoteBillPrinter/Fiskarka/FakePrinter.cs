@@ -1,6 +1,5 @@
 using System.IO;
 using System.Text;
-using ReceiptPrinterLib;
 
 namespace RemoteBillPrinter.Fiskarka
 {

@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace RemoteBillPrinter
+{
+    static class Program
+    {
+        /// <summary>
+        /// Opens the main window, which starts watching the database for bills to print.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }
+    }
+}
