@@ -8,6 +8,7 @@ using TP = ThermalPrinter.ThermalPrinter;
 /// 035 over 031, whose native half is the stand-in libVelsavelNative.so; it records what it was sent
 /// to the file named by VELSAVEL_LOG.
 /// </summary>
+[Collection("FiscalPrinters")]
 public class ThermalPrinter035Tests : IDisposable
 {
     private readonly string log = Path.GetTempFileName();
