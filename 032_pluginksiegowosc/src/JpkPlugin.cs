@@ -13,7 +13,6 @@ using plugin_ksiegowosc.Logic;
 using plugin_ksiegowosc.Logic.JPK;
 using plugin_ksiegowosc.Logic.JPK.Repository;
 using plugin_ksiegowosc.Utils;
-using Extensions = DevExpress.Utils.Extensions;
 
 namespace plugin_ksiegowosc
 {
@@ -93,7 +92,7 @@ namespace plugin_ksiegowosc
                 {
                     // The purpose box chooses between a first submission and a correction; the
                     // same choice is applied to every file kind.
-                    var eksporter = new JPKFaEksport(repository, repoJpk, repoZam) { CelZlozenia = celZlozeniaCtrl.PierwszeZlozenie ? CelZlozenia.Początkowa : CelZlozenia.Korygujaca};
+                    var eksporter = new JPKFaEksport(repository, repoJpk, repoZam) { CelZlozenia = celZlozeniaCtrl.PierwszeZlozenie ? CelZlozenia.Pierwsze : CelZlozenia.Korekta};
                     var lstJpk = eksporter.Eksport(parametry);
                     
                     // Serializing the whole list is costly, so it is done only when trace logging
@@ -107,7 +106,7 @@ namespace plugin_ksiegowosc
 
                 if (dok)
                 {
-                    var eksporter = new JPKMagEksport(new MagMaper(repository), repoJpk, repository) { CelZlozenia = celZlozeniaCtrl.PierwszeZlozenie ? CelZlozenia.Początkowa : CelZlozenia.Korygujaca};
+                    var eksporter = new JPKMagEksport(new MagMaper(repository), repoJpk, repository) { CelZlozenia = celZlozeniaCtrl.PierwszeZlozenie ? CelZlozenia.Pierwsze : CelZlozenia.Korekta};
                     var lstJpk = eksporter.Eksport(parametry);
 
                     eksporter.Zapisz(lstJpk, folderCtrl.Folder);
@@ -124,7 +123,7 @@ namespace plugin_ksiegowosc
                     }
                     else
                     {
-                        var eksporter = new JPKVatEksport(repository, repoJpk) { CelZlozenia = celZlozeniaCtrl.PierwszeZlozenie ? CelZlozenia.Początkowa : CelZlozenia.Korygujaca };
+                        var eksporter = new JPKVatEksport(repository, repoJpk) { CelZlozenia = celZlozeniaCtrl.PierwszeZlozenie ? CelZlozenia.Pierwsze : CelZlozenia.Korekta };
 
                         var jpk = eksporter.Eksport(parametry);
 

@@ -1,5 +1,4 @@
 using plugin_ksiegowosc.DTO;
-using plugin_ksiegowosc.Properties;
 using System.Collections.Generic;
 
 namespace plugin_ksiegowosc.Logic

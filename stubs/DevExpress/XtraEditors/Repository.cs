@@ -20,6 +20,10 @@ namespace DevExpress.XtraEditors.Controls
     {
         internal EditorButtonCollection Collection;
 
+        public EditorButton() : this(ButtonPredefines.Ellipsis)
+        {
+        }
+
         public EditorButton(ButtonPredefines kind)
         {
             Kind = kind;
@@ -125,6 +129,8 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public event ButtonPressedEventHandler ButtonClick;
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonClick?.Invoke(sender, e); }
         public TextEditStyles TextEditStyle { get { return _textEditStyle; } set { _textEditStyle = value; OnPropertiesChanged(); } }
     }
 

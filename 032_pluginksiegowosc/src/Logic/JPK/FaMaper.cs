@@ -1,5 +1,4 @@
 using JPKFa;
-using plugin_ksiegowosc.DAL;
 using plugin_ksiegowosc.DTO;
 using plugin_ksiegowosc.Logic.JPK.Repository;
 using plugin_ksiegowosc.Model.JPK;
