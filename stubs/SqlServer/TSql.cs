@@ -188,14 +188,14 @@ namespace SqlServerStandIn {
 	/// Rewrites T-SQL expressions and statements into SQLite's dialect, one rule after another.
 	/// Done: [names], dbo./tempdb.. prefixes, ##global and #local temp table names, table hints
 	/// ((nolock), with (...)), TOP n, isnull, len, substring, left, right, charindex, getdate(),
-	/// year/month/day, convert, @@identity/scope_identity(), object_id('...'), newid(), string +.
+	/// year/month/day, convert, @@identity/scope_identity(), object_id('...'), newid(), string +, for xml path('').
 	/// </summary>
 	static class Translator {
 		/// <summary>Tells whether a column name holds text in the loaded schema (for string +).</summary>
 		public static Func<string, bool> IsTextColumn = _ => false;
 
 		static readonly List<Func<List<Token>, List<Token>>> Rules = new List<Func<List<Token>, List<Token>>> {
-			DropSchemaPrefix, DropTableHints, Functions, TopToLimit, StringConcat
+			DropSchemaPrefix, DropTableHints, Functions, TopToLimit, ForXmlPath, StringConcat
 		};
 
 		public static List<Token> Translate(List<Token> tokens) {
@@ -207,6 +207,30 @@ namespace SqlServerStandIn {
 		public static string ToSqlite(List<Token> tokens) => TSql.Join(Translate(tokens));
 
 		static List<Token> P(string sql) => TSql.Tokenize(sql);
+
+		/// <summary>
+		/// (select x as 'data()' from ... for xml path('')) joins the values of x, a space between
+		/// each: select group_concat(x, ' ') from ...
+		/// </summary>
+		static List<Token> ForXmlPath(List<Token> t) {
+			for (int i = 0; i + 5 < t.Count; i++) {
+				if (!(t[i].Is("for") && t[i + 1].Is("xml") && t[i + 2].Is("path") && t[i + 3].IsOp("(") && t[i + 4].Text == "''" && t[i + 5].IsOp(")"))) continue;
+				int sel = -1, from = -1, d = 0;
+				for (int j = i - 1; j >= 0 && sel < 0; j--) {
+					if (t[j].IsOp(")")) d++;
+					else if (t[j].IsOp("(")) { if (d == 0) break; d--; }
+					else if (d == 0 && t[j].Is("from")) from = j;
+					else if (d == 0 && t[j].Is("select")) sel = j;
+				}
+				if (sel < 0 || from < 0) continue;
+				var expr = t.GetRange(sel + 1, from - sel - 1);
+				if (expr.Count > 2 && expr[expr.Count - 2].Is("as")) expr.RemoveRange(expr.Count - 2, 2);
+				var r = t.Take(sel + 1).Concat(P("group_concat(")).Concat(expr).Concat(P(", ' ')"))
+					.Concat(t.Skip(from).Take(i - from)).Concat(t.Skip(i + 6)).ToList();
+				return ForXmlPath(r);
+			}
+			return t;
+		}
 
 		static List<Token> DropSchemaPrefix(List<Token> t) {
 			var r = new List<Token>();
