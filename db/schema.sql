@@ -1143,6 +1143,15 @@ CREATE TABLE ZDJ (
 	RECVERSION rowversion
 );
 
+-- 019_IXVONO and 020_IXVONOControls: the goods list that their examples fill through ICBindingSource
+-- (SELECT with parameters, part-by-part loading, the grid's filter row).
+CREATE TABLE IXVONO_TOWAR (
+	ID int NOT NULL PRIMARY KEY,
+	NAZWA varchar(40) NOT NULL,
+	CENA numeric(9,2) NOT NULL,
+	DATA datetime NULL
+);
+
 -- 013_GCv3: the link between a workshop appointment (ZAMT) and its Google Calendar event, with the
 -- appointment's row version and both sides' hashes as of the last sync.
 CREATE TABLE TerminarzSync (
