@@ -198,7 +198,7 @@ namespace SqlServerStandIn {
 		public static Func<string, bool> IsTextColumn = _ => false;
 
 		static readonly List<Func<List<Token>, List<Token>>> Rules = new List<Func<List<Token>, List<Token>>> {
-			DropSchemaPrefix, DropTableHints, Functions, DateCasts, TopToLimit, ForXmlPath, StringConcat,
+			DropSchemaPrefix, ColumnNamesAsTyped, DropTableHints, Functions, DateCasts, TopToLimit, ForXmlPath, StringConcat,
 			DeleteWithoutFrom, UpdateFrom, IfnullComparedToNumber, SysColumns
 		};
 

@@ -142,5 +142,42 @@ namespace SqlServerStandIn {
 			}
 			return r;
 		}
+
+		static readonly HashSet<string> SelectListEnd = new HashSet<string>(System.StringComparer.OrdinalIgnoreCase) {
+			"from", "where", "group", "order", "union", "except", "intersect", "into", "having"
+		};
+
+		/// <summary>
+		/// SQL Server names a selected column as the query writes it (select googleCrc gives
+		/// googleCrc), SQLite as the table declares it: a plain column in a select list gets its
+		/// written name as alias.
+		/// </summary>
+		static List<Token> ColumnNamesAsTyped(List<Token> t) {
+			var r = new List<Token>(t);
+			for (int i = 0; i < r.Count; i++) {
+				if (!r[i].Is("select")) continue;
+				int j = i + 1;
+				if (j < r.Count && (r[j].Is("distinct") || r[j].Is("all"))) j++;
+				if (j < r.Count && r[j].Is("top")) j += j + 1 < r.Count && r[j + 1].IsOp("(") ? TSql.Close(r, j + 1) - j + 1 : 2;
+				int d = 0, start = j;
+				for (; j <= r.Count; j++) {
+					bool end = j == r.Count || (d == 0 && (r[j].IsOp(")") || (r[j].Kind == Tok.Word && SelectListEnd.Contains(r[j].Text))));
+					if (end || (d == 0 && r[j].IsOp(","))) {
+						int n = j - start;
+						bool plain = (n == 1 && r[start].IsName && !r[start].Is("null")) || (n == 3 && r[start].IsName && r[start + 1].IsOp(".") && r[start + 2].IsName);
+						if (plain && r[j - 1].Kind != Tok.Op) {
+							r.Insert(j, new Token(Tok.Word, "as"));
+							r.Insert(j + 1, new Token(Tok.Quoted, r[j - 1].Text));
+							j += 2;
+						}
+						if (end) break;
+						start = j + 1;
+						continue;
+					}
+					if (r[j].IsOp("(")) d++; else if (r[j].IsOp(")")) d--;
+				}
+			}
+			return r;
+		}
 	}
 }
