@@ -162,7 +162,7 @@ CREATE TABLE CFG (
 	TYP varchar(40) NOT NULL,
 	NAZWA varchar(40) NOT NULL,
 	WARTOSC varchar(512) NOT NULL,
-	OPIS varchar(255) NOT NULL,
+	OPIS varchar(255) NOT NULL DEFAULT '',
 	RECVERSION rowversion
 );
 

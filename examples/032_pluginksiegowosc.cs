@@ -18,7 +18,7 @@ namespace Examples
         {
             if (args.Length < 4)
             {
-                Console.WriteLine("usage: Examples.exe plugin <Kaper|Ramzes|MalaKsiegowosc|Jpk|Optima|Rachmis|Advantec> \"<connection string>\" <from yyyy-MM-dd> <to yyyy-MM-dd> [<store id> [<bill kinds> [<document kinds> [<file>]]]]");
+                Console.WriteLine("usage: Examples.exe plugin <Kaper|Ramzes|MalaKsiegowosc|Jpk|Optima|Rachmis|Advantec> \"<connection string>\" <from yyyy-MM-dd> <to yyyy-MM-dd> [<store id> [<bill kinds> [<document kinds> [<file or folder> [<ticked options, e.g. rac,dok,zap>]]]]]");
                 return 1;
             }
             var typ = typeof(plugin_ksiegowosc.KaperPlugin).Assembly.GetTypes()
@@ -52,6 +52,11 @@ namespace Examples
                         if (args.Length > 5) frm.RachunekRodzaj = args[5];
                         if (args.Length > 6) frm.DokumentRodzaj = args[6];
                         if (args.Length > 7) frm.Plik = args[7];
+                        // A plug-in that writes a folder (Advantec) adds its own folder box to the dialog.
+                        var folder = frm.Controls["pnlMain"].Controls["boxFolder"];
+                        if (args.Length > 7 && folder != null) folder.Controls["txtPath"].Text = args[7];
+                        if (args.Length > 8)
+                            foreach (var c in frm.pnlInne.Controls.OfType<CheckBox>()) c.Checked = args[8].Split(',').Contains(c.Tag as string);
                         Console.WriteLine("dialog: {0:yyyy-MM-dd}..{1:yyyy-MM-dd}, store '{2}', bills '{3}', documents '{4}', file {5}",
                             frm.DataOd, frm.DataDo, frm.Magazyn?.MAGKOD, frm.RachunekRodzaj, frm.DokumentRodzaj, frm.Plik);
                         frm.btnOK.PerformClick();

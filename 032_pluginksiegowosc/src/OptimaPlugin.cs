@@ -74,13 +74,13 @@ namespace plugin_ksiegowosc
             Dokument dok = eksporter.Eksport(parametryEskportu);
 
 
-            Logger.Log(Logger.Level.Info, $"Ilość dokumentów RW: {dok.Tag_DokumInnePrzy?.Tag_LstDokumPrzy?.Where(d => d.Tag_Kategoria == "RW").Count() ?? 0}");
+            Logger.Log(Logger.Level.Info, $"Ilość dokumentów RW: {dok.Tag_DokumInneRoz?.Tag_LstDokumRoz?.Where(d => d.Tag_Kategoria == "RW").Count() ?? 0}");
             Logger.Log(Logger.Level.Info, $"Czy podmieniać opisy na RW: {cfg.NaDokumentachRwNrRej}");
 
 
             // RW descriptions are replaced by vehicle registration numbers only when the setting
             // is on and there are other documents at all.
-            if (dok.Tag_DokumInnePrzy?.Tag_LstDokumPrzy?.Count > 0 && cfg.NaDokumentachRwNrRej)
+            if (dok.Tag_DokumInneRoz?.Tag_LstDokumRoz?.Count > 0 && cfg.NaDokumentachRwNrRej)
             {
                 var rw = new DokumentRwPojazd(connectionString);
                 var dtmp = rw.PobierzDane(parametryEskportu);
@@ -89,7 +89,7 @@ namespace plugin_ksiegowosc
 
                 Logger.Log(Logger.Level.Info, $"Odnaleziono {dtmp.Count}, dokumentów RW.");
 
-                foreach (var dok1 in dok.Tag_DokumInnePrzy.Tag_LstDokumPrzy.Where(d => d.Tag_Kategoria == "RW"))
+                foreach (var dok1 in dok.Tag_DokumInneRoz.Tag_LstDokumRoz.Where(d => d.Tag_Kategoria == "RW"))
                 {
                     // Source numbers use spaces where exported numbers use slashes, so they are
                     // converted before comparing; the first match wins.

@@ -188,7 +188,7 @@ namespace SqlServerStandIn {
 	/// Rewrites T-SQL expressions and statements into SQLite's dialect, one rule after another.
 	/// Done: [names], dbo./tempdb.. prefixes, ##global and #local temp table names, table hints
 	/// ((nolock), with (...)), TOP n, isnull, len, substring, left, right, charindex, getdate(),
-	/// year/month/day, convert, @@identity/scope_identity(), object_id('...'), newid(), string +, for xml path('').
+	/// year/month/day, convert, translateSLO, @@identity/scope_identity(), object_id('...'), newid(), string +, for xml path('').
 	/// </summary>
 	static class Translator {
 		/// <summary>Tells whether a column name holds text in the loaded schema (for string +).</summary>
@@ -282,6 +282,7 @@ namespace SqlServerStandIn {
 				var args = TSql.Args(t, i + 1, close);
 				string a0 = args.Count > 0 ? TSql.Join(Functions(args[0])) : "";
 				string a1 = args.Count > 1 ? TSql.Join(Functions(args[1])) : "";
+				string a2 = args.Count > 2 ? TSql.Join(Functions(args[2])) : "";
 				string name = x.Text.ToLowerInvariant();
 				string repl = null;
 				switch (name) {
@@ -294,6 +295,9 @@ namespace SqlServerStandIn {
 					case "right": repl = $"substr({a0}, -({a1}))"; break;
 					case "charindex": repl = $"instr({a1}, {a0})"; break;
 					case "convert": repl = $"cast({a1} as {a0})"; break;
+					// (032_pluginksiegowosc) the schema's own dbo.translateSLO(table, column, value): the
+					// dictionary SLO's description of a coded value.
+					case "translateslo": repl = $"(select OPIS from SLO where TABELA = {a0} and KOLUMNA = {a1} and WARTOSC = {a2})"; break;
 					case "object_id": repl = $"(select 1 from sqlite_master where type in ('table', 'view') and name = replace(replace({a0}, 'tempdb..', ''), 'dbo.', ''))"; break;
 				}
 				if (repl != null) { r.AddRange(P(repl)); i = close; continue; }
