@@ -2,6 +2,8 @@
 -- 032_pluginksiegowosc.sql: a worker, goods, a vehicle on an order, a receipt (PZ) and an issue (RW)
 -- of March 2024 with their lines, bill lines, a cash report with a payment and a bank payment,
 -- the payment methods' dictionary and the setting that puts registration numbers on RW documents.
+-- The plug-in reads MAG.TYP as a number.
+update MAG set TYP = '1' where MAG = 1;
 insert into PRC (PRCKOD, NAZWISKO, IMIE1, IMIE2, PANSTWO, MIASTO, KODPOCZT, ADRES, NIP, REGON, PESEL, HASLO) values ('JK', 'Kowal', 'Jan', '', 'PL', 'Kraków', '30-001', 'Polna 1', '', '', '', '');
 insert into JMI (JMIKOD, NAZWA, ZAOKR) values ('szt', 'sztuka', 0);
 insert into TOW (JMI, VAT, TYP, STATUS, INDEKS, TOW_KOD, NAZWAK, NAZWAD, VATPROC, KOSZT, CENAE, PKWIU, ZAMMIN, ZAMMAX, CZASNAPRAWY, JMIKOD) values (1, 1, '1', '1', 'OLEJ-5W30', 'T1', 'Olej 5W30', 'Olej silnikowy 5W30', 23, 0, 0, '19.20', 0, 0, 0, 'szt');
@@ -26,3 +28,4 @@ insert into SLO (TABELA, KOLUMNA, WARTOSC, OPIS) values ('pay', 'method', '0', '
 insert into SLO (TABELA, KOLUMNA, WARTOSC, OPIS) values ('pay', 'method', '1', 'gotówka');
 insert into SLO (TABELA, KOLUMNA, WARTOSC, OPIS) values ('pay', 'method', '2', 'karta płatnicza');
 insert into CFG (TYP, NAZWA, WARTOSC, OPIS) values ('NaDokumentachRwNrRej', 'Plugin', 'True', '');
+insert into FIR (NAZWA1, NAZWA2, NAZWA3, PANSTWO, MIASTO, KODPOCZT, ADRES, NIP, BANKNAZWA, BANKKONTO, REGON, PESEL, WALKOD, TELEFON1, TELEFON2, TELEFON3, FAX1, FAX2, FAX3, STRONAWWW, MAIL, LICENCJA, KTH_KOD, STANOWISKA, NR_LIC, ILE_STANOWISK, S_LIC_TYP, WERSJA, BANKSWIFT, MIASTOSPRZ, BDO, STATE, DEMO, SUBSCRIPTIONID) values ('Serwis Polna', 'Serwis Samochodowy Polna s.c.', '', 'PL', 'Kraków', '30-001', 'Polna 1', '6760001122', '', '', '', '', 'PLN', '', '', '', '', '', '', '', '', '', 'F1', 0, 0, 0, '', 0, '', 'Kraków', '', 0, 0, '');

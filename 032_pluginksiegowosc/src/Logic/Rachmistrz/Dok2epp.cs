@@ -61,9 +61,9 @@ namespace plugin_ksiegowosc.Logic.Rachmistrz
             // than three.
             retval = retval.Replace("[DOKN.NUMER-POSTFIX]", dokum.NUMER.ToString().Substring(3));
 
-            // A non-empty RACN means the document is linked to an invoice; the position count is
+            // A RACN other than 0 means the document is linked to an invoice; the position count is
             // then 0 and the content section is left empty.
-            if (!string.IsNullOrEmpty(dokum.RACN.ToString()))
+            if (dokum.RACN != 0)
             {
                 retval = retval.Replace("[RACN.NUMER]", Epp.ToStr(dokum.NUMER_RAC, true));
             }
@@ -81,7 +81,7 @@ namespace plugin_ksiegowosc.Logic.Rachmistrz
             retval = retval.Replace("[FIR.MIASTO]", dokum.Kontrahent.MIASTO);
             retval = retval.Replace("[DATADOK]", dokum.DATADOK.ToEpp());
 
-            if (!string.IsNullOrEmpty(dokum.RACN.ToString()))
+            if (dokum.RACN != 0)
             {
                 retval = retval.Replace("[RACP.COUNT]", "0");
             }
@@ -110,7 +110,7 @@ namespace plugin_ksiegowosc.Logic.Rachmistrz
         {
             // Same invoice-link test as in Naglowek: when linked, only the section marker is
             // written.
-            if (!string.IsNullOrEmpty(dokum.RACN.ToString()))
+            if (dokum.RACN != 0)
             {
                 return "[ZAWARTOSC]" + Environment.NewLine;
             }
@@ -144,7 +144,7 @@ namespace plugin_ksiegowosc.Logic.Rachmistrz
                     warts = cenn * ilosc;
                     wartb = cenb * ilosc;
                 }
-                linia = linia.Replace("[TOW.TYP]", poz.Towar.TYP.ToString());
+                linia = linia.Replace("[TOW.TYP]", ((int)poz.Towar.TYP).ToString());
                 linia = linia.Replace("[TOW.INDEKS]", poz.Towar.INDEKS);
                 linia = linia.Replace("[TOW.JMIKOD]", poz.Towar.JMIKOD);
                 linia = linia.Replace("[ILOSC]", Epp.Numeric(ilosc));

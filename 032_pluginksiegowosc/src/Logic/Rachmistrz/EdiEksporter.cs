@@ -36,7 +36,7 @@ namespace plugin_ksiegowosc.Logic.Rachmistrz
                 }
             }
 
-            return new EdiExport(null, null);
+            return new EdiExport(null, lista);
         }
 
         /// <summary>

@@ -5,6 +5,8 @@ namespace plugin_ksiegowosc.Model.Rachmistrz.Naglowek
     /// </summary>
     public enum EppStatusDokumentu
     {
+        Odlozony = 0,
+        Wykonany = 1
     }
 
     /// <summary>
@@ -12,6 +14,8 @@ namespace plugin_ksiegowosc.Model.Rachmistrz.Naglowek
     /// </summary>
     public enum EppSatusFiskalny
     {
+        Niefiskalny = 0,
+        Fiskalny = 1
     }
 
     /// <summary>
@@ -19,5 +23,8 @@ namespace plugin_ksiegowosc.Model.Rachmistrz.Naglowek
     /// </summary>
     public enum EppZaokraglenia
     {
+        DoGrosza = 0,
+        DoDziesieciuGroszy = 1,
+        DoZlotego = 2
     }
 }
