@@ -53,9 +53,9 @@ namespace plugin_ksiegowosc
                 // The bill-kind filter arrives quoted and comma-separated (e.g. "'P', 'F'"), so
                 // quotes and spaces are stripped before splitting into codes.
                 var rodzajeRachunkow = frm.RachunekRodzaj.Replace("'", "").Replace(" ", "").Split(',');
-                // Document kinds come as LIKE patterns, so '%' is removed; quotes and spaces are
-                // kept here, unlike the bill kinds.
-                var rodzajeDokumentow = frm.DokumentRodzaj.Replace("%", "").Split(',');
+                // Document kinds come as LIKE patterns, so '%' is removed along with the quotes
+                // and spaces.
+                var rodzajeDokumentow = frm.DokumentRodzaj.Replace("%", "").Replace("'", "").Replace(" ", "").Split(',');
                 var inne = frm.InneDajZaznaczoneElementy();
                 // A null list means the exporter skips that kind entirely, which differs from an
                 // empty filter.

@@ -4,6 +4,8 @@
 -- the payment methods' dictionary and the setting that puts registration numbers on RW documents.
 -- The plug-in reads MAG.TYP as a number.
 update MAG set TYP = '1' where MAG = 1;
+-- Bill lines are grouped by what the bill prints: F, their names.
+update RACN set KTHWYDRUK = 'F';
 insert into PRC (PRCKOD, NAZWISKO, IMIE1, IMIE2, PANSTWO, MIASTO, KODPOCZT, ADRES, NIP, REGON, PESEL, HASLO) values ('JK', 'Kowal', 'Jan', '', 'PL', 'Kraków', '30-001', 'Polna 1', '', '', '', '');
 insert into JMI (JMIKOD, NAZWA, ZAOKR) values ('szt', 'sztuka', 0);
 insert into TOW (JMI, VAT, TYP, STATUS, INDEKS, TOW_KOD, NAZWAK, NAZWAD, VATPROC, KOSZT, CENAE, PKWIU, ZAMMIN, ZAMMAX, CZASNAPRAWY, JMIKOD) values (1, 1, '1', '1', 'OLEJ-5W30', 'T1', 'Olej 5W30', 'Olej silnikowy 5W30', 23, 0, 0, '19.20', 0, 0, 0, 'szt');
