@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using plugin_ksiegowosc;
+using TeldaNix;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The Optima, Rachmistrz (EPP) and Advantec exports as the host runs them, against the bills of
+    /// tests/Data/032_pluginksiegowosc.sql and the documents, lines and payments of
+    /// tests/Data/032_pluginksiegowoscExports.sql. Under Mono the plug-ins' last call,
+    /// GC.WaitForFullGCComplete, is not implemented: it fails after the file is written.
+    /// </summary>
+    public class PluginExports032Tests : IClassFixture<PluginExports032Baza>
+    {
+        private static readonly XNamespace Opt = "http://www.comarch.pl/cdn/optima/offline";
+        private readonly PluginExports032Baza _baza;
+
+        public PluginExports032Tests(PluginExports032Baza baza)
+        {
+            _baza = baza;
+        }
+
+        [Fact]
+        public void Optima_writes_registers_other_documents_settlements_and_reports_and_puts_plates_on_rw()
+        {
+            var plik = _baza.Plik("optima.xml");
+            try
+            {
+                PluginExports032Host.Uruchom(new OptimaPlugin(), _baza.ConnectionString, "", "", plik, "rac", "dok", "zap");
+            }
+            catch (NotImplementedException) when (Type.GetType("Mono.Runtime") != null)
+            {
+            }
+
+            var xml = XDocument.Load(plik).Root;
+            // FV/2/2024 has STATUS 2 and is passed over; the purchase goes to its own register
+            // under the supplier's number.
+            Assert.Equal(new[] { "FV/1/2024", "KFV/1/2024", "PF/1/2024" }, xml.Descendants(Opt + "REJESTR_SPRZEDAZY_VAT").Select(r => (string)r.Element(Opt + "NUMER")));
+            Assert.Equal(new[] { "ZK/77/2024" }, xml.Descendants(Opt + "REJESTR_ZAKUPU_VAT").Select(r => (string)r.Element(Opt + "NUMER")));
+            var fv = xml.Descendants(Opt + "REJESTR_SPRZEDAZY_VAT").First();
+            Assert.Equal(new[] { "23:100.00:23.00", "8:50.00:4.00" }, fv.Descendants(Opt + "POZYCJA").Select(p => $"{p.Element(Opt + "STAWKA_VAT").Value}:{p.Element(Opt + "NETTO").Value}:{p.Element(Opt + "VAT").Value}"));
+            Assert.Equal("GTU_12", fv.Descendants(Opt + "KOD").Single().Value);
+            Assert.Equal("FV/1/2024", (string)xml.Descendants(Opt + "REJESTR_SPRZEDAZY_VAT").ElementAt(1).Element(Opt + "KOREKTA_NUMER"));
+            // Receipts are other income, issues other expenses; the RW's description becomes the
+            // registration number of the vehicle on its order.
+            Assert.Equal(new[] { "PZ/1/2024" }, xml.Descendants(Opt + "DOKUMENT_INNY_PRZYCHOD").Select(d => (string)d.Element(Opt + "NUMER")));
+            Assert.Equal(new[] { "WZ/1/2024:", "RW/1/2024:KR 4711A" }, xml.Descendants(Opt + "DOKUMENT_INNY_ROZCHOD").Select(d => $"{d.Element(Opt + "NUMER").Value}:{d.Element(Opt + "OPIS").Value}"));
+            // A settlement is never more than the bill: the bank payment of 300 settles the 246 of FZ.
+            Assert.Equal(new[] { "RACN_1:KPS/1/2024:177.00", "RACN_2:BW/1/2024:246.00" },
+                xml.Descendants(Opt + "ROZLICZENIE").Select(r => $"{r.Element(Opt + "ROWID_LEWEGO").Value}:{r.Element(Opt + "NUMER_PRAWEGO_DOKUMENTU").Value}:{r.Element(Opt + "KWOTA").Value}"));
+            // The payment method is the dictionary's description (dbo.translateSLO).
+            var zapis = xml.Descendants(Opt + "ZAPIS_KB").Single();
+            Assert.Equal("gotówka:M01JK:KPS/1/2024", $"{zapis.Element(Opt + "TYP").Value}:{zapis.Element(Opt + "NUMERATOR_REJESTR").Value}:{zapis.Element(Opt + "NUMER_ZAPISU").Value}");
+            Assert.Equal(new[] { "IC1", "IC2" }, xml.Descendants(Opt + "AKRONIM").Select(a => a.Value));
+        }
+
+        [Fact]
+        public void Rachmistrz_writes_bills_with_vat_rates_their_jpk_flags_and_the_lines_of_documents_without_a_bill()
+        {
+            var plik = _baza.Plik("eksport.epp");
+            PluginExports032Host.Uruchom(new RachmisPlugin(), _baza.ConnectionString, "'FV', 'FZ'", "'WZ', 'PZ'", plik, "rac", "dok");
+
+            var sekcje = File.ReadAllText(plik, Encoding.GetEncoding(1250)).Split(new[] { Environment.NewLine + Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.StartsWith("[INFO]" + Environment.NewLine + "\"1.09\",0,1250,", sekcje[0]);
+            Assert.Contains("\"Serwis Samochodowy Polna s.c.\"", sekcje[0]);
+            Assert.StartsWith("[NAGLOWEK]" + Environment.NewLine + "\"FS\",1,0,1,,,\"FV/1/2024\",", sekcje[1]);
+            Assert.Contains(",150.0000,27.0000,177.0000,", sekcje[1]);
+            Assert.Equal("[ZAWARTOSC]" + Environment.NewLine + "\"23\",23.0000,100.0000,23.0000,123.0000,0.0000,0.0000,0.0000" + Environment.NewLine + "\"8\",8.0000,50.0000,4.0000,54.0000,0.0000,0.0000,0.0000", sekcje[2]);
+            Assert.StartsWith("[NAGLOWEK]" + Environment.NewLine + "\"FZ\",1,0,1,\"ZK 77/2024\"", sekcje[3]);
+            Assert.Equal("\"DOKUMENTYZNACZNIKIJPKVAT\"", sekcje[5].Split('\n')[1].Trim());
+            Assert.EndsWith(",1,0", sekcje[6].Split('\n')[1].Trim()); // GTU_12 of FV/1/2024
+            // The WZ belongs to a bill: no lines. The PZ has its own, with the goods type as a number.
+            Assert.Contains("\"WZ\",1,0,1,,,\"1/2024\",,,\"FV/1/2024\"", sekcje[7]);
+            Assert.Equal("[ZAWARTOSC]", sekcje[8].Trim());
+            Assert.Contains("\"Kowal Jan\"", sekcje[9]);
+            Assert.StartsWith("[ZAWARTOSC]" + Environment.NewLine + "1,1,\"OLEJ-5W30\",1,0,0,1,0.0000,0.0000,\"szt\",2.0000,2.0000,30.0000,30.0000,36.9000,23.0000,60.0000,13.8000,73.8000,60.0000", sekcje[10]);
+        }
+
+        [Fact]
+        public void Advantec_writes_one_file_per_bill_and_document_with_its_lines()
+        {
+            var folder = _baza.Plik("advantec");
+            var komunikaty = PluginExports032Host.Uruchom(new AdvantecPlugin(), _baza.ConnectionString, "'FV', 'FZ'", "'RW'", folder, "rac", "dok");
+
+            Assert.Equal(new[] { "Eksport gotowy." }, komunikaty);
+            Assert.Equal(new[] { "FV_1_2024.xml", "FZ_1_2024.xml", "RW_1_2024.xml" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f));
+            var fz = XDocument.Load(Path.Combine(folder, "FZ_1_2024.xml")).Root;
+            // A purchase carries the supplier's number and its purchase values.
+            Assert.Equal("ZK 77/2024:20240308:246.00", $"{fz.Element("header").Element("ZakDok").Value}:{fz.Element("header").Element("dat_za").Value}:{fz.Element("header").Element("kw_brutto").Value}");
+            Assert.Equal("OLEJ-5W30:10.000:20.00:23:246.00", string.Join(":", new[] { "index", "ilosc", "cena", "cvat", "razem" }.Select(e => fz.Element("position").Element(e).Value)));
+            var fv = XDocument.Load(Path.Combine(folder, "FV_1_2024.xml")).Root;
+            Assert.Equal(new[] { "Olej 5W30:100.00", "Wymiana oleju:50.00" }, fv.Elements("position").Select(p => $"{p.Element("nazwa").Value}:{decimal.Parse(p.Element("wartosc").Value, System.Globalization.CultureInfo.InvariantCulture):0.00}"));
+            Assert.Equal("20240304", fv.Element("header").Element("dat_sp").Value);
+        }
+    }
+
+    /// <summary>The database stand-in with the sample bills, documents and payments loaded, and a folder for the files written.</summary>
+    public sealed class PluginExports032Baza : IDisposable
+    {
+        private readonly SqlServerFixture _serwer = new SqlServerFixture();
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "pluginexports032-" + Guid.NewGuid().ToString("N"));
+
+        public PluginExports032Baza()
+        {
+            Directory.CreateDirectory(_folder);
+            var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(d.FullName, "tests", "Data", "032_pluginksiegowosc.sql"))) d = d.Parent;
+            using (var con = new SqlConnection(_serwer.ConnectionString))
+            {
+                con.Open();
+                foreach (var plik in new[] { "032_pluginksiegowosc.sql", "032_pluginksiegowoscExports.sql" })
+                    using (var cmd = new SqlCommand(File.ReadAllText(Path.Combine(d.FullName, "tests", "Data", plik)), con))
+                        cmd.ExecuteNonQuery();
+            }
+        }
+
+        public string ConnectionString => _serwer.ConnectionString;
+
+        public string Plik(string nazwa) => Path.Combine(_folder, nazwa);
+
+        public void Dispose()
+        {
+            _serwer.Dispose();
+            try { Directory.Delete(_folder, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// The host's part for March 2024: the dialog's kinds, file (or the plug-in's folder box) and
+    /// options are entered and OK pressed; the plug-in's message boxes are read and closed.
+    /// </summary>
+    internal static class PluginExports032Host
+    {
+        public static List<string> Uruchom(IRaport plugin, string connectionString, string rachunki, string dokumenty, string plik, params string[] opcje)
+        {
+            modDBConnection.ConnectionString = connectionString;
+            DAL.CompatibilityClass.CONNECTIONSTRING = connectionString;
+            var komunikaty = new List<string>();
+            var frm = new frmRAPParametry();
+            bool wypelniony = false;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (f == frm && !wypelniony)
+                    {
+                        wypelniony = true;
+                        frm.DataOd = new DateTime(2024, 3, 1);
+                        frm.DataDo = new DateTime(2024, 3, 31);
+                        frm.RachunekRodzaj = rachunki;
+                        frm.DokumentRodzaj = dokumenty;
+                        frm.Plik = plik;
+                        var folder = frm.Controls["pnlMain"].Controls["boxFolder"];
+                        if (folder != null) folder.Controls["txtPath"].Text = plik;
+                        foreach (var c in frm.pnlInne.Controls.OfType<CheckBox>()) c.Checked = opcje.Contains(c.Tag as string);
+                        frm.btnOK.PerformClick();
+                    }
+                    else if (f != frm)
+                    {
+                        var pole = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        komunikaty.Add(((string)pole?.GetValue(f) ?? f.Text).Split('\n')[0].Trim());
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                plugin.Start(frm, connectionString);
+            }
+            finally
+            {
+                timer.Stop();
+                frm.Dispose();
+            }
+            return komunikaty;
+        }
+    }
+}
