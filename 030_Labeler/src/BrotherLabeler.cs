@@ -1,7 +1,6 @@
 using bpac;
 using TeldaNix;
 using Labeler.DTO;
-using Labeler.Properties;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -132,7 +131,7 @@ namespace Labeler
         /// </summary>
         protected void Print(string fileName, Dictionary<string, string> values, int copies = 1)
         {
-            string path = Path.Combine(GetExecutingDirectory(), fileName);
+            string path = Path.Combine(GetExecutingDirectory(), Path.Combine(fileName.Split('\\')));
 
             Log($"Label to print: {path}");
 
@@ -200,7 +199,7 @@ namespace Labeler
             if (!Logging)
                 return;
 
-            var logFilename = Path.Combine(GetExecutingDirectory(), @"logs\brother.log");
+            var logFilename = Path.Combine(GetExecutingDirectory(), "logs", "brother.log");
 
             if (!File.Exists(logFilename))
                 return;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Threading;
 using TeldaNix;
 using Labeler.Settings;
-using Labeler.Properties;
 using Labeler.DTO;
 
 namespace Labeler
@@ -63,7 +62,7 @@ namespace Labeler
                     }
                     //wydrukuj czytelny kod
                     ComWrite("B" + hpos + "," + vpos + ",0," + _settings.BarCodeSelection.Kod + "," + _settings.BarCodeWidth + ",2," + (_settings.BarCodeHeight*50).ToString() + "," + (_settings.PrintHumanCode ? "B" : "N") + ",\"" + toPrint.Kod + "\"");
-                    ComWrite("P1");    
+                    ComWrite("P" + toPrint.NumberOfCopies);    
                     // The port stays open during this pause and closes only afterwards, in
                     // finally.
                     Thread.Sleep(_settings.CzasPomiedzy);

@@ -21,12 +21,12 @@ namespace DevExpress.Utils
         }
     }
 
-    public class AppearanceOptions
+    public partial class AppearanceOptions
     {
         public bool UseFont { get; set; }
     }
 
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         private Color _backColor;
         private Font _font;

@@ -11,7 +11,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList.Nodes
 {
-    public class TreeListNode : TreeNode
+    public partial class TreeListNode : TreeNode
     {
         private bool _selected;
 
@@ -57,7 +57,7 @@ namespace DevExpress.XtraTreeList.Nodes
         }
     }
 
-    public class TreeListNodes : IEnumerable
+    public partial class TreeListNodes : IEnumerable
     {
         private readonly TreeNodeCollection _nodes;
 
@@ -91,7 +91,7 @@ namespace DevExpress.XtraTreeList
         public bool MultiSelect { get; set; }
     }
 
-    public class TreeList : TreeView
+    public partial class TreeList : TreeView
     {
         private object _dataSource;
 
@@ -160,6 +160,7 @@ namespace DevExpress.XtraTreeList
         {
             base.OnAfterSelect(e);
             AfterFocusNode?.Invoke(this, new NodeEventArgs(e.Node as TreeListNode));
+            FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(e.Node as TreeListNode));
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Labeler.Settings
         public int VerticalStartPosition { get; set; } = 10;
         public int FontSize { get; set; } = 1;
 
-        public ZebraKodKreskowyRodzaj BarCodeSelection { get; set; }
+        public ZebraKodKreskowyRodzaj BarCodeSelection { get; set; } = BarCodeList.Find(r => r.Kod == "1");
 
         /// <summary>
         /// Built lazily with no lock, so two threads reading it first at once may each build a
