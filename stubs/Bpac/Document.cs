@@ -114,7 +114,7 @@ namespace bpac
         {
             if (job == null)
                 return Fail(ErrorState);
-            File.AppendAllText(Environment.GetEnvironmentVariable("BPAC_LOG") ?? "bpac.log", job.ToString(), Encoding.UTF8);
+            File.AppendAllText(Environment.GetEnvironmentVariable("BPAC_LOG") ?? "bpac.log", job.ToString(), new UTF8Encoding(false));
             job = null;
             return Ok();
         }

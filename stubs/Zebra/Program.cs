@@ -41,7 +41,7 @@ namespace Zebra
                     line.Clear();
                     string printed = Command(command, label);
                     if (printed != null)
-                        File.AppendAllText(log, printed, Encoding.UTF8);
+                        File.AppendAllText(log, printed, new UTF8Encoding(false));
                 }
             }
         }
