@@ -1,23 +1,20 @@
 using System;
-using SyroZa.Contracts.Factory;
 using BrisaTia.Contracts.Factory;
+using BrisaTia.Contracts.Model;
 using BrisaTia.Contracts.Other;
 using BrisaTia.Contracts.Services;
 using BrisaTia.Contracts.Storage;
 using BrisaTia.Repositories;
 using PririRix.Communication;
 using BrisaTia.Contracts.Repositories;
-using BrisaTia.Repositories.ERP.User;
 using BrisaTia.Services.Catalogue;
 using BrisaTia.Repositories.Catalogue;
 using BrisaTia.Contracts.Services.Catalogue;
 using BrisaTia.Shared;
-using BrisaTia.Shared.Helpers;
 using BrisaTia.Shared.Storage;
 using PririRix.Serialization;
 using SyroZa.Exceptions;
 using BrisaTia.Services.CarTypes;
-using SyroZa.Contracts.Storage;
 
 namespace IXVONO.oblaLio.Proxy
 {
@@ -48,7 +45,8 @@ namespace IXVONO.oblaLio.Proxy
         {
             return new NetSettings
             {
-                RestUrl = "https://katalog.example/api/",
+                // BRISATIA_REST_URL points the client at another catalogue API (a test server).
+                RestUrl = Environment.GetEnvironmentVariable("BRISATIA_REST_URL") ?? "https://katalog.example/api/",
                 AppSecretKey = "<app-secret-key>"
             };
         }

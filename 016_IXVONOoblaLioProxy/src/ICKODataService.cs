@@ -13,7 +13,6 @@ using SyroZa.Entities.RepairTimes;
 using SyroZa.Entities.Result;
 using PririRix.Extensions;
 using PririRix.Serialization;
-using BrisaTia.Contracts.Coding;
 using BrisaTia.Contracts.Model;
 using BrisaTia.Contracts.Repositories;
 using BrisaTia.Contracts.Services.Catalogue;
@@ -23,30 +22,12 @@ using BrisaTia.Model;
 using BrisaTia.Model.Catalogue;
 using BrisaTia.Repositories;
 using BrisaTia.Repositories.Catalogue;
-using BrisaTia.Repositories.ERP.User;
 using BrisaTia.Repositories.Orders;
 using BrisaTia.Repositories.Results;
 using BrisaTia.Shared;
-using BrisaTia.Shared.Helpers;
 using BrisaTia.Shared.Storage;
-using SyroZa.Contracts.Storage;
-using SyroZa.Entities.Utils;
 using PririRix.Communication;
 using BrisaTia.Contracts.Services;
-using BrisaTia.Repositories.ERPRoutes;
-using BrisaTia.Repositories.ERPRoutesLocalities;
-using BrisaTia.Repositories.ERPWarehouses;
-using BrisaTia.Repositories.ERPClients;
-using BrisaTia.Repositories.ERPSuppliers;
-using BrisaTia.Repositories.ERPContractors;
-using BrisaTia.Repositories.ERPAnotherConsignee;
-using BrisaTia.Repositories.ERPDocuments;
-using BrisaTia.Repositories.OrderHistory;
-using BrisaTia.Repositories.Localities;
-using BrisaTia.Repositories.ERPPositions;
-using BrisaTia.Repositories.Zaladunki;
-using BrisaTia.Repositories.Wydania;
-using BrisaTia.Repositories.Documents.iHub;
 using BrisaTia.Services.Catalogue;
 using BrisaTia.Services.CarTypes;
 
@@ -454,7 +435,7 @@ namespace IXVONO.oblaLio.Proxy
         {
             // Saved logins are read on a pool thread, using the Settings and dirMgr shared with
             // the rest of this service.
-            return Task.Factory.StartNew(() =>
+            return Task.Factory.StartNew<IEnumerable<Login>>(() =>
             {
                 var loginViewModel = new LoginsRepository(Settings, dirMgr);
 

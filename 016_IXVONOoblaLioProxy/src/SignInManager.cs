@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using SyroZa.Entities.User;
-using SyroZa.Entities.User.Types;
 using PririRix.Extensions;
 using BrisaTia.Contracts.Repositories;
 using BrisaTia.Repositories;

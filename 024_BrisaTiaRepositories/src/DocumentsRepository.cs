@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using BrisaTia.Contracts.Repositories;
-using BrisaTia.Contracts.Query;
 using SyroZa.Entities.Documents;
 using SyroZa.Entities.Query;
 

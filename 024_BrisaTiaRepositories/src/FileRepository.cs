@@ -5,8 +5,6 @@ using BrisaTia.Contracts.Other;
 using System.Threading.Tasks;
 using BrisaTia.Contracts.Repositories;
 using BrisaTia.Model.Other;
-using BrisaTia.Contracts.Other.Settings;
-using BrisaTia.Shared.Settings;
 
 namespace BrisaTia.Repositories
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using BrisaTia.Contracts.Repositories;
 using System.Threading.Tasks;
-using BrisaTia.Contracts.Netsufit;
-using BrisaTia.Contracts.Query;
 using SyroZa.Entities.Query;
 using SyroZa.Entities.Kry;
 

@@ -9,9 +9,7 @@ using PririRix.Errors;
 using BrisaTia.Contracts;
 using BrisaTia.Contracts.Model;
 using BrisaTia.Contracts.Storage;
-using BrisaTia.Contracts.ViewServices.Messages;
 using BrisaTia.Entities.LoginSaver;
-using BrisaTia.Model.ViewCards;
 using BrisaTia.Shared;
 using WPF.Core;
 

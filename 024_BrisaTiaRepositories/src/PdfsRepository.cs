@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using PririRix.Extensions;
 using BrisaTia.Contracts.Repositories;
-using BrisaTia.Contracts.Query;
 using SyroZa.Entities.Query;
 
 namespace BrisaTia.Repositories

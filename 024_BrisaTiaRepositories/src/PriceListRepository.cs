@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
-using SyroZa.Contracts.Storage;
 using SyroZa.Entities.PriceList;
 using SyroZa.Entities.Query;
 using BrisaTia.Contracts.Repositories;

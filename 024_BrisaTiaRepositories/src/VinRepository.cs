@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using BrisaTia.Contracts.Repositories;
 using SyroZa.Entities.Query;
-using BrisaTia.Contracts.Query;
 
 namespace BrisaTia.Repositories
 {

@@ -4,7 +4,6 @@ using PririRix.Utils;
 using BrisaTia.Repositories.AAD;
 using System;
 using System.Net;
-using NorlaFen.Initialization;
 using BrisaTia.Contracts;
 using BrisaTia.Contracts.Repositories;
 using BrisaTia.Contracts.Model;
@@ -28,7 +27,7 @@ namespace BrisaTia.Repositories
             WebHeaderCollection res = new WebHeaderCollection();
             // The hash covers only the relative URL, which must match the path the request is sent
             // to; a request body is not part of it.
-            string hash = Helpers.Hash(InstanceFactory.GetInstance<NetSettings>().AppSecretKey, url);
+            string hash = PririRix.Utils.Helpers.Hash(InstanceFactory.GetInstance<NetSettings>().AppSecretKey, url);
             res.Add("Hash", hash);
             res.Add("kh_kod", InstanceFactory.GetInstance<ICustomer>().KhKod);
             res.Add("kh_ksk", InstanceFactory.GetInstance<ICustomer>().KhKsk);

@@ -5,7 +5,7 @@ using System.Security;
 using System.Threading;
 using System.Threading.Tasks;
 using SyroZa.Entities.User;
-using IC.Globalization;
+using IXVONO.Globalization;
 using IC.Logger;
 using PririRix;
 using PririRix.AAD;
@@ -201,7 +201,7 @@ namespace BrisaTia.Repositories.AAD
         {
             if (ShouldExplainAgain())
             {
-                explainer.ExplainAsync();
+                explainer.ExplainAsync(null);
             }
 
             var waitOnWorken = new AutoResetEvent(false);
@@ -212,7 +212,7 @@ namespace BrisaTia.Repositories.AAD
             {
                 using (WebClient wc = new WebClient())
                 {
-                    var url = ApiUrlFactory.Create("aad", service: "ValidateUser", parameters: new NameValueCollection
+                    var url = ApiUrlFactory.Create("aad", method: "ValidateUser", param: new NameValueCollection
                     {
                         { "username", username },
                         { "password", GetPasswordThreadSafe() },
@@ -282,7 +282,7 @@ namespace BrisaTia.Repositories.AAD
             {
                 if (explainer.Status == NetExplainStatus.Failed && NetExplainer.Instance.FaultReason == FaultReason.NoInternetConnection)
                 {
-                    explainer.ExplainAsync();
+                    explainer.ExplainAsync(null);
                 }
 
                 var waitOnWorken = new AutoResetEvent(false);
@@ -310,7 +310,7 @@ namespace BrisaTia.Repositories.AAD
             });
         }
 
-        private void SynchronizeAadWithErpAsync(Bussines.Entities.ERP.KhInfo kh)
+        private void SynchronizeAadWithErpAsync(SyroZa.Entities.ERP.KhInfo kh)
         {
             var usersManagmentDAL = new UsersManagmentDAL(translator);
 

@@ -7,7 +7,7 @@ using BrisaTia.Repositories.Base;
 using BrisaTia.Repositories.Comunication;
 using BrisaTia.Shared.Args;
 using System.Linq;
-using IC.Globalization;
+using IXVONO.Globalization;
 using WPF.Core;
 
 namespace BrisaTia.Repositories.Customers

@@ -3,7 +3,7 @@ using System.Xml.Linq;
 using SyroZa.Entities.ERP;
 using SyroZa.Entities.InputGenerator;
 using SyroZa.Entities.User;
-using IC.Globalization;
+using IXVONO.Globalization;
 using BrisaTia.Contracts.Model;
 using BrisaTia.Contracts.Repositories;
 using BrisaTia.Repositories.Base;

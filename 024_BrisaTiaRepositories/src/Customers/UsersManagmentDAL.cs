@@ -2,7 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Xml.Linq;
 using SyroZa.Entities.InputGenerator;
-using IC.Globalization;
+using IXVONO.Globalization;
 using BrisaTia.Contracts.Model;
 using BrisaTia.Repositories.Base;
 using BrisaTia.Repositories.Comunication;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using IC.Globalization;
+using IXVONO.Globalization;
 using SyroZa.Entities.ERP;
 using PririRix.Errors;
 using PririRix.Extensions;

@@ -16,6 +16,7 @@ namespace BrisaTia.Contracts.Model
         ObservableCollection<string> CurrencyList { get; set; }
         decimal RatePerHour { get; set; }
         string Email { get; set; }
+        List<string> UserRoles { get; set; }
         bool EmailIsValid { get; set; }
         SyroZa.Entities.Fleet.FleetUser FleetUser { get; set; }
         string Fax { get; set; }

@@ -5,7 +5,6 @@ using PririRix.Errors;
 using BrisaTia.Contracts.Enums;
 using BrisaTia.Contracts.Other;
 using BrisaTia.Repositories.NetExplainServiceReference;
-using BrisaTia.Shared.Settings;
 using IXVONO.Globalization;
 using WPF.Core;
 using BrisaTia.Contracts.Model;

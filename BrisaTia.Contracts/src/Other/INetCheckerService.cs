@@ -1,0 +1,8 @@
+
+namespace BrisaTia.Contracts.Other
+{
+    public interface INetCheckerService
+    {
+        bool CheckIfInternetAvailable();
+    }
+}

@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace BrisaTia.Contracts.Repositories
+{
+    public interface ILogRepository
+    {
+        Task LogErrorAsync(object error);
+    }
+}

@@ -1,0 +1,10 @@
+using System.Threading.Tasks;
+using SyroZa.Entities.Query;
+
+namespace BrisaTia.Contracts.Repositories
+{
+    public interface IVinRepository
+    {
+        Task InsertVin(VinTypQuery query);
+    }
+}

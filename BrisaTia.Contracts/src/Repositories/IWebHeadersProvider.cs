@@ -1,0 +1,9 @@
+using System.Net;
+
+namespace BrisaTia.Contracts.Repositories
+{
+    public interface IWebHeadersProvider
+    {
+        WebHeaderCollection GetHeaders(string url);
+    }
+}

@@ -1,0 +1,8 @@
+
+namespace BrisaTia.Contracts.Storage
+{
+    public interface IDirectoriesManager
+    {
+        string GetCommonFolderPath { get; }
+    }
+}
