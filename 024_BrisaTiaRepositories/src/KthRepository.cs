@@ -33,7 +33,7 @@ namespace BrisaTia.Repositories
         public Task<List<KthNaz>> GetAllProd(BaseQuery query)
         {
             string fileName = "AllProd_" + query.Lang + "_" + $"{System.DateTime.Now.Date:yyyyMMdd}" + ".json";
-            var filePath = $"{dirMgr.GetCommonFolderPath}\\{fileName}";
+            var filePath = Path.Combine(dirMgr.GetCommonFolderPath, fileName);
             if (File.Exists(filePath))
             {
                 return Task.Factory.StartNew(() => fileOperationsManager.ReadJsonDataFromFile<List<KthNaz>>(filePath));

@@ -37,7 +37,7 @@ namespace BrisaTia.Repositories
             appDataFolderPaths = directoriesManager;
             // The file lives in the common folder as Credentials.xml; RecreateLoginsFile relies on
             // the ".xml" suffix when it builds the moved name.
-            credentialsFilePath = appDataFolderPaths.GetCommonFolderPath + "\\Credentials.xml";
+            credentialsFilePath = Path.Combine(appDataFolderPaths.GetCommonFolderPath, "Credentials.xml");
         }
 
         /// <summary>
@@ -329,14 +329,14 @@ namespace BrisaTia.Repositories
             catch (Exception ex)
             {
                 // A decryption failure that reports "Security Error" renames the file with the
-                // date and a violation marker, then rethrows a plain Exception. Other exceptions
+                // date and a violation marker before its extension, then rethrows a plain Exception. Other exceptions
                 // are swallowed and false is returned.
                 if (ex.Message.Contains("Security Error"))
                 {
 
                     if (File.Exists(credentialsFilePath))
                     {
-                        var patckWithVio = credentialsFilePath.Replace(".", DateTime.Now.ToShortDateString() + "_violation_of_safety_rules.");
+                        var patckWithVio = credentialsFilePath.Replace(".xml", DateTime.Now.ToString("yyyy-MM-dd") + "_violation_of_safety_rules.xml");
                         File.Move(credentialsFilePath, patckWithVio);
                     }
                     throw new Exception("Violation of safety rules with logins file");

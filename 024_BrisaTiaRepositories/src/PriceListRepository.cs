@@ -31,7 +31,7 @@ namespace BrisaTia.Repositories
         public Task<List<TreePriceListGru>> GetTreePriceListGru(BaseQuery query)
         {
             string fileName = "PLTG_" + query.Lang + "_" + $"{System.DateTime.Now.Date:yyyyMMdd}"  + ".json";
-            var filePath = $"{dirMgr.GetCommonFolderPath}\\{fileName}";
+            var filePath = Path.Combine(dirMgr.GetCommonFolderPath, fileName);
             if (File.Exists(filePath))
             {
                 // Reads the cache on a worker thread so both paths return a Task.
