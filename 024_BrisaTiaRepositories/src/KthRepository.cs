@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
-using SyroZa.Contracts.Storage;
 using SyroZa.Entities.Common;
 using SyroZa.Entities.PriceList;
 using SyroZa.Entities.Query;
@@ -34,7 +33,7 @@ namespace BrisaTia.Repositories
         public Task<List<KthNaz>> GetAllProd(BaseQuery query)
         {
             string fileName = "AllProd_" + query.Lang + "_" + $"{System.DateTime.Now.Date:yyyyMMdd}" + ".json";
-            var filePath = $"{dirMgr.GetCommonFolderPath}\\{fileName}";
+            var filePath = Path.Combine(dirMgr.GetCommonFolderPath, fileName);
             if (File.Exists(filePath))
             {
                 return Task.Factory.StartNew(() => fileOperationsManager.ReadJsonDataFromFile<List<KthNaz>>(filePath));
