@@ -49,8 +49,7 @@ namespace TeldaNix.eCatalogIntegration.DTO
         /// </summary>
         public string vehicleVin
         {
-            // Always returns empty, so UrlBuilder never sends a VIN.
-            get { return string.Empty; }
+            get { return vin; }
             set
             {
                 vin = value;

@@ -1,5 +1,6 @@
 using TeldaNix.eCatalogIntegration.DTO;
 using TeldaNix.eCatalogIntegration.Globals;
+using System;
 using System.Diagnostics;
 
 namespace TeldaNix.eCatalogIntegration.Services
@@ -16,7 +17,7 @@ namespace TeldaNix.eCatalogIntegration.Services
         public static void OpenBrowser(OpeneCatalogParameters openeCatalogParameters)
         {
             string url = $"{eCatalogConnection.ECatalogUrl}/oblalio/search-catalog";
-            Process.Start(UrlBuilder.BuilidUrl(url, openeCatalogParameters));
+            Open(UrlBuilder.BuilidUrl(url, openeCatalogParameters));
         }
 
         /// <summary>
@@ -26,7 +27,19 @@ namespace TeldaNix.eCatalogIntegration.Services
         public static void OpenBrowser(OpenOrderToSupplierParameters openOrderToSupplierParameters)
         {
             string url = $"{eCatalogConnection.ECatalogUrl}/oblalio/create-cart";
-            Process.Start(UrlBuilder.BuilidUrl(url, openOrderToSupplierParameters));
+            Open(UrlBuilder.BuilidUrl(url, openOrderToSupplierParameters));
+        }
+
+        /// <summary>
+        /// Mono's shell execute on Unix does not pass a URL on to the desktop's launcher, so there
+        /// xdg-open is started with the URL itself.
+        /// </summary>
+        private static void Open(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
+            else
+                Process.Start(url);
         }
     }
 }

@@ -89,8 +89,7 @@ namespace TeldaNix.eCatalogIntegration.Services
             // 0 or less.
             SessionParameters.vehicleContext = CarTypeMapper.MapToeCatalogType(wsk, model);
             SessionParameters.productContext = indexNo;
-            // Only a 17-character VIN is kept, but the vehicleVin getter always returns empty, so
-            // the value never reaches the URL.
+            // Only a 17-character VIN is kept.
             SessionParameters.vehicleVin = vin.Length == 17 ? vin : string.Empty;
         }
 
