@@ -308,10 +308,10 @@ namespace TeldaNix.Wydruki
             get => bandFm.Visible;
             set
             {
-                // Switches to the margin-invoice layout. The regular header, body and grouping
-                // header are hidden, and the margin header and body are shown.
-                bandFv.Visible = headerFv.Visible = headerGrupowanie.Visible = false;
-                headerFm.Visible = bandFm.Visible = true;
+                // Switches between the margin-invoice layout and the regular one: the regular header,
+                // body and grouping header, or the margin header and body.
+                bandFv.Visible = headerFv.Visible = headerGrupowanie.Visible = !value;
+                headerFm.Visible = bandFm.Visible = value;
 
             }
         }

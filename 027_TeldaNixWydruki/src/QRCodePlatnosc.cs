@@ -68,6 +68,6 @@ namespace TeldaNix.Wydruki
         /// input throws rather than giving an empty field.
         /// </summary>
         string WytniCoSieDa(string s)
-            => Regex.Replace(s, @"[^A-z0-9]", "");
+            => Regex.Replace(s, @"[^A-Za-z0-9]", "");
     }
 }

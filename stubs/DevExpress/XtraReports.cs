@@ -156,6 +156,13 @@ namespace DevExpress.XtraReports.UI
 
         public event PrintEventHandler BeforePrint;
 
+        /// <summary>A disposed control or band no longer prints.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            Visible = false;
+            base.Dispose(disposing);
+        }
+
         internal virtual void Render(ReportRenderer renderer, object row)
         {
             var args = new PrintEventArgs();
