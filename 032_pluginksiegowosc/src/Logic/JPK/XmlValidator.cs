@@ -25,7 +25,7 @@ namespace plugin_ksiegowosc.Logic.JPK
         /// Returns true only when validation raised no event at all; warnings count as failures,
         /// because the handler sets the flag for every severity.
         /// </summary>
-        public bool ValidateXsd(string xsd, string targetNamespace = "http://crd.gov.pl/wzor/2020/05/08/9393/")
+        public bool ValidateXsd(string xsd, string targetNamespace = "http://crd.gov.pl/wzor/2021/12/27/11148/")
         {
             var schemaSet = new XmlSchemaSet();
             // The schema file is read as UTF-8 and registered under targetNamespace, so the
@@ -65,6 +65,7 @@ namespace plugin_ksiegowosc.Logic.JPK
                 settings.ValidationFlags |= XmlSchemaValidationFlags.ProcessSchemaLocation;
                 settings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
                 settings.Schemas.Add(xsdNamespace, xsdPath);
+                settings.ValidationEventHandler += (o, e) => log.Add(new XmlError(e.Exception?.LineNumber ?? 0, e.Message));
 
                 // rewind file stream
                 fs.Seek(0, SeekOrigin.Begin);

@@ -12,17 +12,30 @@ namespace plugin_ksiegowosc.Model.JPK
 
         public static explicit operator JPKFa.JPKPodmiot1(JpkPodmiot podmiot)
         {
-            throw new NotImplementedException("Podmiot JPK_FA nie jest jeszcze dostępny.");
+            var a = podmiot.AdresPodmiotu;
+            return new JPKFa.JPKPodmiot1
+            {
+                IdentyfikatorPodmiotu = new JPKFa.TIdentyfikatorOsobyNiefizycznej { NIP = podmiot.Podmiot.NIP, PelnaNazwa = podmiot.Podmiot.PelnaNazwa },
+                AdresPodmiotu = new JPKFa.TAdresPolski { KodKraju = a.KodKraju, Wojewodztwo = a.Wojewodztwo, Powiat = a.Powiat, Gmina = a.Gmina, Ulica = a.Ulica, NrDomu = a.NrDomu, NrLokalu = a.NrLokalu, Miejscowosc = a.Miejscowosc, KodPocztowy = a.KodPocztowy, Poczta = a.Poczta }
+            };
         }
 
         public static explicit operator JPKMag.JPKPodmiot1(JpkPodmiot podmiot)
         {
-            throw new NotImplementedException("Podmiot JPK_MAG nie jest jeszcze dostępny.");
+            var a = podmiot.AdresPodmiotu;
+            return new JPKMag.JPKPodmiot1
+            {
+                IdentyfikatorPodmiotu = new JPKMag.TIdentyfikatorOsobyNiefizycznej { NIP = podmiot.Podmiot.NIP, PelnaNazwa = podmiot.Podmiot.PelnaNazwa, REGON = podmiot.Podmiot.REGON },
+                AdresPodmiotu = new JPKMag.TAdresPolski { KodKraju = a.KodKraju, Wojewodztwo = a.Wojewodztwo, Powiat = a.Powiat, Gmina = a.Gmina, Ulica = a.Ulica, NrDomu = a.NrDomu, NrLokalu = a.NrLokalu, Miejscowosc = a.Miejscowosc, KodPocztowy = a.KodPocztowy, Poczta = a.Poczta }
+            };
         }
 
         public static explicit operator JPKVat.JPKPodmiot1(JpkPodmiot podmiot)
         {
-            throw new NotImplementedException("Podmiot JPK_VAT nie jest jeszcze dostępny.");
+            return new JPKVat.JPKPodmiot1
+            {
+                Item = new JPKVat.TPodmiotNiefizyczny { NIP = podmiot.Podmiot.NIP, PelnaNazwa = podmiot.Podmiot.PelnaNazwa, Email = podmiot.Podmiot.Email }
+            };
         }
     }
 
@@ -31,6 +44,7 @@ namespace plugin_ksiegowosc.Model.JPK
         public string NIP { get; set; }
         public string REGON { get; set; }
         public string PelnaNazwa { get; set; }
+        public string Email { get; set; }
     }
 
     public class AdresPolski
