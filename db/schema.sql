@@ -1163,3 +1163,27 @@ CREATE TABLE TerminarzSync (
 	googlEtag varchar(100) NULL,
 	googleCRC varchar(32) NULL
 );
+
+-- 032_pluginksiegowosc (JPK): the company's data for the JPK files (tax office, address, e-mail),
+-- and every line of a correction, each pointing at the line it corrects (RACPK) or, for a new line,
+-- at itself.
+CREATE TABLE JPK (
+	JPK numeric(10,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	KODURZEDU varchar(4) NULL,
+	KODKRAJU varchar(2) NULL,
+	WOJEW varchar(36) NULL,
+	POWIAT varchar(36) NULL,
+	GMINA varchar(36) NULL,
+	ULICA varchar(65) NULL,
+	NRDOM varchar(9) NULL,
+	NRLOK varchar(10) NULL,
+	MIEJSC varchar(56) NULL,
+	KODPOCZT varchar(8) NULL,
+	POCZTA varchar(56) NULL,
+	EMAIL varchar(255) NULL
+);
+
+CREATE VIEW KOREKTY_WSZYSTKIE_POZYCJE AS
+select isnull(RACPK, RACP) RACP, RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD,
+	CENASN, CENASB, VATPROC, DATARAC, RACPK, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, ZAMP, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU
+from RACP;

@@ -191,14 +191,14 @@ namespace SqlServerStandIn {
 	/// Rewrites T-SQL expressions and statements into SQLite's dialect, one rule after another.
 	/// Done: [names], dbo./tempdb.. prefixes, ##global and #local temp table names, table hints
 	/// ((nolock), with (...)), TOP n, isnull, len, substring, left, right, charindex, getdate(),
-	/// year/month/day, convert, @@identity/scope_identity(), object_id('...'), newid(), string +, for xml path('').
+	/// year/month/day, convert, @@identity/scope_identity(), object_id('...'), newid(), string +, for xml path(''), pivot.
 	/// </summary>
 	static partial class Translator {
 		/// <summary>Tells whether a column name holds text in the loaded schema (for string +).</summary>
 		public static Func<string, bool> IsTextColumn = _ => false;
 
 		static readonly List<Func<List<Token>, List<Token>>> Rules = new List<Func<List<Token>, List<Token>>> {
-			DropSchemaPrefix, DropTableHints, Functions, DateCasts, TopToLimit, ForXmlPath, StringConcat,
+			DropSchemaPrefix, DropTableHints, Functions, DateCasts, TopToLimit, ForXmlPath, Pivot, StringConcat,
 			DeleteWithoutFrom, UpdateFrom, IfnullComparedToNumber, SysColumns
 		};
 
@@ -232,6 +232,24 @@ namespace SqlServerStandIn {
 				var r = t.Take(sel + 1).Concat(P("group_concat(")).Concat(expr).Concat(P(", ' ')"))
 					.Concat(t.Skip(from).Take(i - from)).Concat(t.Skip(i + 6)).ToList();
 				return ForXmlPath(r);
+			}
+			return t;
+		}
+
+		/// <summary>(select ...) X pivot (agg(v) for k in ([a], [b])) becomes
+		/// (select agg(case when k = 'a' then v end) "a", ... from (select ...) X).</summary>
+		static List<Token> Pivot(List<Token> t) {
+			for (int i = 2; i + 1 < t.Count; i++) {
+				if (!(t[i].Is("pivot") && t[i + 1].IsOp("(") && t[i - 2].IsOp(")"))) continue;
+				int s = i - 2, d = 0;
+				for (; s >= 0; s--) { if (t[s].IsOp(")")) d++; else if (t[s].IsOp("(") && --d == 0) break; }
+				int f = i + 2; while (!t[f].Is("for")) f++;
+				var agg = t[i + 2].Text; var val = t.GetRange(i + 4, f - i - 5);
+				var key = t[f + 1]; int e = f + 4; var cols = new List<string>();
+				for (; !t[e].IsOp(")"); e++) if (t[e].IsName) cols.Add(t[e].Text);
+				var sel = string.Join(", ", cols.Select(c => $"{agg}(case when {key} = '{c.Replace("'", "''")}' then {string.Join(" ", val)} end) \"{c}\""));
+				var r = t.Take(s).Concat(P("(select " + sel + " from ")).Concat(t.GetRange(s, i - s)).Concat(P(")")).Concat(t.Skip(e + 2)).ToList();
+				return Pivot(r);
 			}
 			return t;
 		}

@@ -102,7 +102,6 @@ namespace SqlServerStandIn {
 			return r;
 		}
 
-		static readonly HashSet<string> Comparisons = new HashSet<string> { "=", "<>", "!=", "<", ">", "<=", ">=" };
 
 		/// <summary>
 		/// isnull(textColumn, 1) = 1: SQL Server turns the text into a number to compare it with a
