@@ -100,6 +100,7 @@ namespace SqlServerStandIn {
 					return;
 				}
 				if (st[1].Is("type")) { db.CreateType(st); return; }
+				if (st[1].Is("view")) { Query(Translator.Translate(st)); return; }
 				if (st.Any(x => x.Is("index"))) {
 					var t = st.Where(x => !x.Is("clustered") && !x.Is("nonclustered")).ToList();
 					int on = t.FindIndex(x => x.Is("on")), close = TSql.Close(t, t.FindIndex(on, x => x.IsOp("(")));
