@@ -115,7 +115,8 @@ namespace SqlServerStandIn {
 			if (t == null) return "";
 			switch (t.Kind) {
 				case Kind.Int: case Kind.Bit: return "INTEGER";
-				case Kind.Decimal: return "NUMERIC";
+				// numeric(p,s) with a scale keeps its fraction: 23.00 stays 23.0, so 23.00 / 100 gives 0.23 as in SQL Server
+				case Kind.Decimal: return t.Scale > 0 ? "REAL" : "NUMERIC";
 				case Kind.Float: return "REAL";
 				case Kind.Binary: return "BLOB";
 				default: return "TEXT";
