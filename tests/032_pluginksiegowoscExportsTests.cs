@@ -143,46 +143,17 @@ namespace Tests
         {
             modDBConnection.ConnectionString = connectionString;
             DAL.CompatibilityClass.CONNECTIONSTRING = connectionString;
-            var komunikaty = new List<string>();
-            var frm = new frmRAPParametry();
-            bool wypelniony = false;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            return Plugin032Host.Uruchom(plugin, connectionString, frm =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                {
-                    if (f == frm && !wypelniony)
-                    {
-                        wypelniony = true;
-                        frm.DataOd = new DateTime(2024, 3, 1);
-                        frm.DataDo = new DateTime(2024, 3, 31);
-                        frm.RachunekRodzaj = rachunki;
-                        frm.DokumentRodzaj = dokumenty;
-                        frm.Plik = plik;
-                        var folder = frm.Controls["pnlMain"].Controls["boxFolder"];
-                        if (folder != null) folder.Controls["txtPath"].Text = plik;
-                        foreach (var c in frm.pnlInne.Controls.OfType<CheckBox>()) c.Checked = opcje.Contains(c.Tag as string);
-                        frm.btnOK.PerformClick();
-                    }
-                    else if (f != frm)
-                    {
-                        var pole = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                        komunikaty.Add(((string)pole?.GetValue(f) ?? f.Text).Split('\n')[0].Trim());
-                        f.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                plugin.Start(frm, connectionString);
-            }
-            finally
-            {
-                timer.Stop();
-                frm.Dispose();
-            }
-            return komunikaty;
+                frm.DataOd = new DateTime(2024, 3, 1);
+                frm.DataDo = new DateTime(2024, 3, 31);
+                frm.RachunekRodzaj = rachunki;
+                frm.DokumentRodzaj = dokumenty;
+                frm.Plik = plik;
+                var folder = frm.Controls["pnlMain"].Controls["boxFolder"];
+                if (folder != null) folder.Controls["txtPath"].Text = plik;
+                foreach (var c in frm.pnlInne.Controls.OfType<CheckBox>()) c.Checked = opcje.Contains(c.Tag as string);
+            });
         }
     }
 }

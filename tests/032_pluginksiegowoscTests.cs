@@ -213,6 +213,18 @@ namespace Tests
     {
         public static List<string> Uruchom(IRaport plugin, string connectionString, DateTime od, DateTime doDnia, string rodzaje, string plik)
         {
+            return Uruchom(plugin, connectionString, frm =>
+            {
+                frm.DataOd = od;
+                frm.DataDo = doDnia;
+                frm.RachunekRodzaj = rodzaje;
+                frm.Plik = plik;
+            });
+        }
+
+        /// <summary>Runs the plug-in; wypelnij enters the dialog's values before OK is pressed.</summary>
+        public static List<string> Uruchom(IRaport plugin, string connectionString, Action<frmRAPParametry> wypelnij)
+        {
             var komunikaty = new List<string>();
             var frm = new frmRAPParametry();
             bool wypelniony = false;
@@ -224,10 +236,7 @@ namespace Tests
                     if (f == frm && !wypelniony)
                     {
                         wypelniony = true;
-                        frm.DataOd = od;
-                        frm.DataDo = doDnia;
-                        frm.RachunekRodzaj = rodzaje;
-                        frm.Plik = plik;
+                        wypelnij(frm);
                         frm.btnOK.PerformClick();
                     }
                     else if (f != frm)
