@@ -2,10 +2,22 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using BrisaTia.Contracts.Model;
+using BrisaTia.Contracts.Other;
+using BrisaTia.Model;
 using BrisaTia.Repositories;
+using BrisaTia.Repositories.Comunication;
+using BrisaTia.Repositories.Customers;
+using BrisaTia.Repositories.ERP;
+using BrisaTia.Shared.Args;
 using BrisaTia.Shared.Storage;
+using IXVONO.Globalization;
 using IXVONO.oblaLio.Proxy;
 using Microsoft.Win32;
+using PririRix.AAD;
+using PririRix.Communication;
+using WPF.Core;
 
 namespace Examples
 {
@@ -14,6 +26,8 @@ namespace Examples
     // services (the Explain endpoint is in Examples.exe.config), signs in (once with a wrong
     // password), searches by index and barcode, reads cross references, product details, vehicles,
     // documents, images, the criteria tree, repair times and e-orders, and saves and reads back a login.
+    // Then the ERP jobs of 024 (customer info, e-mail validation, user management, the ERP monitor) at
+    // the ERP service address the Explain service hands out.
     [Example("catalogue")]
     internal static class CatalogueExample
     {
@@ -83,8 +97,103 @@ namespace Examples
                 Print("Zapisane loginy", service.GetLoginsFromFile().Result.Select(l => l.UserName + " " + l.Naz));
                 BrisaTia.Entities.LoginSaver.Login defaultLogin;
                 Console.WriteLine("Logowanie automatyczne: " + service.ShouldLoginAutomatically(out defaultLogin) + (defaultLogin != null ? " jako " + defaultLogin.UserName : string.Empty));
+
+                RunErpJobs(service, args[1], args[2]);
             }
             return 0;
+        }
+
+        private static void RunErpJobs(ICKODataService service, string login, string password)
+        {
+            // The host program's part: the instances 024's ERP classes look up, then the discovery that
+            // fills in the ERP service address.
+            var netSettings = new CommonFactory(() => false).CreateNetSettings();
+            string khKod = PririRix.Utils.Helpers.GetKhFromUsername(login);
+            var translator = new KeyTranslator();
+            InstanceFactory.Register<INetSettings>(netSettings);
+            InstanceFactory.Register<ISettings>(service.Settings);
+            InstanceFactory.Register<ICustomer>(new Customer { KhKod = khKod, KhKsk = "000000", Kraj = "PL" });
+            InstanceFactory.Register<ITranslator>(translator);
+            InstanceFactory.Register<INetCheckerService>(new TrueNetCheckerService());
+            var explained = new AutoResetEvent(false);
+            NetExplainer.Instance.ExplainAsync(ex => Console.WriteLine("Błąd usługi Explain: " + ex.Message));
+            NetExplainer.Instance.WaitFor(explained);
+            explained.WaitOne();
+            Console.WriteLine("Usługa ERP: " + netSettings.ErpPlUrl + " (" + NetExplainer.Instance.Status + ")");
+
+            var khInfoDal = new ERPKhInfoDAL(translator);
+            var kh = khInfoDal.GetSingleKhInfo(khKod, "000000");
+            Console.WriteLine("Kontrahent " + kh.KhKod + ": " + kh.Naz + ", NIP " + kh.Nip + ", " + kh.AdrM + ", e-mail " + kh.AdrInt + ", filie " + string.Join(",", kh.KhFilie) + ", waluta " + kh.DefaultCurrency + ", premia " + kh.IcPremiaCash);
+            Print("Odbiorcy i płatnicy " + khKod, khInfoDal.GetFullKhInfo(khKod, "000000").Select(k => k.KhKod + " " + k.StaPl + " " + k.Naz));
+            var loaded = new ManualResetEventSlim();
+            khInfoDal.DataLoaded += (s, e) => loaded.Set();
+            khInfoDal.GetFullKhInfoAsync(khKod, "000000");
+            loaded.Wait(10000);
+            Console.WriteLine("Odbiorcy (w tle): " + (khInfoDal.Exception != null ? khInfoDal.Exception.Message : khInfoDal.Odbiorcy.Count.ToString()));
+
+            const string newEmail = "nowy.adres@example.com";
+            var email = new EmailValidationDAL();
+            Console.WriteLine("Składnia 'nowy.adres@example': " + Show(Await(h => email.EmailSyntaxValidated += h, () => email.ValidateEmailSyntaxAsync("nowy.adres@example"))));
+            email = new EmailValidationDAL();
+            Console.WriteLine("Składnia '" + newEmail + "': " + Show(Await(h => email.EmailSyntaxValidated += h, () => email.ValidateEmailSyntaxAsync(newEmail))));
+            Console.WriteLine("Kod wysłany na " + newEmail + ": " + Show(Await(h => email.EmailValidationCodeSent += h, () => email.SendEmailValidationCodeAsync(newEmail, "PL", "pl-PL"))));
+            Console.WriteLine("Adres " + newEmail + " potwierdzony: " + email.ValidateEmail(login, newEmail));
+            Console.WriteLine("Oznaczenie adresu jako potwierdzony: " + Show(Await(h => email.EmailSetAsValid += h, () => email.SetEmailValidAsync(login, khKod, newEmail))));
+            Console.WriteLine("Adres " + newEmail + " potwierdzony (w tle): " + Show(Await(h => email.EmailValidated += h, () => email.ValidateEmailAsync(login, newEmail))));
+
+            var users = new UsersManagmentDAL(translator);
+            loaded.Reset();
+            users.DataLoaded += (s, e) => loaded.Set();
+            users.GetUserRoles(login);
+            loaded.Wait(10000);
+            Console.WriteLine("Role " + login + ": " + (users.Exception != null ? users.Exception.Message : string.Join(", ", users.UserRoles)));
+            Console.WriteLine("Zmiana hasła ze złym starym hasłem: " + Show(Await(h => users.PasswordChanged += h, () => users.ChangeUserPassword(login, password + "x", "Nowe1!"))));
+            users = new UsersManagmentDAL(translator);
+            Console.WriteLine("Zmiana hasła: " + Show(Await(h => users.PasswordChanged += h, () => users.ChangeUserPassword(login, password, password + "2"))));
+            Console.WriteLine("Logowanie nowym hasłem: " + service.ValidateUserAsync(login, password + "2").Result);
+            users = new UsersManagmentDAL(translator);
+            Console.WriteLine("Powrót do hasła: " + Show(Await(h => users.PasswordChanged += h, () => users.ChangeUserPassword(login, password + "2", password))));
+            Console.WriteLine("Reset hasła 100201K0001 (filia@example.com): " + users.ResetPassword("PL", "pl-PL", "100201K0001", "filia@example.com", "100201"));
+            Console.WriteLine("Reset hasła 100201K0001 (zły adres): " + users.ResetPassword("PL", "pl-PL", "100201K0001", "inny@example.com", "100201"));
+
+            var checkedOnce = new ManualResetEventSlim();
+            ErpMonitor.Instance.ErpCheckCompleted += (s, e) => checkedOnce.Set();
+            ErpMonitor.Instance.Start();
+            checkedOnce.Wait(10000);
+            ErpMonitor.Instance.Stop();
+            Console.WriteLine("ERP działa: " + ErpMonitor.Instance.IsErpWorking + ", internet: " + ErpMonitor.Instance.IsInternetConnected);
+            GetKhInfoCompletedEventArgs khArgs = null;
+            var khDone = new ManualResetEventSlim();
+            ErpMonitor.Instance.GetKhInfoCompleted += (s, e) => { khArgs = e; khDone.Set(); };
+            ErpMonitor.Instance.GetKhInfoAsync(khKod, "000000");
+            khDone.Wait(10000);
+            Console.WriteLine("Kontrahent z monitora ERP: " + (khArgs == null ? "brak odpowiedzi" : khArgs.Error != null ? khArgs.Error.Message : khArgs.KhInfo.Naz));
+            ErpMonitor.DestroyInstance();
+        }
+
+        // Starts an ERP call and waits for the event that ends it.
+        private static AsyncResultEventArgs Await(Action<EventHandler<AsyncResultEventArgs>> subscribe, Action call)
+        {
+            AsyncResultEventArgs result = null;
+            var done = new ManualResetEventSlim();
+            subscribe((s, e) => { result = e; done.Set(); });
+            call();
+            done.Wait(10000);
+            return result;
+        }
+
+        private static string Show(AsyncResultEventArgs args)
+        {
+            return args == null ? "brak odpowiedzi" : args.Error != null ? "błąd: " + args.Error.Message : args.Result == null ? "bez błędu" : Convert.ToString(args.Result);
+        }
+
+        // The program's translator; the example shows the translation keys.
+        private sealed class KeyTranslator : ITranslator
+        {
+            public string GetTranslation(string key)
+            {
+                return key;
+            }
         }
 
         private static void Print(string title, IEnumerable<string> lines)
