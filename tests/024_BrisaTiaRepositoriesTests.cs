@@ -4,17 +4,29 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.ServiceModel;
+using System.Threading;
+using BrisaTia.Contracts.Model;
+using BrisaTia.Contracts.Other;
 using BrisaTia.Entities.LoginSaver;
 using BrisaTia.Model;
 using BrisaTia.Repositories;
+using BrisaTia.Repositories.Comunication;
+using BrisaTia.Repositories.Customers;
+using BrisaTia.Repositories.ERP;
+using BrisaTia.Repositories.NetExplainServiceReference;
+using BrisaTia.Shared.Args;
 using BrisaTia.Services.CarTypes;
 using BrisaTia.Shared.Storage;
 using BrisaTiaServerStub;
+using IXVONO.Globalization;
 using IXVONO.oblaLio.Proxy;
 using Microsoft.Win32;
+using PririRix.Communication;
 using PririRix.Errors;
 using PririRix.Extensions;
 using SyroZa.Entities.Query;
+using WPF.Core;
 using Xunit;
 
 namespace Tests
@@ -154,6 +166,119 @@ namespace Tests
             Assert.Throws<Exception>(() => service.ShouldLoginAutomatically(out login));
             Assert.False(File.Exists(file));
             Assert.Single(Directory.GetFiles(folder, "*violation_of_safety_rules*"));
+        }
+    }
+
+    // 024's ERP jobs against the ERP service of the catalogue stand-in, at the address its Explain
+    // service hands out, with the instances the host program registers.
+    public class Repositories024ErpTests : IDisposable, ITranslator
+    {
+        private readonly CatalogueServer server;
+        private readonly NetSettings netSettings;
+
+        public Repositories024ErpTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            server = new CatalogueServer(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.json"));
+            server.Start();
+            var explain = new ExplainServiceClient(new BasicHttpBinding(), new EndpointAddress(server.BaseUrl + "ExplainService.svc")).Explain();
+            netSettings = new NetSettings { RestUrl = explain.RestUrl, ErpPlUrl = explain.ErpPlUrl, AppSecretKey = CatalogueServer.DefaultAppSecretKey };
+            InstanceFactory.Register<INetSettings>(netSettings);
+            InstanceFactory.Register<ISettings>(new Settings());
+            InstanceFactory.Register<ICustomer>(new Customer { KhKod = "100200", KhKsk = "000000", Kraj = "PL" });
+            InstanceFactory.Register<ITranslator>(this);
+            InstanceFactory.Register<INetCheckerService>(new TrueNetCheckerService());
+        }
+
+        public void Dispose()
+        {
+            ErpMonitor.DestroyInstance();
+            server.Dispose();
+        }
+
+        public string GetTranslation(string key) { return key; }
+
+        private static AsyncResultEventArgs Await(Action<EventHandler<AsyncResultEventArgs>> subscribe, Action call)
+        {
+            AsyncResultEventArgs result = null;
+            var done = new ManualResetEventSlim();
+            subscribe((s, e) => { result = e; done.Set(); });
+            call();
+            Assert.True(done.Wait(10000));
+            return result;
+        }
+
+        [Fact]
+        public void CustomerInfoComesWithItsReceivers()
+        {
+            var dal = new ERPKhInfoDAL(this);
+            var kh = dal.GetSingleKhInfo("100200", "000000");
+            Assert.Equal(new object[] { "Auto Serwis Nowak Sp. z o.o.", "serwis@example.com", 125.50m }, new object[] { kh.Naz, kh.AdrInt, kh.IcPremiaCash });
+            Assert.Equal(new[] { "100200 Platnik", "100201 Odbiorca" }, dal.GetFullKhInfo("100200", "000000").Select(k => k.KhKod + " " + k.StaPl));
+        }
+
+        [Fact]
+        public void EmailIsCheckedSentACodeAndSetValid()
+        {
+            var dal = new EmailValidationDAL();
+            Assert.Equal(false, Await(h => dal.EmailSyntaxValidated += h, () => dal.ValidateEmailSyntaxAsync("nowy@example")).Result);
+            int code = (int)Await(h => dal.EmailValidationCodeSent += h, () => dal.SendEmailValidationCodeAsync("nowy@example.com", "PL", "pl-PL")).Result;
+            Assert.EndsWith(": " + code, server.Mails.Single());
+            Assert.False(dal.ValidateEmail("100200", "nowy@example.com"));
+            Assert.Null(Await(h => dal.EmailSetAsValid += h, () => dal.SetEmailValidAsync("100200", "100200", "nowy@example.com")).Error);
+            Assert.Equal(true, Await(h => dal.EmailValidated += h, () => dal.ValidateEmailAsync("100200", "nowy@example.com")).Result);
+        }
+
+        [Fact]
+        public void UserRolesAndPasswordsAreManaged()
+        {
+            var dal = new UsersManagmentDAL(this);
+            var loaded = new ManualResetEventSlim();
+            dal.DataLoaded += (s, e) => loaded.Set();
+            dal.GetUserRoles("100200");
+            Assert.True(loaded.Wait(10000));
+            Assert.Equal(new[] { "Catalogue", "Documents" }, dal.UserRoles);
+            Assert.Equal(false, Await(h => dal.PasswordChanged += h, () => dal.ChangeUserPassword("100200", "zle", "Nowe1!")).Result);
+            dal = new UsersManagmentDAL(this);
+            Assert.Equal(true, Await(h => dal.PasswordChanged += h, () => dal.ChangeUserPassword("100200", "Warsztat1!", "Nowe1!")).Result);
+            Assert.False(dal.ResetPassword("PL", "pl-PL", "100201K0001", "inny@example.com", "100201"));
+            Assert.True(dal.ResetPassword("PL", "pl-PL", "100201K0001", "filia@example.com", "100201"));
+            Assert.StartsWith("filia@example.com: ", server.Mails.Single());
+        }
+
+        [Fact]
+        public void ErpMonitorFindsErpWorkingAndReadsTheCustomer()
+        {
+            var checkedOnce = new ManualResetEventSlim();
+            ErpMonitor.Instance.ErpCheckCompleted += (s, e) => checkedOnce.Set();
+            ErpMonitor.Instance.Start();
+            Assert.True(checkedOnce.Wait(10000));
+            Assert.True(ErpMonitor.Instance.IsErpWorking);
+            Assert.Contains("GET /api/monitors/geterpavailability/", server.Requests);
+
+            GetKhInfoCompletedEventArgs args = null;
+            var done = new ManualResetEventSlim();
+            ErpMonitor.Instance.GetKhInfoCompleted += (s, e) => { args = e; done.Set(); };
+            ErpMonitor.Instance.GetKhInfoAsync("100201", "000000");
+            Assert.True(done.Wait(10000));
+            Assert.Equal("Auto Serwis Nowak Filia Kraków", args.KhInfo.Naz);
+        }
+
+        [Fact]
+        public void AnErpErrorEndsTheLoadWithTheErrorSet()
+        {
+            netSettings.AppSecretKey = "another key";
+            var dal = new UsersManagmentDAL(this);
+            var loaded = new ManualResetEventSlim();
+            dal.DataLoaded += (s, e) => loaded.Set();
+            dal.GetUserRoles("100200");
+            Assert.True(loaded.Wait(10000));
+            Assert.Equal("BladKomunikacjiZSystememErp", dal.Exception.Message);
+            Assert.Equal("Hash does not match the request", Assert.IsAssignableFrom<FaultException>(dal.Exception.InnerException).Message);
+            Assert.Empty(dal.UserRoles);
         }
     }
 }
