@@ -155,6 +155,8 @@ namespace Examples
             Console.WriteLine("Powrót do hasła: " + Show(Await(h => users.PasswordChanged += h, () => users.ChangeUserPassword(login, password + "2", password))));
             Console.WriteLine("Reset hasła 100201K0001 (filia@example.com): " + users.ResetPassword("PL", "pl-PL", "100201K0001", "filia@example.com", "100201"));
             Console.WriteLine("Reset hasła 100201K0001 (zły adres): " + users.ResetPassword("PL", "pl-PL", "100201K0001", "inny@example.com", "100201"));
+            var aadUser = users.UpdateUserInAadAsync(new SyroZa.Entities.User.AadUser { Username = login, DisplayName = kh.Naz, Email = kh.AdrInt, KhFilie = kh.KhFilie }).Result;
+            Console.WriteLine("Użytkownik katalogu po aktualizacji z ERP: " + aadUser.Username + " " + aadUser.DisplayName + " " + aadUser.Email + ", filie " + string.Join(",", aadUser.KhFilie));
 
             var checkedOnce = new ManualResetEventSlim();
             ErpMonitor.Instance.ErpCheckCompleted += (s, e) => checkedOnce.Set();

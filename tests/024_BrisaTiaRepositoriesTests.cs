@@ -247,6 +247,8 @@ namespace Tests
             Assert.False(dal.ResetPassword("PL", "pl-PL", "100201K0001", "inny@example.com", "100201"));
             Assert.True(dal.ResetPassword("PL", "pl-PL", "100201K0001", "filia@example.com", "100201"));
             Assert.StartsWith("filia@example.com: ", server.Mails.Single());
+            var user = dal.UpdateUserInAadAsync(new SyroZa.Entities.User.AadUser { Username = "100200", DisplayName = "AS Nowak", Email = "a@example.com", KhFilie = new List<string> { "WAW" } }).Result;
+            Assert.Equal("AS Nowak a@example.com Catalogue", user.DisplayName + " " + user.Email + " " + user.Roles[0]);
         }
 
         [Fact]

@@ -170,6 +170,8 @@ namespace BrisaTiaServerStub
             {
                 case "aad/validateuser":
                     return SignIn(Str(request, "login") ?? query["username"], Str(request, "password") ?? query["password"]);
+                case "aad/updateuser":
+                    return UpdateUser(request);
                 case "aad/checkuser":
                     return new JValue(FindUser(query["username"], query["password"]) != null);
                 case "monitors/geterpavailability":

@@ -5,7 +5,8 @@
 // an ERP XML request <DocumentElement><operation>...</operation>...</DocumentElement>; the answer is a
 // <DocumentElement> computed from the data file: customer info (khinfo), user roles (getuserroles), the
 // e-mail checks and the password changes, which change the users of the data file while the server runs.
-// Sending a mail is a plain stand-in: the mail is kept in Mails and written to the console.
+// The directory's user update (REST aad/updateuser, which the ERP customer info feeds) changes the user's
+// name, e-mail and branches. Sending a mail is a plain stand-in: the mail is kept in Mails and written to the console.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -124,6 +125,26 @@ namespace BrisaTiaServerStub
                     }
             }
             throw new InvalidOperationException("Unknown ERP operation " + operation);
+        }
+
+        private JToken UpdateUser(JToken request)
+        {
+            lock (data)
+            {
+                var user = ErpUser(Str(request, "Username"));
+                user["DisplayName"] = request["DisplayName"];
+                user["Email"] = request["Email"];
+                user["KhFilie"] = request["KhFilie"];
+                return new JObject
+                {
+                    { "Username", user["Username"] },
+                    { "DisplayName", user["DisplayName"] },
+                    { "Email", user["Email"] },
+                    { "KhFilie", user["KhFilie"] },
+                    { "Roles", user["Roles"] },
+                    { "AccountEnabled", true }
+                };
+            }
         }
 
         private static XElement Answer(params object[] content)
