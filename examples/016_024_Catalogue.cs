@@ -2,10 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
+using System.Threading;
+using System.Xml.Linq;
 using BrisaTia.Repositories;
+using BrisaTia.Repositories.PrintService;
 using BrisaTia.Shared.Storage;
 using IXVONO.oblaLio.Proxy;
 using Microsoft.Win32;
+using SyroZa.Entities.Documents;
 
 namespace Examples
 {
@@ -13,7 +18,8 @@ namespace Examples
     // the catalogue stand-in (stubs/BrisaTiaServer) started first at <server address>: discovers the
     // services (the Explain endpoint is in Examples.exe.config), signs in (once with a wrong
     // password), searches by index and barcode, reads cross references, product details, vehicles,
-    // documents, images, the criteria tree, repair times and e-orders, and saves and reads back a login.
+    // documents with the first one's PDF and spreadsheet from the print service, images, the criteria
+    // tree, repair times and e-orders, and saves and reads back a login.
     [Example("catalogue")]
     internal static class CatalogueExample
     {
@@ -60,7 +66,10 @@ namespace Examples
                 var documents = service.GetSalesDocumentsAsync(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), false, false, false, false).Result;
                 Print("Dokumenty sprzedaży", documents.Select(d => d.Numer + " " + d.DatW.ToString("yyyy-MM-dd") + " " + d.WarB + " " + d.WalKod));
                 if (documents.Count > 0)
+                {
                     Console.WriteLine("Pozycji na " + documents[0].Numer + ": " + service.GetSellDocumentItemsAsync(documents[0].Id).Result.Count);
+                    PrintDocument(documents[0], service.Username, Environment.GetEnvironmentVariable("BRISATIA_COMMON_FOLDER"));
+                }
 
                 var images = service.GetImagesList(first.Tow, (int)first.Pro, first.Artnr).Result;
                 Print("Zdjęcia " + first.Tow, images);
@@ -85,6 +94,39 @@ namespace Examples
                 Console.WriteLine("Logowanie automatyczne: " + service.ShouldLoginAutomatically(out defaultLogin) + (defaultLogin != null ? " jako " + defaultLogin.UserName : string.Empty));
             }
             return 0;
+        }
+
+        // The document's printouts from the print service (its endpoint is in Examples.exe.config): the PDF
+        // and the spreadsheet with the header, saved in the data folder; then a document that is not there.
+        private static void PrintDocument(SellDocument document, string khKod, string folder)
+        {
+            Func<string, string, string> erpInput = (operation, id) => new XElement("DocumentElement",
+                new XElement("operation", operation), new XElement("kh_kod", khKod), new XElement("id", id)).ToString();
+            Directory.CreateDirectory(folder);
+            string name = Path.Combine(folder, document.Numer.Replace('/', '_'));
+            using (var print = new PrintServiceClient())
+            {
+                byte[] pdf = print.GetPDokSpPdfV2(new GetPDokSpPdfInput { Lang = "pl", DokSpInput = erpInput("dok_sp_by_id", document.Id), PDokSpInput = erpInput("p_dok_sp", document.Id) });
+                File.WriteAllBytes(name + ".pdf", pdf);
+                Console.WriteLine("Wydruk PDF: " + name + ".pdf (" + pdf.Length + " B)");
+
+                var done = new ManualResetEvent(false);
+                GetPDokSpXlsWithDokSpHeaderV2CompletedEventArgs xls = null;
+                print.GetPDokSpXlsWithDokSpHeaderV2Completed += (sender, e) => { xls = e; done.Set(); };
+                print.GetPDokSpXlsWithDokSpHeaderV2Async(new GetPDokSpXlsWithHeaderInput { Lang = "pl", DokSpInput = erpInput("dok_sp_by_id", document.Id), PDokSpInput = erpInput("p_dok_sp", document.Id) });
+                done.WaitOne();
+                File.WriteAllBytes(name + ".xls", xls.Result);
+                Console.WriteLine("Wydruk XLS: " + name + ".xls (" + xls.Result.Length + " B)");
+
+                try
+                {
+                    print.GetPDokSpXls("pl", null, erpInput("p_dok_sp", "FV-0"));
+                }
+                catch (FaultException ex)
+                {
+                    Console.WriteLine("Wydruk dokumentu FV-0: " + ex.Message);
+                }
+            }
         }
 
         private static void Print(string title, IEnumerable<string> lines)

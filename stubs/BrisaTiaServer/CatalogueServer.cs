@@ -29,7 +29,7 @@ using Formatting = Newtonsoft.Json.Formatting;
 
 namespace BrisaTiaServerStub
 {
-    public class CatalogueServer : IDisposable
+    public partial class CatalogueServer : IDisposable
     {
         public const string DefaultAppSecretKey = "<app-secret-key>";
 
@@ -113,6 +113,8 @@ namespace BrisaTiaServerStub
                     HandleCarTypesFile(ctx, raw.Substring("/cartypes/".Length));
                 else if (raw.StartsWith("/ExplainService.svc", StringComparison.OrdinalIgnoreCase))
                     Write(response, 200, "text/xml; charset=utf-8", ExplainEnvelope());
+                else if (raw.StartsWith("/PrintService.svc", StringComparison.OrdinalIgnoreCase))
+                    HandlePrint(ctx, body);
                 else
                     Write(response, 404, "text/plain", "not found");
             }
