@@ -4,9 +4,14 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.ServiceModel;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
 using BrisaTia.Entities.LoginSaver;
 using BrisaTia.Model;
 using BrisaTia.Repositories;
+using BrisaTia.Repositories.PrintService;
 using BrisaTia.Services.CarTypes;
 using BrisaTia.Shared.Storage;
 using BrisaTiaServerStub;
@@ -88,6 +93,45 @@ namespace Tests
             Assert.Equal(new[] { "402", "403" }, service.GetKryGru("PL", "HAM").Result.Select(k => k.Kat));
             Assert.True(service.ValidateUserAsync("100200", "Warsztat1!").Result);
             Assert.Equal(new[] { "10", "20" }, service.GetTopRepairTimesList("100200", "100200", "PL", false).Result.Select(r => r.Id));
+        }
+
+        // The ERP request of a document or its lines that the print service's inputs carry.
+        private static string ErpInput(string operation, string id)
+        {
+            return new XElement("DocumentElement", new XElement("operation", operation), new XElement("kh_kod", "100200"), new XElement("id", id)).ToString();
+        }
+
+        [Fact]
+        public void PrintServiceGivesTheDocumentsPdf()
+        {
+            Assert.True(service.ValidateUserAsync("100200", "Warsztat1!").Result);
+            var document = service.GetSalesDocumentsAsync(new DateTime(2024, 7, 1), new DateTime(2024, 7, 31), false, false, false, false).Result.Single();
+            using (var print = new PrintServiceClient(new BasicHttpBinding(), new EndpointAddress(server.BaseUrl + "PrintService.svc")))
+            {
+                string pdf = Encoding.GetEncoding("ISO-8859-1").GetString(print.GetPDokSpPdfV2(new GetPDokSpPdfInput
+                    { Lang = "pl", DokSpInput = ErpInput("dok_sp_by_id", document.Id), PDokSpInput = ErpInput("p_dok_sp", document.Id) }));
+                Assert.StartsWith("%PDF-1.4", pdf);
+                Assert.Contains("FV/2024/07/0012", pdf);
+                Assert.Contains("Razem brutto: 507.01 PLN", pdf);
+            }
+        }
+
+        [Fact]
+        public void PrintServiceGivesTheDocumentsSpreadsheetWithItsHeader()
+        {
+            using (var print = new PrintServiceClient(new BasicHttpBinding(), new EndpointAddress(server.BaseUrl + "PrintService.svc")))
+            {
+                var done = new ManualResetEvent(false);
+                GetPDokSpXlsWithDokSpHeaderV2CompletedEventArgs completed = null;
+                print.GetPDokSpXlsWithDokSpHeaderV2Completed += (sender, e) => { completed = e; done.Set(); };
+                print.GetPDokSpXlsWithDokSpHeaderV2Async(new GetPDokSpXlsWithHeaderInput { Lang = "pl", DokSpInput = ErpInput("dok_sp_by_id", "FV-1"), PDokSpInput = ErpInput("p_dok_sp", "FV-1") });
+                Assert.True(done.WaitOne(30000));
+                var rows = XDocument.Parse(Encoding.UTF8.GetString(completed.Result)).Descendants(XName.Get("Row", "urn:schemas-microsoft-com:office:spreadsheet"))
+                    .Select(r => string.Join("|", r.Descendants().Where(d => d.Name.LocalName == "Data").Select(d => d.Value))).ToList();
+                Assert.Equal("Dokument|FV/2024/07/0012", rows[0]);
+                Assert.Equal("1|0 986 494 294|Klocki hamulcowe przód|2|kpl|187.6|23|375.2|86.30|461.50", rows[6]);
+                Assert.Equal("Razem|||||||412.2|94.81|507.01", rows.Last());
+            }
         }
 
         [Fact]
