@@ -29,7 +29,7 @@ namespace BrisaTiaServerStub
     {
         private static readonly XNamespace PrintNs = "http://brisatia.eu/Services/PrintService";
         private static readonly XNamespace PDokSpNs = "http://schemas.datacontract.org/2004/07/BrisaTia.REST.PrintServerModel.RequestIdentity.PDokSp";
-        private static readonly XNamespace SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace PrintSoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
 
         private class PrintLine
         {
@@ -39,7 +39,7 @@ namespace BrisaTiaServerStub
 
         private void HandlePrint(HttpListenerContext ctx, string body)
         {
-            var call = XDocument.Parse(body).Root.Element(SoapNs + "Body").Elements().First();
+            var call = XDocument.Parse(body).Root.Element(PrintSoapNs + "Body").Elements().First();
             string operation = call.Name.LocalName;
             // The plain operations carry their parameters in the service's namespace, the V2 ones one
             // data-contract object whose members are in the contract's namespace.
@@ -55,7 +55,7 @@ namespace BrisaTiaServerStub
                 {
                     case "GetPDokSpPdf":
                     case "GetPDokSpPdfV2":
-                        file = DocumentPdf(FindDocument(arg("dokSpInput"), "dok_sp_by_id"), PrintLines(arg("pDokSpInput")));
+                        file = DocumentPdf(FindPrintDocument(arg("dokSpInput"), "dok_sp_by_id"), PrintLines(arg("pDokSpInput")));
                         break;
                     case "GetPDokSpXls":
                     case "GetPDokSpXlsV2":
@@ -63,22 +63,22 @@ namespace BrisaTiaServerStub
                         break;
                     case "GetPDokSpXlsWithDokSpHeader":
                     case "GetPDokSpXlsWithDokSpHeaderV2":
-                        file = DocumentSheet(FindDocument(arg("dokSpInput"), "dok_sp_by_id"), PrintLines(arg("pDokSpInput")));
+                        file = DocumentSheet(FindPrintDocument(arg("dokSpInput"), "dok_sp_by_id"), PrintLines(arg("pDokSpInput")));
                         break;
                     default:
                         throw new InvalidOperationException("Operation " + operation + " is not available");
                 }
-                var envelope = new XElement(SoapNs + "Envelope", new XAttribute(XNamespace.Xmlns + "s", SoapNs),
-                    new XElement(SoapNs + "Body",
+                var envelope = new XElement(PrintSoapNs + "Envelope", new XAttribute(XNamespace.Xmlns + "s", PrintSoapNs),
+                    new XElement(PrintSoapNs + "Body",
                         new XElement(PrintNs + (operation + "Response"),
                             new XElement(PrintNs + (operation + "Result"), Convert.ToBase64String(file)))));
                 Write(ctx.Response, 200, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
             }
             catch (InvalidOperationException ex)
             {
-                var fault = new XElement(SoapNs + "Envelope", new XAttribute(XNamespace.Xmlns + "s", SoapNs),
-                    new XElement(SoapNs + "Body",
-                        new XElement(SoapNs + "Fault",
+                var fault = new XElement(PrintSoapNs + "Envelope", new XAttribute(XNamespace.Xmlns + "s", PrintSoapNs),
+                    new XElement(PrintSoapNs + "Body",
+                        new XElement(PrintSoapNs + "Fault",
                             new XElement("faultcode", "s:Client"),
                             new XElement("faultstring", ex.Message))));
                 Write(ctx.Response, 500, "text/xml; charset=utf-8", fault.ToString(SaveOptions.DisableFormatting));
@@ -88,7 +88,7 @@ namespace BrisaTiaServerStub
         /// <summary>
         /// The sales document the ERP request names (operation, kh_kod and id), if it is the customer's.
         /// </summary>
-        private JToken FindDocument(string erpInput, string operation)
+        private JToken FindPrintDocument(string erpInput, string operation)
         {
             var request = XElement.Parse(erpInput ?? "<DocumentElement/>");
             if ((string)request.Element("operation") != operation)
@@ -102,7 +102,7 @@ namespace BrisaTiaServerStub
 
         private List<PrintLine> PrintLines(string pDokSpInput)
         {
-            string id = Str(FindDocument(pDokSpInput, "p_dok_sp"), "Id");
+            string id = Str(FindPrintDocument(pDokSpInput, "p_dok_sp"), "Id");
             var lines = new List<PrintLine>();
             foreach (var item in Items("SellDocumentItems").Where(i => Str(i, "DocumentId") == id))
             {
@@ -123,11 +123,11 @@ namespace BrisaTiaServerStub
             return lines;
         }
 
-        private static string Money(decimal value) { return value.ToString("0.00", CultureInfo.InvariantCulture); }
+        private static string PrintMoney(decimal value) { return value.ToString("0.00", CultureInfo.InvariantCulture); }
 
-        private static string Qty(decimal value) { return value.ToString("0.###", CultureInfo.InvariantCulture); }
+        private static string PrintQuantity(decimal value) { return value.ToString("0.###", CultureInfo.InvariantCulture); }
 
-        private string Customer(JToken document)
+        private string PrintCustomer(JToken document)
         {
             var user = Items("Users").FirstOrDefault(u => Str(u, "Username") == Str(document, "KhKod"));
             return Str(document, "KhKod") + (user != null ? " " + Str(user, "DisplayName") : string.Empty);
@@ -145,7 +145,7 @@ namespace BrisaTiaServerStub
             {
                 "Dokument sprzedaży " + Str(document, "Numer"),
                 "Data wystawienia: " + ((DateTime)document["DatW"]).ToString("yyyy-MM-dd") + "   Data sprzedaży: " + ((DateTime)document["DatSpr"]).ToString("yyyy-MM-dd"),
-                "Nabywca: " + Customer(document),
+                "Nabywca: " + PrintCustomer(document),
                 string.Empty,
                 string.Format("{0,-3}{1,-16}{2,-26}{3,7} {4,-4}{5,10}{6,5}{7,11}", "Lp", "Indeks", "Nazwa", "Ilość", "Jm", "Cena", "VAT", "Netto")
             };
@@ -153,14 +153,14 @@ namespace BrisaTiaServerStub
             {
                 var l = lines[i];
                 text.Add(string.Format("{0,-3}{1,-16}{2,-26}{3,7} {4,-4}{5,10}{6,5}{7,11}", i + 1, l.Indeks, l.Nazwa.Length > 25 ? l.Nazwa.Substring(0, 25) : l.Nazwa,
-                    Qty(l.Ilosc), l.Jmi, Money(l.Cena), Qty(l.VatProcent) + "%", Money(l.Netto)));
+                    PrintQuantity(l.Ilosc), l.Jmi, PrintMoney(l.Cena), PrintQuantity(l.VatProcent) + "%", PrintMoney(l.Netto)));
             }
             string waluta = Str(document, "WalKod");
             decimal netto = lines.Sum(l => l.Netto), vat = lines.Sum(l => l.Vat);
             text.Add(string.Empty);
-            text.Add("Razem netto: " + Money(netto) + " " + waluta);
-            text.Add("VAT: " + Money(vat) + " " + waluta);
-            text.Add("Razem brutto: " + Money(netto + vat) + " " + waluta);
+            text.Add("Razem netto: " + PrintMoney(netto) + " " + waluta);
+            text.Add("VAT: " + PrintMoney(vat) + " " + waluta);
+            text.Add("Razem brutto: " + PrintMoney(netto + vat) + " " + waluta);
 
             var content = new StringBuilder("BT /F1 9 Tf 11 TL 40 800 Td\n");
             foreach (var line in text)
@@ -225,7 +225,7 @@ namespace BrisaTiaServerStub
             {
                 table.Add(row(new object[] { "Dokument", Str(document, "Numer") }));
                 table.Add(row(new object[] { "Data wystawienia", ((DateTime)document["DatW"]).ToString("yyyy-MM-dd") }));
-                table.Add(row(new object[] { "Nabywca", Customer(document) }));
+                table.Add(row(new object[] { "Nabywca", PrintCustomer(document) }));
                 table.Add(row(new object[] { "Waluta", Str(document, "WalKod") }));
                 table.Add(new XElement(ss + "Row"));
             }
