@@ -8,6 +8,7 @@
 // - /cartypes/: the car-types file of a vehicle kind, edition and language, and its MD5.
 // - /ExplainService.svc: the WCF Explain service (SOAP 1.1, as basicHttpBinding sends it), answering
 //   with this server's addresses and the edition from the data file.
+// - /ERPService.svc and /PrintService.svc: the WCF ERP and print services (ErpService.cs, PrintService.cs).
 // The sign-in is a plain stand-in: a login and password found among the data file's users get a fresh
 // token, anything else gets null.
 using System;
@@ -115,6 +116,8 @@ namespace BrisaTiaServerStub
                     Write(response, 200, "text/xml; charset=utf-8", ExplainEnvelope());
                 else if (raw.StartsWith("/ERPService.svc", StringComparison.OrdinalIgnoreCase))
                     HandleErp(ctx, body);
+                else if (raw.StartsWith("/PrintService.svc", StringComparison.OrdinalIgnoreCase))
+                    HandlePrint(ctx, body);
                 else
                     Write(response, 404, "text/plain", "not found");
             }
