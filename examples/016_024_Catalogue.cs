@@ -9,6 +9,7 @@ using BrisaTia.Contracts.Model;
 using BrisaTia.Contracts.Other;
 using BrisaTia.Model;
 using BrisaTia.Repositories;
+using BrisaTia.Repositories.AAD;
 using BrisaTia.Repositories.Comunication;
 using BrisaTia.Repositories.Customers;
 using BrisaTia.Repositories.ERP;
@@ -128,6 +129,11 @@ namespace Examples
             NetExplainer.Instance.WaitFor(explained);
             explained.WaitOne();
             Console.WriteLine("Usługa ERP: " + netSettings.ErpPlUrl + " (" + NetExplainer.Instance.Status + ")");
+            // The directory sign-in as the program holds it (token in the Authorization header, refreshed).
+            AadAuthenticator.Instance.Initialize(null, "catalogue", login, password + "x", NetExplainer.Instance);
+            Console.WriteLine("Logowanie do katalogu ze złym hasłem: " + AadAuthenticator.Instance.ValidateUserAsync().Result);
+            AadAuthenticator.Instance.Initialize(null, "catalogue", login, password, NetExplainer.Instance);
+            Console.WriteLine("Logowanie do katalogu: " + AadAuthenticator.Instance.ValidateUserAsync().Result + ", " + AadAuthenticator.Instance.HttpHeaderValue.Substring(0, 12) + "..., sprawdzenie: " + AadAuthenticator.Instance.CheckUserAsync().Result);
 
             var khInfoDal = new ERPKhInfoDAL(translator);
             var kh = khInfoDal.GetSingleKhInfo(khKod, "000000");
@@ -179,6 +185,7 @@ namespace Examples
             khDone.Wait(10000);
             Console.WriteLine("Kontrahent z monitora ERP: " + (khArgs == null ? "brak odpowiedzi" : khArgs.Error != null ? khArgs.Error.Message : khArgs.KhInfo.Naz));
             ErpMonitor.DestroyInstance();
+            AadAuthenticator.DestroyInstance();
         }
 
         // Starts an ERP call and waits for the event that ends it.

@@ -9,7 +9,8 @@ namespace BrisaTia.Contracts.Enums
         NoError,
         ServiceNotAvailable,
         InternetNotAvailable,
-        NoInternetConnection,
-        WcfFailureException
+        // NetExplainer sets the two names above; AadAuthenticator reads them under these.
+        NoInternetConnection = InternetNotAvailable,
+        WcfFailureException = ServiceNotAvailable
     }
 }

@@ -10,6 +10,7 @@ namespace BrisaTia.Contracts.Enums
         Ongoing,
         Success,
         ErrorOccured,
-        Failed
+        // NetExplainer reports a failed discovery as ErrorOccured; AadAuthenticator reads it as Failed.
+        Failed = ErrorOccured
     }
 }
