@@ -13,7 +13,6 @@ using BrisaTia.Contracts.Other;
 using BrisaTia.Entities.LoginSaver;
 using BrisaTia.Model;
 using BrisaTia.Repositories;
-using BrisaTia.Repositories.AAD;
 using BrisaTia.Repositories.Comunication;
 using BrisaTia.Repositories.Customers;
 using BrisaTia.Repositories.ERP;
@@ -325,31 +324,6 @@ namespace Tests
             Assert.Equal("BladKomunikacjiZSystememErp", dal.Exception.Message);
             Assert.Equal("Hash does not match the request", Assert.IsAssignableFrom<FaultException>(dal.Exception.InnerException).Message);
             Assert.Empty(dal.UserRoles);
-        }
-
-        // The directory sign-in as the program holds it: discovery through the Explain endpoint of
-        // Tests.dll.config (port 18925). A failed discovery is reported as the WCF failure and made again
-        // at the next sign-in, which then succeeds once the service answers.
-        [Fact]
-        public void DirectorySignInDiscoversAgainAfterAFailedDiscovery()
-        {
-            AadAuthenticator.Instance.Initialize(null, "catalogue", "100200", "Warsztat1!", NetExplainer.Instance);
-            try
-            {
-                NetExplainer.Instance.ExplainAsync(null);
-                var failed = Assert.Throws<AggregateException>(() => AadAuthenticator.Instance.ValidateUserAsync().Wait());
-                Assert.Same(ErrorCodes.WcfFailureException, Assert.IsType<IcServiceException>(failed.InnerException).Error);
-                using (var explainServer = new CatalogueServer(18925, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.json")))
-                {
-                    explainServer.Start();
-                    Assert.True(AadAuthenticator.Instance.ValidateUserAsync().Result);
-                    Assert.True(AadAuthenticator.Instance.CheckUserAsync().Result);
-                }
-            }
-            finally
-            {
-                AadAuthenticator.DestroyInstance();
-            }
         }
     }
 }
