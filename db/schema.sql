@@ -1166,7 +1166,8 @@ CREATE TABLE TerminarzSync (
 
 -- 032_pluginksiegowosc (JPK): the company's data for the JPK files (tax office, address, e-mail),
 -- and every line of a correction, each pointing at the line it corrects (RACPK) or, for a new line,
--- at itself.
+-- at itself; that link is the view's RACP, so its RACPK is empty (no line of the correction is
+-- grouped under another).
 CREATE TABLE JPK (
 	JPK numeric(10,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	KODURZEDU varchar(4) NULL,
@@ -1185,5 +1186,5 @@ CREATE TABLE JPK (
 
 CREATE VIEW KOREKTY_WSZYSTKIE_POZYCJE AS
 select isnull(RACPK, RACP) RACP, RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD,
-	CENASN, CENASB, VATPROC, DATARAC, RACPK, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, ZAMP, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU
+	CENASN, CENASB, VATPROC, DATARAC, null RACPK, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, ZAMP, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU
 from RACP;
