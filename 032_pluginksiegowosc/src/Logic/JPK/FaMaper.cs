@@ -122,15 +122,15 @@ namespace plugin_ksiegowosc.Logic.JPK
                 {
                     var obWys23 = rachunek.Vat.Where(v => v.VATPROC == 23 || v.VATPROC == 22);
                     faktura.P_13_1 = obWys23.Sum(v => v.WARTSN); //wartość sprzedaży netto stawka 23%
-                    faktura.P_13_1Specified = faktura.P_13_1 > 0;
+                    faktura.P_13_1Specified = faktura.P_13_1 != 0;
 
                     var obWys8 = rachunek.Vat.Where(v => v.VATPROC == 7 || v.VATPROC == 8);
                     faktura.P_13_2 = obWys8.Sum(x => x.WARTSN); //wartość sprzedaży netto stawka 8%
-                    faktura.P_13_2Specified = faktura.P_13_2 > 0;
+                    faktura.P_13_2Specified = faktura.P_13_2 != 0;
 
                     var obWys5 = rachunek.Vat.Where(v => v.VATPROC == 5);
                     faktura.P_13_3 = obWys5.Sum(x => x.WARTSN); //wartość sprzedaży netto stawka 5%
-                    faktura.P_13_3Specified = faktura.P_13_3 > 0;
+                    faktura.P_13_3Specified = faktura.P_13_3 != 0;
 
                     faktura.P_13_4 = rachunek.Vat.Where(x => x.VATKOD == "OO").Sum(x => x.WartoscNetto); //wartość sprzedaży netto opodatkowana odwrotnym obciążeniem
                     faktura.P_13_4Specified = faktura.P_13_4 != 0;
@@ -145,10 +145,10 @@ namespace plugin_ksiegowosc.Logic.JPK
 
 
                     faktura.P_13_6 = rachunek.Vat.Where(x => x.VATKOD == "0").Sum(x => x.WARTSN); //wartość sprzedaży netto stawka 0%
-                    faktura.P_13_6Specified = faktura.P_13_6 > 0;
+                    faktura.P_13_6Specified = faktura.P_13_6 != 0;
 
                     faktura.P_13_7 = rachunek.Vat.Where(x => x.VATKOD == "ZW").Sum(x => x.WARTSN); //wartość sprzedaży netto zwolniona
-                    faktura.P_13_7Specified = faktura.P_13_7 > 0;
+                    faktura.P_13_7Specified = faktura.P_13_7 != 0;
 
 
                     // A WAL above 1 is treated as a foreign-currency invoice, so tax goes to the W
@@ -156,32 +156,32 @@ namespace plugin_ksiegowosc.Logic.JPK
                     if (rachunek.WAL > 1)
                     {
                         faktura.P_14_1W = obWys23.Sum(x => x.WartoscVatPln); //Podatek należny od wskazanej w poz. 13 sprzedaży - 23%
-                        faktura.P_14_1WSpecified = faktura.P_14_1W > 0;
+                        faktura.P_14_1WSpecified = faktura.P_14_1W != 0;
 
                         faktura.P_14_2W = obWys8.Sum(x => x.WartoscVatPln);
-                        faktura.P_14_2WSpecified = faktura.P_14_2W > 0;
+                        faktura.P_14_2WSpecified = faktura.P_14_2W != 0;
 
                         faktura.P_14_3W = obWys5.Sum(x => x.WartoscVatPln);
-                        faktura.P_14_3WSpecified = faktura.P_14_3W > 0;
+                        faktura.P_14_3WSpecified = faktura.P_14_3W != 0;
 
                         faktura.P_14_4W = rachunek.Vat.Where(v => v.VATPROC == 4).Sum(v => v.WartoscVatPln);
-                        faktura.P_14_4WSpecified = faktura.P_14_4W > 0;
+                        faktura.P_14_4WSpecified = faktura.P_14_4W != 0;
                     }
                     else
                     {
                         faktura.P_14_1 = obWys23.Sum(x => x.WartoscVatPln); //Podatek należny od wskazanej w poz. 13 sprzedaży - 23%
-                        faktura.P_14_1Specified = faktura.P_14_1 > 0;
+                        faktura.P_14_1Specified = faktura.P_14_1 != 0;
 
                         faktura.P_14_3 = obWys5.Sum(x => x.WartoscVatPln);
-                        faktura.P_14_3Specified = faktura.P_14_3 > 0;
+                        faktura.P_14_3Specified = faktura.P_14_3 != 0;
 
                         faktura.P_14_2 = obWys8.Sum(x => x.WartoscVatPln);
-                        faktura.P_14_2Specified = faktura.P_14_2 > 0;
+                        faktura.P_14_2Specified = faktura.P_14_2 != 0;
 
                         // Reverse-charge tax is always reported as zero. It is marked present
                         // whenever a reverse-charge net value exists.
                         faktura.P_14_4 = 0;                                      //Podatek należny od wskazanej w poz. 13.4 sprzedaży
-                        faktura.P_14_4Specified = faktura.P_13_4 > 0;
+                        faktura.P_14_4Specified = faktura.P_13_4 != 0;
                     }
                 }
 

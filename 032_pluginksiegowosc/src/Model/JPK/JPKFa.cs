@@ -133,7 +133,9 @@ namespace JPKFa
         [XmlElement(DataType = "date")] public System.DateTime P_22A;
         [XmlIgnore] public bool P_22ASpecified;
         public int? P_22B;
+        [XmlIgnore] public bool P_22BSpecified => P_22B != null;
         public int? P_22C;
+        [XmlIgnore] public bool P_22CSpecified => P_22C != null;
         public bool P_23;
         public bool P_106E_2;
         public bool P_106E_3;
