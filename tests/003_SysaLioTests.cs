@@ -23,6 +23,9 @@ public class SysaLioServiceFixture : IDisposable
 		probe.Stop();
 		_service = new PelveBexService(port, Password);
 		_service.Start();
+		// Idle connections the client still keeps to an earlier stand-in that had this port would
+		// take the first requests and never be answered.
+		ServicePointManager.FindServicePoint(new Uri(_service.Address)).CloseConnectionGroup(null);
 	}
 
 	public void Dispose()

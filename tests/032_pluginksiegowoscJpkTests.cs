@@ -192,6 +192,30 @@ namespace Tests
             Assert.Equal(new[] { 2m, 2m }, maper.DajMmWiersz(mm).Select(w => w.IloscWydanaMM));
         }
 
+        [Fact]
+        public void Bills_by_date_of_sale_reset_DATAREAL_of_bills_with_a_warehouse_document_only_inside_the_read()
+        {
+            using (var con = new SqlConnection(_baza.ConnectionString))
+            {
+                con.Open();
+                var maj = new DateTime(2024, 5, 10);
+                var ustaw = new SqlCommand("update RACN set DATAREAL = @data where NUMER = 'FV/1/2024'", con);
+                ustaw.Parameters.AddWithValue("@data", maj);
+                ustaw.ExecuteNonQuery();
+                try
+                {
+                    // FV/1 has its WZ: the read resets its DATAREAL, so it counts in March by DATARAC ...
+                    Assert.Contains("FV/1/2024", new Repo(_baza.ConnectionString).DajRachunki(Marzec.DataOd, Marzec.DataDo, 0, true).Select(r => r.NUMER));
+                    // ... and the reset is rolled back.
+                    Assert.Equal(maj, new SqlCommand("select DATAREAL from RACN where NUMER = 'FV/1/2024'", con).ExecuteScalar());
+                }
+                finally
+                {
+                    new SqlCommand("update RACN set DATAREAL = null where NUMER = 'FV/1/2024'", con).ExecuteNonQuery();
+                }
+            }
+        }
+
         private FaMaper Maper() => new FaMaper(Marzec, new Repo(_baza.ConnectionString), new RepoJpk(_baza.ConnectionString), new RepoZam(_baza.ConnectionString));
 
         private static string Ctrl(XElement jpk, string nazwa)
