@@ -25,7 +25,6 @@ using BrisaTiaServerStub;
 using IXVONO.Globalization;
 using IXVONO.oblaLio.Proxy;
 using Microsoft.Win32;
-using PririRix.AAD;
 using PririRix.Communication;
 using PririRix.Errors;
 using PririRix.Extensions;

@@ -103,33 +103,10 @@ namespace Tests
     }
 
     /// <summary>The database stand-in with the sample bills, documents and payments loaded, and a folder for the files written.</summary>
-    public sealed class PluginExports032Baza : IDisposable
+    public sealed class PluginExports032Baza : Plugin032Baza
     {
-        private readonly SqlServerFixture _serwer = new SqlServerFixture();
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "pluginexports032-" + Guid.NewGuid().ToString("N"));
-
-        public PluginExports032Baza()
+        public PluginExports032Baza() : base("032_pluginksiegowoscExports.sql")
         {
-            Directory.CreateDirectory(_folder);
-            var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(d.FullName, "tests", "Data", "032_pluginksiegowosc.sql"))) d = d.Parent;
-            using (var con = new SqlConnection(_serwer.ConnectionString))
-            {
-                con.Open();
-                foreach (var plik in new[] { "032_pluginksiegowosc.sql", "032_pluginksiegowoscExports.sql" })
-                    using (var cmd = new SqlCommand(File.ReadAllText(Path.Combine(d.FullName, "tests", "Data", plik)), con))
-                        cmd.ExecuteNonQuery();
-            }
-        }
-
-        public string ConnectionString => _serwer.ConnectionString;
-
-        public string Plik(string nazwa) => Path.Combine(_folder, nazwa);
-
-        public void Dispose()
-        {
-            _serwer.Dispose();
-            try { Directory.Delete(_folder, true); } catch (IOException) { }
         }
     }
 

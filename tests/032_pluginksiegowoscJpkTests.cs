@@ -17,26 +17,14 @@ namespace Tests
     /// The JPK exports as the host runs them: the plug-in's dialog is filled and OK pressed, and the
     /// file written to the JPK folder is read against the sample bills.
     /// </summary>
-    public class PluginJpk032Tests : IClassFixture<Plugin032Baza>
+    public class PluginJpk032Tests : IClassFixture<PluginJpk032Baza>
     {
         private static readonly XNamespace V7M = "http://crd.gov.pl/wzor/2021/12/27/11148/";
         private readonly Plugin032Baza _baza;
 
-        public PluginJpk032Tests(Plugin032Baza baza)
+        public PluginJpk032Tests(PluginJpk032Baza baza)
         {
             _baza = baza;
-            // Once per fixture: the documents and lines of the other exports, then the JPK data
-            // (company, March bills of tests/Data/032_pluginksiegowoscJpk.sql, warehouse documents).
-            using (var con = new SqlConnection(baza.ConnectionString))
-            {
-                con.Open();
-                if (Convert.ToInt32(new SqlCommand("select count(*) from JPK", con).ExecuteScalar()) > 0) return;
-                var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (!File.Exists(Path.Combine(d.FullName, "tests", "Data", "032_pluginksiegowoscJpk.sql"))) d = d.Parent;
-                foreach (var plik in new[] { "032_pluginksiegowoscExports.sql", "032_pluginksiegowoscJpk.sql" })
-                    using (var cmd = new SqlCommand(File.ReadAllText(Path.Combine(d.FullName, "tests", "Data", plik)), con))
-                        cmd.ExecuteNonQuery();
-            }
         }
 
         private static readonly XNamespace Fa = "http://jpk.mf.gov.pl/wzor/2019/09/27/09271/";
@@ -229,6 +217,17 @@ namespace Tests
         {
             var sekcja = jpk.Element(Mag + rodzaj);
             return string.Join(",", sekcja.Elements(Mag + rodzaj + "Wartosc").Select(w => w.Element(Mag + "Numer" + rodzaj).Value)) + "|" + Ctrl(sekcja, rodzaj + "Ctrl");
+        }
+    }
+
+    /// <summary>
+    /// The sample bills, the documents and lines of the other exports, then the JPK data (company,
+    /// March bills of tests/Data/032_pluginksiegowoscJpk.sql, warehouse documents).
+    /// </summary>
+    public sealed class PluginJpk032Baza : Plugin032Baza
+    {
+        public PluginJpk032Baza() : base("032_pluginksiegowoscExports.sql", "032_pluginksiegowoscJpk.sql")
+        {
         }
     }
 }

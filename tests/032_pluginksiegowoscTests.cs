@@ -175,22 +175,27 @@ namespace Tests
         }
     }
 
-    /// <summary>The database stand-in with the sample bills loaded, and a folder for the files written.</summary>
-    public sealed class Plugin032Baza : IDisposable
+    /// <summary>The database stand-in with the sample bills (and the given further data files of tests/Data) loaded, and a folder for the files written.</summary>
+    public class Plugin032Baza : IDisposable
     {
         private readonly SqlServerFixture _serwer = new SqlServerFixture();
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "plugin032-" + Guid.NewGuid().ToString("N"));
 
-        public Plugin032Baza()
+        public Plugin032Baza() : this(new string[0])
+        {
+        }
+
+        protected Plugin032Baza(params string[] dalszePliki)
         {
             Directory.CreateDirectory(_folder);
             var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(d.FullName, "tests", "Data", "032_pluginksiegowosc.sql"))) d = d.Parent;
             using (var con = new SqlConnection(_serwer.ConnectionString))
-            using (var cmd = new SqlCommand(File.ReadAllText(Path.Combine(d.FullName, "tests", "Data", "032_pluginksiegowosc.sql")), con))
             {
                 con.Open();
-                cmd.ExecuteNonQuery();
+                foreach (var plik in new[] { "032_pluginksiegowosc.sql" }.Concat(dalszePliki))
+                    using (var cmd = new SqlCommand(File.ReadAllText(Path.Combine(d.FullName, "tests", "Data", plik)), con))
+                        cmd.ExecuteNonQuery();
             }
         }
 

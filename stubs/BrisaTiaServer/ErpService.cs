@@ -55,10 +55,7 @@ namespace BrisaTiaServerStub
                 WriteSoapFault(ctx.Response, ex.Message);
                 return;
             }
-            var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap),
-                new XElement(Soap + "Body",
-                    new XElement(ErpNs + (operation + "Response"), new XElement(ErpNs + (operation + "Result"), answer))));
-            Write(ctx.Response, 200, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
+            WriteSoapResult(ctx.Response, ErpNs, operation, answer);
         }
 
         private XElement ErpAnswer(string operation, XElement request)
@@ -172,6 +169,15 @@ namespace BrisaTiaServerStub
         {
             lock (Mails) Mails.Add(address + ": " + text);
             Console.WriteLine("Mail to " + address + ": " + text);
+        }
+
+        // The answer of a service operation: <operation>Response/<operation>Result in the service's namespace.
+        private static void WriteSoapResult(HttpListenerResponse response, XNamespace ns, string operation, string result)
+        {
+            var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap),
+                new XElement(Soap + "Body",
+                    new XElement(ns + (operation + "Response"), new XElement(ns + (operation + "Result"), result))));
+            Write(response, 200, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
         }
 
         private static void WriteSoapFault(HttpListenerResponse response, string message)

@@ -29,7 +29,6 @@ namespace BrisaTiaServerStub
     {
         private static readonly XNamespace PrintNs = "http://brisatia.eu/Services/PrintService";
         private static readonly XNamespace PDokSpNs = "http://schemas.datacontract.org/2004/07/BrisaTia.REST.PrintServerModel.RequestIdentity.PDokSp";
-        private static readonly XNamespace PrintSoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
 
         private class PrintLine
         {
@@ -39,7 +38,7 @@ namespace BrisaTiaServerStub
 
         private void HandlePrint(HttpListenerContext ctx, string body)
         {
-            var call = XDocument.Parse(body).Root.Element(PrintSoapNs + "Body").Elements().First();
+            var call = XDocument.Parse(body).Root.Element(Soap + "Body").Elements().First();
             string operation = call.Name.LocalName;
             // The plain operations carry their parameters in the service's namespace, the V2 ones one
             // data-contract object whose members are in the contract's namespace.
@@ -68,20 +67,11 @@ namespace BrisaTiaServerStub
                     default:
                         throw new InvalidOperationException("Operation " + operation + " is not available");
                 }
-                var envelope = new XElement(PrintSoapNs + "Envelope", new XAttribute(XNamespace.Xmlns + "s", PrintSoapNs),
-                    new XElement(PrintSoapNs + "Body",
-                        new XElement(PrintNs + (operation + "Response"),
-                            new XElement(PrintNs + (operation + "Result"), Convert.ToBase64String(file)))));
-                Write(ctx.Response, 200, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
+                WriteSoapResult(ctx.Response, PrintNs, operation, Convert.ToBase64String(file));
             }
             catch (InvalidOperationException ex)
             {
-                var fault = new XElement(PrintSoapNs + "Envelope", new XAttribute(XNamespace.Xmlns + "s", PrintSoapNs),
-                    new XElement(PrintSoapNs + "Body",
-                        new XElement(PrintSoapNs + "Fault",
-                            new XElement("faultcode", "s:Client"),
-                            new XElement("faultstring", ex.Message))));
-                Write(ctx.Response, 500, "text/xml; charset=utf-8", fault.ToString(SaveOptions.DisableFormatting));
+                WriteSoapFault(ctx.Response, ex.Message);
             }
         }
 
