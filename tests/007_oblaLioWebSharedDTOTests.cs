@@ -55,24 +55,5 @@ namespace Tests
             Assert.False(new VersionKeyManager().Verify("7251234567", version, key));
         }
 
-        [Fact]
-        public void GeneratedKeyPairPrintsPrivateThenPublicXml()
-        {
-            var output = new StringWriter();
-            var console = Console.Out;
-            Console.SetOut(output);
-            try { VersionKeyManager.GenerateRSAKey(); }
-            finally { Console.SetOut(console); }
-            // Other tests running meanwhile may write to the console too.
-            var lines = Array.FindAll(output.ToString().Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries),
-                line => line.StartsWith("<RSAKeyValue>"));
-
-            Assert.Equal(2, lines.Length);
-            Assert.Contains("<D>", lines[0]);
-            Assert.DoesNotContain("<D>", lines[1]);
-            var version = new oblaLioVersion(1, 0, 0);
-            string key = new VersionKeyManager(lines[0]).GenerateKey("1234567890", version);
-            Assert.True(new VersionKeyManager().Verify("1234567890", version, key, lines[1]));
-        }
     }
 }

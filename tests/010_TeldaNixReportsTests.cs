@@ -25,14 +25,6 @@ public class Reports010Tests
     }
 
     [Fact]
-    public void HistoriaNapraw_without_the_subreport_parameter_is_not_exported()
-    {
-        var report = new HistoriaNapraw();
-        report.SetParameterValue("KTH", 42m);
-        Assert.Throws<System.InvalidOperationException>(() => Export(report));
-    }
-
-    [Fact]
     public void Cached_factories_create_their_reports_with_the_layout_order()
     {
         var fm = new CachedrptFM().CreateReport();

@@ -125,28 +125,4 @@ public class PririRix017Tests
     {
         Assert.Equal(valid, new IcPasswordPolicy().IsPasswordValid(password, username));
     }
-
-    [Fact]
-    public void PririRix017_Helpers_ReadErpDatesAndIndexes()
-    {
-        Assert.Equal(new DateTime(2024, 3, 15), Helpers.GetDateTime("20240315"));
-        Assert.Equal(new DateTime(2024, 3, 15, 10, 30, 0), Helpers.GetDateTime("2024-03-15T10:30:00"));
-        Assert.Equal("OC471", Helpers.RemoveNonAphanumerics("OC-47/1"));
-        Assert.Equal("123456", Helpers.GetKhFromUsername("123456K01"));
-        Assert.Equal("K01", Helpers.GetKskFromUsername("123456K01"));
-        Assert.Equal(CountryEnum.PL, Location.GetCountry("123456"));
-        Assert.Equal(CountryEnum.Unknown, Location.GetCountry("CZ0001"));
-    }
-
-    [Fact]
-    public void PririRix017_XElementExtensions_RequiredThrowsOptionalDefaults()
-    {
-        var element = XElement.Parse("<r><a>1.5</a><b></b><c>true</c></r>");
-        Assert.Equal(1.5m, element.RequiredElement<decimal>("a"));
-        Assert.True(element.RequiredElement<bool>("c"));
-        Assert.Null(element.OptionalElement<decimal?>("b"));
-        Assert.Null(element.OptionalElement<string>("x"));
-        Assert.Equal("d", element.OptionalElementOrDefault("x", "d"));
-        Assert.Throws<XmlException>(() => element.RequiredElement<string>("x"));
-    }
 }

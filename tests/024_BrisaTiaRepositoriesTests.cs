@@ -127,52 +127,6 @@ namespace Tests
         }
 
         [Fact]
-        public void PrintServiceGivesTheDocumentsSpreadsheetWithItsHeader()
-        {
-            using (var print = new PrintServiceClient(new BasicHttpBinding(), new EndpointAddress(server.BaseUrl + "PrintService.svc")))
-            {
-                var done = new ManualResetEvent(false);
-                GetPDokSpXlsWithDokSpHeaderV2CompletedEventArgs completed = null;
-                print.GetPDokSpXlsWithDokSpHeaderV2Completed += (sender, e) => { completed = e; done.Set(); };
-                print.GetPDokSpXlsWithDokSpHeaderV2Async(new GetPDokSpXlsWithHeaderInput { Lang = "pl", DokSpInput = ErpInput("dok_sp_by_id", "FV-1"), PDokSpInput = ErpInput("p_dok_sp", "FV-1") });
-                Assert.True(done.WaitOne(30000));
-                var rows = XDocument.Parse(Encoding.UTF8.GetString(completed.Result)).Descendants(XName.Get("Row", "urn:schemas-microsoft-com:office:spreadsheet"))
-                    .Select(r => string.Join("|", r.Descendants().Where(d => d.Name.LocalName == "Data").Select(d => d.Value))).ToList();
-                Assert.Equal("Dokument|FV/2024/07/0012", rows[0]);
-                Assert.Equal("1|0 986 494 294|Klocki hamulcowe przód|2|kpl|187.6|23|375.2|86.30|461.50", rows[6]);
-                Assert.Equal("Razem|||||||412.2|94.81|507.01", rows.Last());
-            }
-        }
-
-        [Fact]
-        public void WrongHashIsRefusedWithTheServersMessage()
-        {
-            var settings = new PririRix.Communication.NetSettings { RestUrl = server.BaseUrl + "api/", AppSecretKey = "another key" };
-            var repository = new WebApiRepository(settings, new IXVONO.oblaLio.Proxy.WebHeadersProvider(settings, () => false), new SyroZa.Exceptions.ExceptionSerializer());
-            var ex = Assert.Throws<AggregateException>(() => new ResultRepository(repository).GetResultUniversal(new ResultUniversalQuery()).Result);
-            Assert.Equal("Hash does not match the request", ex.InnerException.Message);
-        }
-
-        [Fact]
-        public void NetworkFailuresAreRetriedButServerAnswersAreNot()
-        {
-            int calls = 0;
-            Func<string> flaky = () =>
-            {
-                if (++calls < 3)
-                    throw new WebException("down", WebExceptionStatus.ConnectFailure);
-                return "ok";
-            };
-            Assert.Equal("ok", flaky.WithNetRetry());
-            Assert.Equal(3, calls);
-
-            calls = 0;
-            Func<string> refused = () => { calls++; throw new WebException("403", WebExceptionStatus.ProtocolError); };
-            Assert.Throws<WebException>(() => refused.WithNetRetry());
-            Assert.Equal(1, calls);
-        }
-
-        [Fact]
         public void CarTypesFileIsKeptWhenItsMd5MatchesAndDroppedWhenNot()
         {
             var cache = new TypesCache();

@@ -14,8 +14,8 @@ namespace Tests
 {
     /// <summary>
     /// The Optima, Rachmistrz (EPP) and Advantec exports as the host runs them, against the bills of
-    /// tests/Data/032_pluginksiegowosc.sql and the documents, lines and payments of
-    /// tests/Data/032_pluginksiegowoscExports.sql. Under Mono the plug-ins' last call,
+    /// tests/data/032_pluginksiegowosc.sql and the documents, lines and payments of
+    /// tests/data/032_pluginksiegowoscExports.sql. Under Mono the plug-ins' last call,
     /// GC.WaitForFullGCComplete, is not implemented: it fails after the file is written.
     /// </summary>
     public class PluginExports032Tests : IClassFixture<PluginExports032Baza>

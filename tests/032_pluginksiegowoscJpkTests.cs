@@ -222,7 +222,7 @@ namespace Tests
 
     /// <summary>
     /// The sample bills, the documents and lines of the other exports, then the JPK data (company,
-    /// March bills of tests/Data/032_pluginksiegowoscJpk.sql, warehouse documents).
+    /// March bills of tests/data/032_pluginksiegowoscJpk.sql, warehouse documents).
     /// </summary>
     public sealed class PluginJpk032Baza : Plugin032Baza
     {

@@ -18,7 +18,7 @@ namespace Tests
     /// <summary>
     /// The Kaper, Ramzes and Mała Księgowość exports as the host runs them: the plug-in fills the
     /// host's dialog, the dialog is given a period and OK is pressed, and the file written is read
-    /// against the bills of tests/Data/032_pluginksiegowosc.sql.
+    /// against the bills of tests/data/032_pluginksiegowosc.sql.
     /// </summary>
     public class Plugin032Tests : IClassFixture<Plugin032Baza>
     {
@@ -175,7 +175,7 @@ namespace Tests
         }
     }
 
-    /// <summary>The database stand-in with the sample bills (and the given further data files of tests/Data) loaded, and a folder for the files written.</summary>
+    /// <summary>The database stand-in with the sample bills (and the given further data files of tests/data) loaded, and a folder for the files written.</summary>
     public class Plugin032Baza : IDisposable
     {
         private readonly SqlServerFixture _serwer = new SqlServerFixture();
@@ -189,12 +189,12 @@ namespace Tests
         {
             Directory.CreateDirectory(_folder);
             var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(d.FullName, "tests", "Data", "032_pluginksiegowosc.sql"))) d = d.Parent;
+            while (!File.Exists(Path.Combine(d.FullName, "tests", "data", "032_pluginksiegowosc.sql"))) d = d.Parent;
             using (var con = new SqlConnection(_serwer.ConnectionString))
             {
                 con.Open();
                 foreach (var plik in new[] { "032_pluginksiegowosc.sql" }.Concat(dalszePliki))
-                    using (var cmd = new SqlCommand(File.ReadAllText(Path.Combine(d.FullName, "tests", "Data", plik)), con))
+                    using (var cmd = new SqlCommand(File.ReadAllText(Path.Combine(d.FullName, "tests", "data", plik)), con))
                         cmd.ExecuteNonQuery();
             }
         }

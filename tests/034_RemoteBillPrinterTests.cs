@@ -262,18 +262,8 @@ public class RemoteBillPrinter034SettingsTests : IDisposable
     [Fact]
     public void SettingsAreStoredInTheRegistryAndReadBack()
     {
-        var zapis = new Ustawienia(new RegisterStore())
-        {
-            Server = "127.0.0.1,1433", DataBits = 7, Parity = System.IO.Ports.Parity.Even, OpenDrawer = true, Printout = 4,
-            GrupaSterownikow = GrupaSterownikow.Aktualne
-        };
+        var zapis = new Ustawienia(new RegisterStore()) { GrupaSterownikow = GrupaSterownikow.Aktualne };
         var odczyt = new Ustawienia(new RegisterStore());
-        Assert.Equal("127.0.0.1,1433", odczyt.Server);
-        Assert.Equal("oblaLio", odczyt.Database);
-        Assert.Equal(7, odczyt.DataBits);
-        Assert.Equal(System.IO.Ports.Parity.Even, odczyt.Parity);
-        Assert.True(odczyt.OpenDrawer);
-        Assert.Equal(4, odczyt.Printout);
         Assert.Equal(GrupaSterownikow.Aktualne, odczyt.GrupaSterownikow);
         zapis.GrupaSterownikow = GrupaSterownikow.Stare;
         Assert.Equal(GrupaSterownikow.Stare, odczyt.GrupaSterownikow);

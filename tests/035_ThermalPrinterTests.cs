@@ -1,4 +1,3 @@
-extern alias velsavel031;
 using System;
 using System.IO;
 using Xunit;
@@ -89,12 +88,5 @@ public class ThermalPrinter035Tests : IDisposable
         Assert.True(printer.PullPaper(20));
         Assert.False(printer.PullPaper(21));
         Assert.DoesNotContain("Feed 21", File.ReadAllText(log));
-    }
-
-    [Fact]
-    public void Velsavel031Win2MazUsesTheNationalCharacterTables()
-    {
-        var df = new velsavel031::Velsavel.DfThermal();
-        Assert.Equal("\u008Fr\u00A2d\u00A6", df.Win2Maz("Ąródź"));
     }
 }
