@@ -108,7 +108,12 @@ public class Fiskarka012ThermalTests : IClassFixture<Fiskarka012Drukarka>
         FiskarkaException ex = Assert.Throws<FiskarkaException>(() => thermal.DrukujParagon(10, 0));
         Assert.Equal(4, ex.NumerBledu);
         Assert.Contains("PARAGON ANULOWANY", drukarka.Nowe());
-        Assert.Equal(2, thermal.Pozycje.Count());
+
+        // The refused lines are gone, so the next receipt on the same printer goes through.
+        Assert.Empty(thermal.Pozycje);
+        thermal.DodajPozycje(new Pozycja("Towar", 1, 5, 'A'));
+        Assert.Equal(0, thermal.DrukujParagon(10, 0));
+        Assert.Matches(@"SUMA PLN\s+5\.00", drukarka.Nowe());
     }
 
     [Fact]

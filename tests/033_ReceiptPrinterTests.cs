@@ -92,6 +92,18 @@ public class ReceiptPrinter033Tests : IDisposable
     }
 
     [Fact]
+    public void ReceiptPrinter033_ElzabNextReceiptSendsOnlyItsOwnLines()
+    {
+        var elzab = Printer<Elzab>();
+        Assert.True(elzab.PrintReceipt(27, 27));
+        int first = Log().Length;
+        elzab.AddItem("Mleko", "D", 3, 1, "szt", 3);
+        Assert.True(elzab.PrintReceipt(3, 3));
+        Assert.DoesNotContain(Log().Skip(first), l => l.Contains("Chleb") || l.Contains("Dziękujemy"));
+        Assert.Contains(Log().Skip(first), l => l.Contains("\"Mleko\""));
+    }
+
+    [Fact]
     public void ReceiptPrinter033_ElzabDailyReportAndDrawer()
     {
         var elzab = new Elzab { PortName = "com4", BaudRate = 9600 };

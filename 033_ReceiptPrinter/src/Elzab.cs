@@ -266,6 +266,12 @@ namespace ReceiptPrinter
             //5 - zamknij połączenie
             CommunicationEnd();
 
+            items.Clear();
+            if (footerItems != null)
+            {
+                footerItems.Clear();
+            }
+
             // errorMsg is set only on failure, so a successful call leaves the previous message in
             // place.
             if (wynik != 0)

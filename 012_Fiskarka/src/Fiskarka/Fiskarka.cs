@@ -22,14 +22,18 @@ namespace Fiskarka.Fiskarka
         /// <summary>
         /// Prints the collected lines as one receipt paid with wplata, with a percentage discount
         /// on the whole receipt; returns 0 when the printer accepted it. The lines are cleared
-        /// once it is printed.
+        /// however the receipt ends.
         /// </summary>
         public int DrukujParagon(decimal wplata, int rabatProcent)
         {
-            int wynik = DrukujParagon(pozycje, wplata, rabatProcent);
-            if (wynik == 0)
+            try
+            {
+                return DrukujParagon(pozycje, wplata, rabatProcent);
+            }
+            finally
+            {
                 pozycje.Clear();
-            return wynik;
+            }
         }
 
         protected abstract int DrukujParagon(IList<Pozycja> pozycjeParagonu, decimal wplata, int rabatProcent);
