@@ -15,8 +15,7 @@ namespace Tests
     /// <summary>
     /// The Optima, Rachmistrz (EPP) and Advantec exports as the host runs them, against the bills of
     /// tests/data/032_pluginksiegowosc.sql and the documents, lines and payments of
-    /// tests/data/032_pluginksiegowoscExports.sql. Under Mono the plug-ins' last call,
-    /// GC.WaitForFullGCComplete, is not implemented: it fails after the file is written.
+    /// tests/data/032_pluginksiegowoscExports.sql.
     /// </summary>
     public class PluginExports032Tests : IClassFixture<PluginExports032Baza>
     {
@@ -32,14 +31,9 @@ namespace Tests
         public void Optima_writes_registers_other_documents_settlements_and_reports_and_puts_plates_on_rw()
         {
             var plik = _baza.Plik("optima.xml");
-            try
-            {
-                PluginExports032Host.Uruchom(new OptimaPlugin(), _baza.ConnectionString, "", "", plik, "rac", "dok", "zap");
-            }
-            catch (NotImplementedException) when (Type.GetType("Mono.Runtime") != null)
-            {
-            }
+            var komunikaty = PluginExports032Host.Uruchom(new OptimaPlugin(), _baza.ConnectionString, "", "", plik, "rac", "dok", "zap");
 
+            Assert.Equal(new[] { "Eksport zakończony..." }, komunikaty);
             var xml = XDocument.Load(plik).Root;
             // FV/2/2024 has STATUS 2 and is passed over; the purchase goes to its own register
             // under the supplier's number.
@@ -66,8 +60,9 @@ namespace Tests
         public void Rachmistrz_writes_bills_with_vat_rates_their_jpk_flags_and_the_lines_of_documents_without_a_bill()
         {
             var plik = _baza.Plik("eksport.epp");
-            PluginExports032Host.Uruchom(new RachmisPlugin(), _baza.ConnectionString, "'FV', 'FZ'", "'WZ', 'PZ'", plik, "rac", "dok");
+            var komunikaty = PluginExports032Host.Uruchom(new RachmisPlugin(), _baza.ConnectionString, "'FV', 'FZ'", "'WZ', 'PZ'", plik, "rac", "dok");
 
+            Assert.Equal(new[] { "Eksport zakończony..." }, komunikaty);
             var sekcje = File.ReadAllText(plik, Encoding.GetEncoding(1250)).Split(new[] { Environment.NewLine + Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             Assert.StartsWith("[INFO]" + Environment.NewLine + "\"1.09\",0,1250,", sekcje[0]);
             Assert.Contains("\"Serwis Samochodowy Polna s.c.\"", sekcje[0]);
@@ -88,13 +83,18 @@ namespace Tests
         public void Advantec_writes_one_file_per_bill_and_document_with_its_lines()
         {
             var folder = _baza.Plik("advantec");
-            var komunikaty = PluginExports032Host.Uruchom(new AdvantecPlugin(), _baza.ConnectionString, "'FV', 'FZ'", "'RW'", folder, "rac", "dok");
+            var komunikaty = PluginExports032Host.Uruchom(new AdvantecPlugin(), _baza.ConnectionString, "'FV', 'FZ', 'KFV'", "'RW'", folder, "rac", "dok");
 
             Assert.Equal(new[] { "Eksport gotowy." }, komunikaty);
-            Assert.Equal(new[] { "FV_1_2024.xml", "FZ_1_2024.xml", "RW_1_2024.xml" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal(new[] { "FV_1_2024.xml", "FZ_1_2024.xml", "KFV_1_2024.xml", "RW_1_2024.xml" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f));
+            Func<string, string> naglowek = plik => string.Join(":", new[] { "typ", "kod", "ZakDok", "przyczyna", "koryg" }.Select(e => (string)XDocument.Load(Path.Combine(folder, plik)).Root.Element("header").Element(e)));
+            // typ is the register; ZakDok is the corrected bill's number and przyczyna the reason of the correction.
+            Assert.Equal("SP:KFV:FV/1/2024:Rabat:1", naglowek("KFV_1_2024.xml"));
+            Assert.Equal("ZA:FZ:::0", naglowek("FZ_1_2024.xml"));
+            Assert.Equal("RO:RW:::0", naglowek("RW_1_2024.xml"));
             var fz = XDocument.Load(Path.Combine(folder, "FZ_1_2024.xml")).Root;
-            // A purchase carries the supplier's number and its purchase values.
-            Assert.Equal("ZK 77/2024:20240308:246.00", $"{fz.Element("header").Element("ZakDok").Value}:{fz.Element("header").Element("dat_za").Value}:{fz.Element("header").Element("kw_brutto").Value}");
+            // A purchase carries its purchase values.
+            Assert.Equal("20240308:246.00", $"{fz.Element("header").Element("dat_za").Value}:{fz.Element("header").Element("kw_brutto").Value}");
             Assert.Equal("OLEJ-5W30:10.000:20.00:23:246.00", string.Join(":", new[] { "index", "ilosc", "cena", "cvat", "razem" }.Select(e => fz.Element("position").Element(e).Value)));
             var fv = XDocument.Load(Path.Combine(folder, "FV_1_2024.xml")).Root;
             Assert.Equal(new[] { "Olej 5W30:100.00", "Wymiana oleju:50.00" }, fv.Elements("position").Select(p => $"{p.Element("nazwa").Value}:{decimal.Parse(p.Element("wartosc").Value, System.Globalization.CultureInfo.InvariantCulture):0.00}"));

@@ -111,7 +111,6 @@ namespace plugin_ksiegowosc
             eksporter.Zapisz(dok, frm.Plik);
             // ReSharper disable once PossibleNullReferenceException
             System.GC.Collect(System.GC.GetGeneration(eksporter));
-            System.GC.WaitForFullGCComplete();
             GUI.MSGI("Eksport zakończony...");
 
         }

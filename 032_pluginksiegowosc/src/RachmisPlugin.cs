@@ -123,11 +123,9 @@ namespace plugin_ksiegowosc
 
                 var dokument = eksporter.Eksport(parametryEksportu);
                 eksporter.Zapisz(dokument, frm.Plik);
-                // Forces collection of the generation the exporter sits in and waits for it to
-                // finish before the message is shown.
+                // Forces collection of the generation the exporter sits in before the message is
+                // shown.
                 System.GC.Collect(System.GC.GetGeneration(eksporter));
-
-                System.GC.WaitForFullGCComplete();
                 GUI.MSGI("Eksport zakończony...");
             }
             catch (Exception ex)

@@ -1,7 +1,8 @@
 -- Data for the Optima, EPP and Advantec exports (032_pluginksiegowosc), loaded after
 -- 032_pluginksiegowosc.sql: a worker, goods, a vehicle on an order, a receipt (PZ) and an issue (RW)
--- of March 2024 with their lines, bill lines, a cash report with a payment and a bank payment,
--- the payment methods' dictionary and the setting that puts registration numbers on RW documents.
+-- of March 2024 with their lines, bill lines (KFV/1/2024's: the oil's price less 5 a piece), a cash
+-- report with a payment and a bank payment, the payment methods' dictionary and the setting that puts
+-- registration numbers on RW documents.
 -- The plug-in reads MAG.TYP as a number.
 update MAG set TYP = '1' where MAG = 1;
 -- Bill lines are grouped by what the bill prints: F, their names.
@@ -19,6 +20,7 @@ insert into DOKP (DOKN, TOW, JMI, VAT, LP, MAG, WAL, PRC, CENAWAL, TOW_KOD, TYP,
 insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (1, 1, 1, 1, 1, 1, 'T1', '+', 'FV', '1', 2, 0, 'OLEJ-5W30', 'Olej 5W30', 'Olej silnikowy 5W30', '19.20', 'szt', 30, 36.9, 50, 61.5, 23, '3', 0, 'N', 100, 123, 0, 0, 0, 0, 0, '');
 insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (1, 2, 1, 1, 2, 2, 'U1', '+', 'FV', '1', 1, 0, 'USL-1', 'Wymiana oleju', 'Wymiana oleju', '', 'szt', 0, 0, 50, 54, 8, '3', 0, 'N', 50, 54, 0, 0, 0, 0, 0, 'GTU_12');
 insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (2, 1, 1, 1, 1, 1, 'T1', '-', 'FZ', '1', 10, 0, 'OLEJ-5W30', 'Olej 5W30', 'Olej silnikowy 5W30', '19.20', 'szt', 20, 24.6, 0, 0, 23, '3', 0, 'N', 0, 0, 0, 0, 0, 0, 0, '');
+insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACPK, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (3, 1, 1, 1, 1, 1, 'T1', 'R', 'KFV', '1', 2, 0, 'OLEJ-5W30', 'Olej 5W30', 'Olej silnikowy 5W30', '19.20', 'szt', 30, 36.9, -5, -6.15, 23, 1, '3', 0, 'N', -10, -12.3, 0, 0, 0, 0, 0, '');
 insert into RAPK (PRC, MAG, NR, NUMER, DATARAP, STATUS) values (1, 1, 1, 'RK 1/2024', '2024-03-15', '2');
 insert into ZAPN (KTH, RAPK, PRC, MAG, KH_KOD, NR, NUMER, TYP, RODZAJ, KTHNAZWA, KTHADRES, KTHMIASTO, KTHKODPOCZT, KTHUWAGI, DATAZAP) values (1, 1, 1, 1, 'K1', 1, 'KP 1/2024', '+', 'KP', 'Auto-Serwis Kowalski Sp. z o.o.', 'Lipowa 5', 'Kraków', '30-001', 'Wpłata za FV/1/2024', '2024-03-15');
 insert into ZAPP (WAL, RAPK, ZAPN, RODZAJ, WART, OPIS, RACN) values (1, 1, 1, '1', 177, '', 1);

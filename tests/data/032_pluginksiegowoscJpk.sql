@@ -1,8 +1,8 @@
 -- Data for the JPK_FA and JPK_MAG exports (032_pluginksiegowosc), loaded after 032_pluginksiegowosc.sql and
 -- 032_pluginksiegowoscExports.sql: the company's JPK data, 0%, 5% and exempt rates, a second store, a buyer from
 -- Germany, March 2024 bills (in euro to that buyer; at 23%, 5% and exempt with a discount; an advance invoice
--- and the final one for an order), the lines of the correction KFV/1/2024, two JPK attributes and the
--- warehouse documents WZ/1's line, WZK, PZK and a transfer MM-/MM+ between the stores.
+-- and the final one for an order), two JPK attributes and the warehouse documents WZ/1's
+-- line, WZK, PZK and a transfer MM-/MM+ between the stores.
 insert into JPK (KODURZEDU, KODKRAJU, WOJEW, POWIAT, GMINA, ULICA, NRDOM, MIEJSC, KODPOCZT, POCZTA, EMAIL) values ('1471', 'PL', 'mazowieckie', 'Warszawa', 'Warszawa', 'Prosta', '1', 'Warszawa', '00-001', 'Warszawa', 'biuro@example.com');
 insert into VAT (VATKOD, VATPROC, NAZWA, RACKOD, KLUCZ) values ('C', 0, '0%', '0', '0');
 insert into VAT (VATKOD, VATPROC, NAZWA, RACKOD, KLUCZ) values ('D', 5, '5%', '5', '5');
@@ -26,12 +26,11 @@ insert into RACN (KTH, MAG, WAL, PRC, RACNK, KH_KOD, TYP, RODZAJ, NR, NUMER, STA
 insert into RACW (RACN, VAT, WAL, VATPROC, STATUS, WARTZN, WARTZB, WARTSN, WARTSB, WARTSN_WAL, WARTSB_WAL) values (10, 1, 1, 23, '3', 0, 0, 800, 984, 0, 0);
 insert into RACR (RACN, ZAMN) values (9, 2);
 insert into RACR (RACN, ZAMN) values (10, 2);
--- Bill lines 4..10: FV/4, FV/5 (three), KFV/1 (the oil's price less 5 a piece), FVZ/1 and FV/6.
+-- Bill lines 5..10: FV/4, FV/5 (three), FVZ/1 and FV/6.
 insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (7, 1, 1, 2, 3, 1, 'T1', '+', 'FV', '1', 2, 0, 'OLEJ-5W30', 'Olej 5W30', 'Olej silnikowy 5W30', '19.20', 'szt', 30, 36.9, 215, 215, 0, '3', 0, 'N', 430, 430, 50, 50, 100, 100, 0, '');
 insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (8, 1, 1, 1, 1, 1, 'T1', '+', 'FV', '1', 4, 0, 'OLEJ-5W30', 'Olej 5W30', 'Olej silnikowy 5W30', '19.20', 'szt', 30, 36.9, 50, 61.5, 23, '3', 10, 'N', 180, 221.4, 0, 0, 0, 0, 0, '');
 insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (8, 3, 1, 1, 4, 2, 'T3', '+', 'FV', '1', 1, 0, 'KS-SERW', 'Książka serwisowa', 'Książka serwisowa', '', 'szt', 10, 10.5, 20, 21, 5, '3', 0, 'N', 20, 21, 0, 0, 0, 0, 0, '');
 insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (8, 2, 1, 1, 5, 3, 'U1', '+', 'FV', '1', 1, 0, 'USL-1', 'Wymiana oleju', 'Wymiana oleju', '', 'szt', 0, 0, 100, 100, 0, '3', 0, 'N', 100, 100, 0, 0, 0, 0, 0, '');
-insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACPK, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (3, 1, 1, 1, 1, 1, 'T1', 'R', 'KFV', '1', 2, 0, 'OLEJ-5W30', 'Olej 5W30', 'Olej silnikowy 5W30', '19.20', 'szt', 30, 36.9, -5, -6.15, 23, 1, '3', 0, 'N', -10, -12.3, 0, 0, 0, 0, 0, '');
 insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (9, 2, 1, 1, 1, 1, 'U1', '+', 'FVZ', '1', 1, 0, 'ZAL', 'Zaliczka ZL/2/2024', 'Zaliczka ZL/2/2024', '', 'szt', 0, 0, 200, 246, 23, '3', 0, 'N', 200, 246, 0, 0, 0, 0, 0, '');
 insert into RACP (RACN, TOW, MAG, WAL, VAT, LP, TOW_KOD, TYP, RODZAJ, STATUS, ILOSC, ILOSCKOR, INDEKS, NAZWA, NAZWAD, PKWIU, JMIKOD, CENAZN, CENAZB, CENASN, CENASB, VATPROC, RACNSTATUS, RABAT, RACPNB, WARTSN, WARTSB, CENASN_WAL, CENASB_WAL, WARTSN_WAL, WARTSB_WAL, DOKP, GTU) values (10, 1, 1, 1, 1, 1, 'T1', '+', 'FV', '1', 10, 0, 'OLEJ-5W30', 'Olej 5W30', 'Olej silnikowy 5W30', '19.20', 'szt', 30, 36.9, 80, 98.4, 23, '3', 0, 'N', 800, 984, 0, 0, 0, 0, 0, '');
 -- JPK attributes: cash accounting (default no, yes on FV/5/2024) and the bill's GTU codes (MPP on FV/6/2024).

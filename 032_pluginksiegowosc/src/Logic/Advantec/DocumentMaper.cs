@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using plugin_ksiegowosc.DTO;
 using plugin_ksiegowosc.Model.Advantec;
@@ -23,11 +24,11 @@ namespace plugin_ksiegowosc.Logic.Advantec
             var dok = new Dokument();
             var n = dok.Naglowek;
             n.Id = (int)r.RACN;
-            n.Typ = r.RODZAJ;
+            n.Typ = zakup ? "ZA" : "SP";
             n.Rok = r.DATARAC.Year.ToString();
             n.Kod = r.RODZAJ;
             n.Numer = r.NUMER;
-            n.NumerOryginalu = zakup ? r.NrOryginalu : null;
+            n.NumerOryginalu = r.KorygowanyRachunek ? r.KorygowanyRachunek.NumerRachunkuKorygowanego : null;
             n.KthKod = r.KH_KOD;
             n.KthNazwa = r.KTHNAZWA;
             n.KthAdres = $"{r.KTHADRES}, {r.KTHKODPOCZT} {r.KTHMIASTO}";
@@ -53,7 +54,7 @@ namespace plugin_ksiegowosc.Logic.Advantec
             n.Waluta = r.Waluta?.WALKOD ?? "PLN";
             n.Kurs = r.WAL > 1 && r.Waluta != null ? r.Waluta.WART : 1;
             n.Koryg = r.KorygowanyRachunek ? 1 : 0;
-            n.Przyczyna = r.KorygowanyRachunek ? r.KorygowanyRachunek.NumerRachunkuKorygowanego : null;
+            n.Przyczyna = r.KorygowanyRachunek ? r.KTHUWAGI.Split(new[] { Environment.NewLine }, StringSplitOptions.None)[0] : null;
             n.Anulow = r.DATAANUL.Year > 1900;
             n.Uwagi1 = r.KTHUWAGI;
             dok.Pozycje = _repo.DajPozycjeRachunku(r).Select((p, i) => new Position
@@ -88,7 +89,7 @@ namespace plugin_ksiegowosc.Logic.Advantec
             var dok = new Dokument();
             var n = dok.Naglowek;
             n.Id = (int)d.DOKN;
-            n.Typ = d.RODZAJ;
+            n.Typ = d.TYP == "+" ? "PRZ" : "RO";
             n.Rok = d.DATADOK.Year.ToString();
             n.Kod = d.RODZAJ;
             n.Numer = d.NUMER;
