@@ -42,6 +42,8 @@ namespace Tests
             Assert.Equal(new[] { "FV/1/2024", "ZK 77/2024", "KFV/1/2024", "PF/1/2024" }, naglowki.Select(n => (string)n.Element("NUMER")));
             Assert.Equal(new[] { "FV", "FZ", "FVk", "PR" }, naglowki.Select(n => (string)n.Element("TYP_DOKUMENTU")));
             Assert.Equal(new[] { "S", "Z", "S", "S" }, naglowki.Select(n => (string)n.Element("ZAKUP_SPRZEDAZ")));
+            // The correction names the bill it corrects.
+            Assert.Equal(new[] { "", "", "FV/1/2024", "" }, naglowki.Select(n => (string)n.Element("NR_DOK_ORYG")));
             var fv = naglowki[0];
             // The sale date is the linked WZ's date, one day before the bill.
             Assert.Equal(new DateTime(2024, 3, 4), ((int)fv.Element("DATY").Element("DATA_SPRZEDAZY")).ClarionToDateTime());

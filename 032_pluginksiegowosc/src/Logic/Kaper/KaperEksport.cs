@@ -275,7 +275,7 @@ namespace plugin_ksiegowosc.Logic.Kaper
         private void WspolneKorekta(Dokument dok, RacN rac)
         {
             dok.Naglowek.CzyKorekta = true;
-            dok.Naglowek.NumerKorygowanego = rac.NrOryginalu;
+            dok.Naglowek.NumerKorygowanego = rac.KorygowanyRachunek.NumerRachunkuKorygowanego;
         }
 
         private static void WspolneVat(Dokument dok, RacN rac)
