@@ -64,6 +64,9 @@ namespace Tests
             var sprzedaz = ewidencja.Elements(V7M + "SprzedazWiersz").ToList();
             Assert.NotEmpty(sprzedaz);
             Assert.Equal(sprzedaz.Count.ToString(), (string)ewidencja.Element(V7M + "SprzedazCtrl").Element(V7M + "LiczbaWierszySprzedazy"));
+            // The tax to pay is the output tax less the input tax.
+            var poz = jpk.Element(V7M + "Deklaracja").Element(V7M + "PozycjeSzczegolowe");
+            Assert.Equal("311:46:265", string.Join(":", new[] { "P_38", "P_48", "P_51" }.Select(p => (string)poz.Element(V7M + p))));
         }
 
         [Fact]
@@ -102,8 +105,11 @@ namespace Tests
             Assert.Equal(1737.10m, pln.Elements(Fa + "Faktura").Sum(f => (decimal)f.Element(Fa + "P_15")));
             Assert.Equal("8:1440.00", Ctrl(pln, "FakturaWierszCtrl"));
             Assert.Equal(1440.00m, pln.Elements(Fa + "FakturaWiersz").Sum(w => (decimal)w.Element(Fa + "P_11")));
-            Assert.Equal("FVZ/1/2024:1230.00", $"{pln.Element(Fa + "Zamowienie").Element(Fa + "P_2AZ").Value}:{pln.Element(Fa + "Zamowienie").Element(Fa + "WartoscZamowienia").Value}");
-            Assert.Equal("1:1230.00", Ctrl(pln, "ZamowienieCtrl"));
+            // The advance bill's order of two lines is written once, with both lines.
+            var zamowienie = pln.Elements(Fa + "Zamowienie").Single();
+            Assert.Equal("FVZ/1/2024:1662.00", $"{zamowienie.Element(Fa + "P_2AZ").Value}:{zamowienie.Element(Fa + "WartoscZamowienia").Value}");
+            Assert.Equal(new[] { "Olej 5W30", "Wymiana oleju" }, zamowienie.Elements(Fa + "ZamowienieWiersz").Select(w => (string)w.Element(Fa + "P_7Z")));
+            Assert.Equal("1:1662.00", Ctrl(pln, "ZamowienieCtrl"));
             var eur = pliki["jpk_fa_D_M01_EUR.xml"];
             Assert.Equal("EUR:FV/4/2024", $"{eur.Element(Fa + "Faktura").Element(Fa + "KodWaluty").Value}:{eur.Element(Fa + "Faktura").Element(Fa + "P_2A").Value}");
             Assert.Equal("1:100.00", Ctrl(eur, "FakturaCtrl"));

@@ -50,16 +50,19 @@ where
     " + (magId > 0 ? "and N.MAG = @magId" : "") + @"
     and N.DATARAC between @dataOd and @dataDo";
 
+            var zaliczki = new Dictionary<decimal, ZaliczkaInfo>();
             // ToList runs inside the using block so the rows are read before the connection is
             // closed.
             using (var conn = new SqlConnection(_sb.ConnectionString))
                 return conn.Query<ZaliczkaInfo, ZaliczkaInfo.ZaliczkaInfoWiersz, ZaliczkaInfo>(sql,
                     map: (info, wiersz) =>
                     {
-                        // Each row produces its own header object, so Wiersze must already exist
-                        // and gets exactly one line per row. Rows are not merged per invoice.
-                        info.Wiersze.Add(wiersz);
-                        return info;
+                        // The rows of one invoice are merged into its first header, which then
+                        // holds all its lines.
+                        if (!zaliczki.TryGetValue(info.RACN, out var zaliczka))
+                            zaliczki.Add(info.RACN, zaliczka = info);
+                        zaliczka.Wiersze.Add(wiersz);
+                        return zaliczka;
                     },
                     param: new
                     {
@@ -67,7 +70,7 @@ where
                         dataDo,
                         magId
                     },
-                    splitOn: "SPLiT").ToList();
+                    splitOn: "SPLiT").Distinct().ToList();
 
         }
     }

@@ -99,6 +99,8 @@ namespace plugin_ksiegowosc.Logic.JPK
             dek.PozycjeSzczegolowe.P_37 = (wartosci["P_10"] + wartosci["P_11"] + wartosci["P_13"] + wartosci["P_15"] + wartosci["P_17"] + wartosci["P_19"] + wartosci["P_21"] + wartosci["P_22"] + wartosci["P_23"] + wartosci["P_25"] + wartosci["P_27"] + wartosci["P_29"] + wartosci["P_31"]).ToString("#");
             dek.PozycjeSzczegolowe.P_38 = (wartosci["P_16"] + wartosci["P_18"] + wartosci["P_20"] + wartosci["P_24"] + wartosci["P_26"] + wartosci["P_28"] + wartosci["P_30"] + wartosci["P_32"] + wartosci["P_33"] + wartosci["P_34"]).ToString("0");
             dek.PozycjeSzczegolowe.P_48 = (wartosci["P_39"] + wartosci["P_40"] + wartosci["P_41"] + wartosci["P_43"] + wartosci["P_44"] + wartosci["P_45"] + wartosci["P_46"] + wartosci["P_47"]).ToString("#");
+            // P_51, the tax to pay, is P_38 − P_48 − P_49 − P_50 when that is above zero, else 0.
+            dek.PozycjeSzczegolowe.P_51 = ((dek.PozycjeSzczegolowe.P_38.ToDec() - dek.PozycjeSzczegolowe.P_48.ToDec() - dek.PozycjeSzczegolowe.P_49.ToDec() - dek.PozycjeSzczegolowe.P_50.ToDec()) > 0 ? dek.PozycjeSzczegolowe.P_38.ToDec() - dek.PozycjeSzczegolowe.P_48.ToDec() - dek.PozycjeSzczegolowe.P_49.ToDec() - dek.PozycjeSzczegolowe.P_50.ToDec() : 0m).ToStr(".");
             // P_53 stays zero when P_51 is positive. Otherwise P_53 = P_48 + P_49 + P_52 − P_38,
             // and it is used only when that result is above zero. Example: P_48 = 500 and P_38 =
             // 300 with the others empty give 200. If P_38 = 700, the result is negative and P_53
