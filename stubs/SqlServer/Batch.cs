@@ -199,7 +199,7 @@ namespace SqlServerStandIn {
 			using var cmd = Command(st);
 			using var r = cmd.ExecuteReader();
 			if (r.FieldCount > 0) {
-				rowcount = session != null ? session.WriteResult(r, db, inProc) : Drain(r);
+				rowcount = session != null ? session.WriteResult(r, db, inProc, st) : Drain(r);
 				return;
 			}
 			rowcount = Math.Max(0, r.RecordsAffected);

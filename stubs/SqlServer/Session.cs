@@ -308,18 +308,20 @@ namespace SqlServerStandIn {
 
 		/// <summary>
 		/// Sends the rows of a reader as one result set. Columns of a table carry the type the
-		/// schema declared; computed ones get the type their values need.
+		/// schema declared; computed ones get the type their values need, or the numeric type
+		/// SQL Server gives their expression.
 		/// </summary>
-		public long WriteResult(SqliteDataReader r, Database db, bool inProc) {
+		public long WriteResult(SqliteDataReader r, Database db, bool inProc, List<Token> st = null) {
 			int n = r.FieldCount;
 			var rows = new List<object[]>();
 			while (r.Read()) { var row = new object[n]; r.GetValues(row); rows.Add(row); }
 			var schema = r.GetSchemaTable();
 			var types = new SqlType[n];
+			var computed = Computed(st, db, n);
 			for (int i = 0; i < n; i++) {
 				var sr = schema.Rows[i];
 				types[i] = db.ColumnType(sr["BaseTableName"] as string, sr["BaseColumnName"] as string);
-				types[i] = Fit(types[i], rows, i);
+				types[i] = Fit(types[i], rows, i, computed?[i]);
 			}
 			o.Byte(0x81); o.UShort(n);
 			for (int i = 0; i < n; i++) {
@@ -339,7 +341,7 @@ namespace SqlServerStandIn {
 		static readonly System.Text.RegularExpressions.Regex DateText = new System.Text.RegularExpressions.Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3}$");
 
 		/// <summary>The declared type made wide enough for the values, or a type inferred from them.</summary>
-		static SqlType Fit(SqlType t, List<object[]> rows, int i) {
+		static SqlType Fit(SqlType t, List<object[]> rows, int i, SqlType computed) {
 			int text = 0, blob = 0; bool dbl = false, lng = false, big = false, str = false, bin = false, dates = true;
 			foreach (var row in rows) {
 				switch (row[i]) {
@@ -354,12 +356,56 @@ namespace SqlServerStandIn {
 				if (t.Kind == Kind.Binary && t.Tds == 0xA5 && !t.Plp && blob > t.MaxLen) return SqlType.VarBinary(blob);
 				return t;
 			}
+			if (computed != null && !str && !bin) return computed;
 			// A computed date (getdate(), a date variable) is stored as text of this one form.
 			if (str && dates) return SqlType.DateTimeN();
 			if (str) return SqlType.NVarChar(Math.Max(text, 2));
 			if (bin) return SqlType.VarBinary(Math.Max(blob, 1));
 			if (dbl) return SqlType.FloatN();
 			return SqlType.IntN(big ? 8 : 4);
+		}
+
+		/// <summary>
+		/// The numeric types SQL Server gives the columns of a statement's select list, where
+		/// SQLite's values lose them: isnull/coalesce and round take their first argument's type,
+		/// cast/convert the type they name, a column (alias.name or name) its table's type.
+		/// </summary>
+		static SqlType[] Computed(List<Token> st, Database db, int n) {
+			int sel = -1, end = st?.Count ?? 0, d = 0;
+			for (int i = 0; i < end; i++) {
+				if (st[i].IsOp("(")) d++; else if (st[i].IsOp(")")) d--;
+				else if (d == 0 && sel < 0 && st[i].Is("select")) sel = i;
+				else if (d == 0 && sel >= 0 && st[i].Is("from")) end = i;
+			}
+			if (sel < 0) return null;
+			var tables = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+			for (int i = 0; i + 1 < st.Count; i++)
+				if (st[i].IsName && (i == 0 || !st[i - 1].IsOp(".")) && db.TableColumns(st[i].Text) != null) {
+					var alias = st[i + 1].Is("as") && i + 2 < st.Count ? st[i + 2] : st[i + 1];
+					tables[st[i].Text] = st[i].Text;
+					if (alias.IsName) tables[alias.Text] = st[i].Text;
+				}
+			var list = TSql.Args(st, sel, end);
+			if (list.Count != n) return null;
+			if (list[0].Count > 1 && list[0][0].Is("distinct")) list[0].RemoveAt(0);
+			if (list[0].Count > 2 && list[0][0].Is("top")) list[0].RemoveRange(0, 2);
+			return list.Select(e => ExpressionType(e, db, tables)).Select(t => t?.Kind == Kind.Int || t?.Kind == Kind.Decimal || t?.Kind == Kind.Float ? t : null).ToArray();
+		}
+
+		static SqlType ExpressionType(List<Token> e, Database db, Dictionary<string, string> tables) {
+			int k = e.Count;
+			if (k > 2 && e[k - 2].Is("as")) e = e.GetRange(0, k - 2);
+			else if (k > 1 && e[k - 1].IsName && (e[k - 2].IsName || e[k - 2].IsOp(")"))) e = e.GetRange(0, k - 1);
+			if (e.Count == 1 && e[0].IsName) return tables.Values.Distinct().Select(t => db.ColumnType(t, e[0].Text)).FirstOrDefault(t => t != null);
+			if (e.Count == 3 && e[1].IsOp(".")) return tables.TryGetValue(e[0].Text, out var table) ? db.ColumnType(table, e[2].Text) : null;
+			if (e.Count < 4 || e[0].Kind != Tok.Word || !e[1].IsOp("(") || TSql.Close(e, 1) != e.Count - 1) return null;
+			var args = TSql.Args(e, 1, e.Count - 1);
+			switch (e[0].Text.ToLowerInvariant()) {
+				case "isnull": case "coalesce": case "round": return ExpressionType(args[0], db, tables);
+				case "convert": return SqlType.FromName(TSql.Join(args[0]));
+				case "cast": int a = args[0].FindLastIndex(x => x.Is("as")); return a > 0 ? SqlType.FromName(TSql.Join(args[0].Skip(a + 1))) : null;
+			}
+			return null;
 		}
 		#endregion
 	}
