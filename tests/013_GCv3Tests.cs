@@ -129,6 +129,26 @@ public class GCv3013Tests : IDisposable
     }
 
     [Fact]
+    public void GCv3_LeftSideSync_AWorkshopDeleteRemovesTheEventAndItsLinkOnce()
+    {
+        Organise();
+        var id = Appointment(1, 9, "WX12345", "Wymiana oleju");
+        var both = Appointment(2, 9, "WX55555", "Przegląd");
+        Sync().LeftSideSync();
+        var e = Google().Events.List(Calendar(1)).Execute().Items.Single();
+        // One deleted in the workshop only, the other on both sides before the next pass.
+        Google().Events.Delete(Calendar(2), Google().Events.List(Calendar(2)).Execute().Items.Single().Id).Execute();
+        Db("delete ZAMT where ZAMT in (@id, @both)", new { id, both });
+        Sync().LeftSideSync();
+        Assert.Equal("cancelled", Google().Events.Get(Calendar(1), e.Id).Execute().Status);
+        Assert.Equal(0, One<int>("select count(*) from TerminarzSync"));
+        // The pass after finds nothing left to delete on either side.
+        Sync().RightSideSync();
+        Sync().LeftSideSync();
+        Assert.Equal(0, One<int>("select count(*) from ZAMT"));
+    }
+
+    [Fact]
     public void GCv3_SettingsStore_SetsGetsAndRefusesValuesLongerThanTheColumn()
     {
         SettingsStore.Set("gcv3.test", "Test", "pierwsza");

@@ -83,10 +83,13 @@ namespace GCv3
                         case ChangeType.Deleted:
                             {
                                 subB = _repoB.GetById(subA.Id);
-                                // No null check here, unlike RightSideSync; a missing B reaches
-                                // Delete as null.
-                                _repoB.Delete(subB);
-                                _repoB.SetChangedType(subB, ChangeType.Deleted);
+                                // A missing B, or one already deleted on its side, only marks A
+                                // as deleted.
+                                if (subB != null && subB.ChangeType != ChangeType.Deleted)
+                                {
+                                    _repoB.Delete(subB);
+                                    _repoB.SetChangedType(subB, ChangeType.Deleted);
+                                }
                                 _repoA.SetChangedType(subA, ChangeType.Deleted);
 
                                 break;

@@ -119,8 +119,8 @@ select
     G.GoogleId CalendarId
 from 
     TerminarzSync S 
-    join ZAMT T on S.sowaId = T.ZAMT
-    join ZASG G on T.ZASG = G.ZASG
+    left join ZAMT T on S.sowaId = T.ZAMT
+    left join ZASG G on T.ZASG = G.ZASG
 where 
     {sqlWhere}";
 

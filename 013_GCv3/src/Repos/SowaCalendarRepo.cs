@@ -34,11 +34,11 @@ namespace GCv3.Repos
 
         public List<STask> GetLatestChanges()
         {
-            // The full outer join means a TerminarzSync row whose ZAMT is gone comes back with a
-            // null Id and a stored Crc, which SetChangeType then marks Deleted.
+            // The full outer join means a TerminarzSync row whose ZAMT is gone comes back with its
+            // sowaId as Id, read as Deleted, and a stored Crc, so SetChangeType keeps it Deleted.
             string sql = @"select 
-    T.ZAMT Id, Z.GOOGLEID CalendarId, S.GOOGLEID, isnull(P.NUMERREJ, T.NUMREJ) Numer,
-    DATAOD Poczatek, DATADO Koniec, isnull(O2.OPIS, O1.OPIS) OPIS, S.sowaCRC Crc
+    isnull(T.ZAMT, S.sowaId) Id, Z.GOOGLEID CalendarId, S.GOOGLEID, isnull(P.NUMERREJ, T.NUMREJ) Numer,
+    DATAOD Poczatek, DATADO Koniec, isnull(O2.OPIS, O1.OPIS) OPIS, S.sowaCRC Crc, case when T.ZAMT is null then @deleted end ChangeType
 from 
     TerminarzSync S 
 	full outer join ZAMT T on T.ZAMT = S.sowaId
@@ -51,11 +51,11 @@ where
     isnull(Z.STATUS, 1) = 1
     and isnull(T.TYP, 0) = 0 -- typ 1 to zadania rekurencyjne
     and isnull(T.DATAOD, GETDATE()) >= @dataOd
-    and (S.sowaId is null or T.RECVERSION <> S.sowaRowVer)";
+    and (S.sowaId is null or T.ZAMT is null or T.RECVERSION <> S.sowaRowVer)";
 
             // The date filter starts at yesterday's midnight, so entries starting earlier are
             // ignored unless their start date is null.
-            List<STask> result = GetList(sql, new { dataOd = DateTime.Now.Date.AddDays(-1) })
+            List<STask> result = GetList(sql, new { dataOd = DateTime.Now.Date.AddDays(-1), deleted = ChangeType.Deleted })
                 .Where(t => t.ChangeType != ChangeType.NotChanged)
                 .ToList();
 
@@ -216,8 +216,8 @@ where
         }
 
         /// <summary>
-        /// Order matters: a row with an Id but no stored hash is New, a row with a hash but no Id
-        /// is Deleted, and only rows with both are compared by recomputed hash.
+        /// Order matters: a row with an Id but no stored hash is New, a row with a hash read as
+        /// Deleted (its ZAMT is gone) stays Deleted, and only the others are compared by recomputed hash.
         /// </summary>
         private void SetChangeType(params STask[] tasks)
         {
@@ -229,7 +229,7 @@ where
                     {
                         t.ChangeType = ChangeType.New;
                     }
-                    else if (t.Id == null && string.IsNullOrWhiteSpace(t.Crc) == false)
+                    else if (t.ChangeType == ChangeType.Deleted && string.IsNullOrWhiteSpace(t.Crc) == false)
                     {
                         t.ChangeType = ChangeType.Deleted;
                     }
