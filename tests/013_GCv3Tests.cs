@@ -149,6 +149,34 @@ public class GCv3013Tests : IDisposable
     }
 
     [Fact]
+    public void GCv3_RightSideSync_ACalendarEditOfAnOrdersAppointmentReachesTheWorkshop()
+    {
+        Organise();
+        Db("insert into POJ (KTH, MART, MAR, MARM, NUMERREJ, NUMERNAD, NUMERSIL, KOLOR, METALIK, OPIS, WLASNY) values (1, 1, 1, 1, 'KR4455P', '', '', '', 'N', '', 0)");
+        Db(@"insert into ZAMN (KTH, MAG, WAL, PRC, POJ, KH_KOD, NR, NUMER, STATUS, WARTZN, WARTZB, WARTSN, WARTSB, WARTSN_TOW, WARTSB_TOW, WARTSN_USL, WARTSB_USL,
+            WARTSN_WAL, WARTSB_WAL, SPRZDOK, SPRZTERMIN, POJPRZEBIEG, POJBENZYNA, RODZAJ, DOWOD, KSIAZKA, OC, JAZDA, ZWROT)
+            values (1, 1, 1, 1, 1, 'K1', 7, 'ZS/7', 'OT', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 'N', 0, 0, 0, 'ZS', 'N', 'N', 'N', 'N', 'N')");
+        Db("insert into ZAMO (ZAMN, RODZAJ, OPIS, DATAO) values (1, 'OPI', 'Zlecenie: rozrząd', getdate())");
+        var id = Appointment(1, 10, "KR00000", "Termin: klient dzwonił");
+        Db("update ZAMT set ZAMN = 1 where ZAMT = @id", new { id });
+        Sync().LeftSideSync();
+        var e = Google().Events.List(Calendar(1)).Execute().Items.Single();
+        e.Start = new EventDateTime { DateTime = day.AddHours(7.5) };
+        e.End = new EventDateTime { DateTime = day.AddHours(9.5) };
+        e.Description = "Rozrząd i pompa wody";
+        Google().Events.Update(e, Calendar(1), e.Id).Execute();
+        Sync().RightSideSync();
+        var row = One<dynamic>("select DATAOD, DATADO from ZAMT");
+        Assert.Equal(day.AddHours(7.5), (DateTime)row.DATAOD);
+        Assert.Equal(day.AddHours(9.5), (DateTime)row.DATADO);
+        Assert.Equal("Rozrząd i pompa wody", One<string>("select OPIS from ZAMO where ZAMN = 1"));
+        Assert.Equal("Termin: klient dzwonił", One<string>("select O.OPIS from ZAMO O join ZAMT T on T.ZAMO = O.ZAMO"));
+        var kept = Google().Events.Get(Calendar(1), e.Id).Execute();
+        Assert.Equal(day.AddHours(7.5), kept.Start.DateTime);
+        Assert.Equal("KR4455P", kept.Summary);
+    }
+
+    [Fact]
     public void GCv3_SettingsStore_SetsGetsAndRefusesValuesLongerThanTheColumn()
     {
         SettingsStore.Set("gcv3.test", "Test", "pierwsza");

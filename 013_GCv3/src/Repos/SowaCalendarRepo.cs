@@ -202,12 +202,15 @@ update T set ZASG = G.ZASG, DATAOD = @Poczatek, DATADO = @Koniec, NUMREJ = @Nume
             return $@"select 
     T.ZAMT Id, T.ZASG, S.GOOGLEID, T.ZAMO,
     Z.GOOGLEID CALENDARID, 
-    DATAOD Poczatek, DATADO Koniec, NUMREJ Numer, POJAZD, KONTAKT, CALYDZIEN, REKURENCJA, 
-    O.OPIS, S.sowaCRC CRC
+    DATAOD Poczatek, DATADO Koniec, isnull(P.NUMERREJ, T.NUMREJ) Numer, POJAZD, KONTAKT, CALYDZIEN, REKURENCJA, 
+    isnull(O2.OPIS, O.OPIS) OPIS, S.sowaCRC CRC
 from 
     ZAMT T 
     join ZASG Z on T.ZASG = Z.ZASG 
     left join ZAMO O on T.ZAMO = O.ZAMO
+    left join ZAMO O2 on O2.ZAMN = T.ZAMN and O2.RODZAJ = 'OPI'
+    left join ZAMN N on N.ZAMN = T.ZAMN
+    left join POJ P on P.POJ = N.POJ
     left join TerminarzSync S on S.sowaId = T.ZAMT
 where
     Z.STATUS = 1
