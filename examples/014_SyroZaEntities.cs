@@ -154,7 +154,7 @@ namespace Examples
             customer.Fill(new AadUser { Username = username, DisplayName = "Jan Kowalski", Email = "jan@kowalski.example",
                 Roles = new[] { "Catalogue" }, KhFilie = new List<string> { "F01", "F02" } });
             Console.WriteLine("AAD: " + customer.ShowName + " ksk=" + customer.KhKsk + " kraj=" + customer.Kraj + " navision=" + customer.IsNavisionClient
-                + " branches=" + string.Join(",", customer.KhFilie.Select(f => f.FirKod)) + " currencies=" + string.Join(",", customer.CurrencyList));
+                + " branches=" + string.Join(",", customer.KhFilie.Select(f => f.FirKod)) + " currencies=" + (customer.CurrencyList != null ? string.Join(",", customer.CurrencyList) : "-"));
             customer.Fill(kh);
             Console.WriteLine("ERP: " + customer.ShowName + " kraj=" + customer.Kraj + " branches=" + string.Join(",", customer.KhFilie.Select(f => f.FirKod + ":" + f.FirNaz))
                 + " BZ=" + string.Join(",", customer.BZstatusList) + " routes=" + customer.RouteList.Count);

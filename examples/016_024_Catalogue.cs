@@ -81,7 +81,7 @@ namespace Examples
                 Print("Dokumenty sprzedaży", documents.Select(d => d.Numer + " " + d.DatW.ToString("yyyy-MM-dd") + " " + d.WarB + " " + d.WalKod));
                 if (documents.Count > 0)
                 {
-                    Console.WriteLine("Pozycji na " + documents[0].Numer + ": " + service.GetSellDocumentItemsAsync(documents[0].Id).Result.Count);
+                    Print("Pozycje " + documents[0].Numer, service.GetSellDocumentItemsAsync(documents[0].Id).Result.Select(i => i.Elp + ". " + i.Eindeks + " " + i.Enazwa + " " + i.Eilosc + " x " + i.Ecenaspr.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
                     PrintDocument(documents[0], service.Username, Environment.GetEnvironmentVariable("BRISATIA_COMMON_FOLDER"));
                 }
 

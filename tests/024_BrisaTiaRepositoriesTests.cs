@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -92,12 +93,15 @@ namespace Tests
             Assert.True(service.ValidateUserAsync("100200", "Warsztat1!").Result);
             var documents = service.GetSalesDocumentsAsync(new DateTime(2024, 8, 1), new DateTime(2024, 8, 31), false, false, false, false).Result;
             Assert.Equal(new[] { "FV/2024/08/0101" }, documents.Select(d => d.Numer));
+            Assert.Equal(new[] { "0 986 494 294 Klocki hamulcowe przód 2 187.60 23", "W 712/95 Filtr oleju 1 37.00 23" },
+                service.GetSellDocumentItemsAsync("FV-1").Result.Select(i => i.Eindeks + " " + i.Enazwa + " " + i.Eilosc + " " + i.Ecenaspr.ToString("0.00", CultureInfo.InvariantCulture) + " " + i.EvatPercent));
         }
 
         [Fact]
         public void VehiclesImagesCriteriaAndRepairTimesComeBack()
         {
             Assert.Equal(new[] { "BMW", "VW" }, service.GetCarMakesAsync("O").Result.Select(m => m.Marnazwa));
+            Assert.Equal(new[] { "BMW", "VW", "MAN" }, service.GetCarMakesAsync().Result.Select(m => m.Marnazwa));
             Assert.Equal(new[] { 5101m, 5102m }, service.GetModels("O", 121).Result.Select(m => m.Mod));
             Assert.Equal(70, service.GetImage(service.GetImagesList("BOS-0986494", 30, null).Result[0]).Result.Length);
             Assert.Equal(new[] { "402", "403" }, service.GetKryGru("PL", "HAM").Result.Select(k => k.Kat));
@@ -141,6 +145,31 @@ namespace Tests
 
             Assert.Throws<AggregateException>(() => repository.GetAllCarTypes(query, "2023Q1", true).Result);
             Assert.False(cache.CheckIfTypesFileExists("O", "2023Q1", "PL"));
+        }
+
+        [Fact]
+        public void CarTypesFileUncheckedIsDownloadedOnceThenReadLocally()
+        {
+            var cache = new TypesCache();
+            var repository = new CarTypesRepository(null, new FileRepository(), new UrlFactory(), cache);
+            var query = new TypesBaseQuery { Krj = "PL", Lang = "PL", Wsk = "O" };
+            Assert.Equal(3, repository.GetAllCarTypes(query, "2024Q3", false).Result.Count());
+            File.WriteAllText(cache.GetTypesFilePath("O", "2024Q3", "PL"), "[{\"Typ\":14001}]");
+            Assert.Equal(14001, (int)repository.GetAllCarTypes(query, "2024Q3", false).Result.Single().Typ);
+        }
+
+        [Fact]
+        public void AnHttpsAddressIsFetchedOverTlsFromItsHost()
+        {
+            var tls = new TcpListener(IPAddress.Loopback, 0);
+            tls.Start();
+            var download = new FileRepository().DownloadStringAsync("https://127.0.0.1:" + ((IPEndPoint)tls.LocalEndpoint).Port + "/cartypes/O.md5");
+            var accept = tls.AcceptTcpClientAsync();
+            Assert.True(accept.Wait(10000));
+            using (var client = accept.Result)
+                Assert.Equal(0x16, client.GetStream().ReadByte());
+            tls.Stop();
+            Assert.Throws<AggregateException>(() => download.Result);
         }
 
         [Fact]

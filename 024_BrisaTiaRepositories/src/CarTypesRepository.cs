@@ -52,7 +52,7 @@ namespace BrisaTia.Repositories
         public Task<IEnumerable<CarTypeWpf>> GetAllCarTypes(TypesBaseQuery query, string tecdocEdycjaOnline, IFileDownloadingInfo downloadingState, bool checkMD5)
         {
             bool file = carTypesCache.CheckIfTypesFileExists(query.Wsk, tecdocEdycjaOnline, query.Lang);
-            if (file && checkMD5 ? CheckFileMD5(query, tecdocEdycjaOnline) : false)
+            if (file && (!checkMD5 || CheckFileMD5(query, tecdocEdycjaOnline)))
                 return Task<IEnumerable<CarTypeWpf>>.Factory.StartNew(() =>
                 {
                     return GetAllCarTypesFromLocal(query, tecdocEdycjaOnline);
@@ -65,7 +65,7 @@ namespace BrisaTia.Repositories
                     {
                         try
                         {
-                            if (checkMD5 ? CheckFileMD5(query, tecdocEdycjaOnline) : false)
+                            if (!checkMD5 || CheckFileMD5(query, tecdocEdycjaOnline))
                                 return GetAllCarTypesFromLocal(query, tecdocEdycjaOnline);
 
                             File.Delete(carTypesCache.GetTypesFilePath(query.Wsk, tecdocEdycjaOnline, query.Lang));

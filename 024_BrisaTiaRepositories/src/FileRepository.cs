@@ -20,7 +20,7 @@ namespace BrisaTia.Repositories
                     wb.DownloadFileCompleted += new AsyncCompletedEventHandler(DownloadCompleted);
                     wb.DownloadProgressChanged += new DownloadProgressChangedEventHandler(ProgressChanged);
 
-                    Uri address = urlAddress.StartsWith("http://", StringComparison.OrdinalIgnoreCase) ? 
+                    Uri address = urlAddress.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || urlAddress.StartsWith("https://", StringComparison.OrdinalIgnoreCase) ? 
                         new Uri(urlAddress) : new Uri("http://" + urlAddress);
                     wb.DownloadFileAsync(address, location, new DownloadState() {Info=state, Promise=promise});
                 }
@@ -45,7 +45,7 @@ namespace BrisaTia.Repositories
 
         public string DownloadString(string address)
         {
-            Uri uriAddress = address.StartsWith("http://", StringComparison.OrdinalIgnoreCase) ?
+            Uri uriAddress = address.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || address.StartsWith("https://", StringComparison.OrdinalIgnoreCase) ?
                         new Uri(address) : new Uri("http://" + address);
 
             WebClient wb = new WebClient();

@@ -191,7 +191,7 @@ namespace BrisaTiaServerStub
                         return product["Details"] ?? new JObject();
                     }
                 case "carmake/getallmakes":
-                    return new JArray(Items("Makes"));
+                    return new JArray(Items("Makes").ToList());
                 case "carmake/getmakesforwsk":
                     return new JArray(Items("Makes").Where(m => Str(m, "Wsk") == Str(request, "Wsk")));
                 case "carmodel/getmodelsforwsk":
@@ -205,7 +205,12 @@ namespace BrisaTiaServerStub
                 case "documents/getordersdocuments":
                     return Documents("OrderDocuments", request, khKod);
                 case "documents/getselldocumentitems":
-                    return new JArray(Items("SellDocumentItems").Where(i => Str(i, "DocumentId") == Str(request, "DocumentId")));
+                    return new JArray(Items("SellDocumentItems").Where(i => Str(i, "DocumentId") == Str(request, "DocumentId")).Select((i, n) =>
+                    {
+                        var product = Products().FirstOrDefault(p => Str(p, "Tow") == Str(i, "Tow"));
+                        return new JObject { { "Elp", (n + 1).ToString() }, { "EtowKod", i["Tow"] }, { "Eindeks", Str(product, "Indeks") ?? Str(i, "Tow") },
+                            { "Enazwa", Str(product, "Townazwa") }, { "Eilosc", Str(i, "Ilosc") }, { "Ecenaspr", i["Cena"] }, { "EvatPercent", i["Vat"] } };
+                    }));
                 case "documents/getorderdocumentitems":
                     return new JArray(Items("OrderDocumentItems").Where(i => Str(i, "DocumentId") == Str(request, "DocumentId")));
                 case "images/getimageslist":
