@@ -14,6 +14,7 @@ using BrisaTia.Repositories.Comunication;
 using BrisaTia.Repositories.Customers;
 using BrisaTia.Repositories.ERP;
 using BrisaTia.Repositories.PrintService;
+using BrisaTia.Repositories.Results;
 using BrisaTia.Shared.Args;
 using BrisaTia.Shared.Storage;
 using IXVONO.Globalization;
@@ -22,6 +23,7 @@ using Microsoft.Win32;
 using PririRix.AAD;
 using PririRix.Communication;
 using SyroZa.Entities.Documents;
+using SyroZa.Entities.Query;
 using WPF.Core;
 
 namespace Examples
@@ -98,6 +100,7 @@ namespace Examples
                 Print("Czasy napraw", top.Select(r => r.Id + " " + r.Name));
                 Print("Czasy napraw w " + top[0].Name, service.GetRepairTimesList("PL", 0, null, 1, top[0].Id, null, null, null).Result.Select(r => r.Id + " " + r.Name));
                 Console.WriteLine("e-zamówienie kontrahenta: " + (service.GetEzamKh(service.Username, "000000").Result != null ? "jest" : "brak"));
+                RunCatalogueReads(service, first);
 
                 List<BrisaTia.Entities.LoginSaver.Login> saved;
                 var logins = new LoginsRepository(service.Settings, new LocalStorageManager());
@@ -110,6 +113,49 @@ namespace Examples
                 RunErpJobs(service, args[1], args[2]);
             }
             return 0;
+        }
+
+        // The other public reads of 016 and 024's repositories, one line each.
+        private static void RunCatalogueReads(ICKODataService service, SyroZa.Entities.Result.Result first)
+        {
+            var web = new CommonFactory(() => false).CreateWebApiRepository();
+            var storage = new FileOperationsManager(new BrisaTia.Shared.SimpleAES());
+            Func<IEnumerable<SyroZa.Entities.Result.Result>, string> tows = results => string.Join(", ", results.Select(r => r.Tow));
+            var sta = new StaCenRespository((WebApiRepository)web).GetStaCen(new StaCenQuery { Kth = service.Username, Wal = "PLN", Tow = new[] { first.Tow } }).Result.Single();
+            Console.WriteLine("Stan i cena " + sta.Tow + ": " + sta.Price.DN + " netto, " + sta.Price.DB + " brutto, " + string.Join(", ", sta.Stock.Select(f => f.Fir + " " + f.Quantity)));
+            var results = new ResultRepository(web);
+            Console.WriteLine("Katalog dla typu 14001, grupa 402: " + tows(results.GetResultCatalogue(new ResultCatalogueQuery { TypeID = 14001, GroupGens = "402", Wsk = "O" }).Result));
+            Console.WriteLine("Cennik grupy 01, 'klocki', strona 1 po 2: " + tows(results.GetResultPricelist(new ResultPricelistQuery { Gru = "01", SearchString = "klocki", PageNr = 1, PageSize = 2 }).Result));
+            Console.WriteLine("Kryteria HAM, grubość 17: " + tows(results.GetResultCriteria(new ResultCriteriaQuery { Gru = "HAM", KatInfParams = new List<KeyValuePair<int, int>> { new KeyValuePair<int, int>(2, 17) }, GetAllResults = true }).Result));
+            var priceLists = new PriceListRepository(web, new LocalStorageManager(), storage);
+            Console.WriteLine("Drzewo cennika: " + string.Join(", ", priceLists.GetTreePriceListGru(new BaseQuery { Lang = "PL", Krj = "PL" }).Result.Select(g => g.Gru + " " + g.GruNaz)));
+            Console.WriteLine("Grupy cennika z 'filtr': " + string.Join(", ", priceLists.GetResultPricelistGroup(new ResultPricelistGroupQuery { SearchString = "filtr" }).Result.Select(g => g.Gru)));
+            var producers = new KthRepository(web, new LocalStorageManager(), storage);
+            Console.WriteLine("Producenci: " + string.Join(", ", producers.GetAllProd(new BaseQuery { Lang = "PL", Krj = "PL" }).Result.Select(k => k.Kth + " " + k.Naz)));
+            Console.WriteLine("Producenci w grupie 0101: " + string.Join(", ", producers.GetResultPricelistProd(new ResultPricelistBaseQuery { Gru = "0101" }).Result.Select(k => k.Naz)));
+            Console.WriteLine("Opony zimowe, średnice: " + string.Join(", ", new TiresKryRepository(web).GetDiameters(new TiresKryQuery { Inf = new[] { 32 } }).Result.Values));
+            var pdfs = new PdfsRepository(web);
+            string pdf = pdfs.GetPdfsList(new PdfsListQuery { TowKod = first.Tow, Lang = "PL", Kraj = "PL" }).Result.First();
+            Console.WriteLine("PDF " + pdf + ": " + pdfs.GetPdf(pdf).Result.Length + " B");
+            var history = new HistoryRepository(web);
+            history.AddHistory(new HistoryAddQuery { UserName = service.Username, KhKod = service.Username, Data = DateTime.Now, SearchString = "0986494294", ResultsCount = 1, Found = true }).Wait();
+            int count = history.GetHistory(new HistoryQuery { UserName = service.Username }).Result.Count();
+            history.ClearHistory(new HistoryQuery { UserName = service.Username }).Wait();
+            Console.WriteLine("Historia: " + count + " wpis, po wyczyszczeniu " + history.GetHistory(new HistoryQuery { UserName = service.Username }).Result.Count());
+            new VinRepository(web).InsertVin(new VinTypQuery { Vin = "WVWZZZ1KZ6W000001", Rej = "WA12345", Mar = 121, Mod = 5101, Typ = 14001, Wsk = "O" }).Wait();
+            Console.WriteLine("VIN WVWZZZ1KZ6W000001 zapisany dla typu 14001");
+            new LogRepository(web).LogErrorAsync(new { Message = "Przykładowy błąd", Source = "catalogue" }).Wait();
+            Console.WriteLine("Błąd zapisany w dzienniku serwera");
+            var types = new CarTypesRepository(web);
+            Console.WriteLine("Typ 15001 (polecenie zewnętrzne): " + types.GetCarTypeByIdForExternalCommand(new TypesExactQuery { Wsk = "O", Typ = "15001" }).Result.Modnazwa);
+            Console.WriteLine("Typy KBA 0603/AHU: " + string.Join(", ", types.GetCarTypesByKba(new TypesKbaQuery { Wsk = "O", Kba = "0603AHU" }).Result.Select(t => t.Typ)));
+            Console.WriteLine("Typy z silnikiem BKC: " + string.Join(", ", types.GetCarTypesByMotkod(new TypesMotkodQuery { Wsk = "O", Motkod = "BKC" }).Result.Select(t => t.Typ)));
+            var thumbnails = service.GetImagesListThumbnailMultiple(new List<ImagesListQuery> { new ImagesListQuery { TowKod = first.Tow }, new ImagesListQuery { TowKod = "MAN-W71295" } }).Result;
+            Console.WriteLine("Miniatury dla " + first.Tow + " i MAN-W71295: " + string.Join(", ", thumbnails.Select(t => t.Length + " B")));
+            Console.WriteLine("Parametry kategorii 402: " + string.Join(", ", service.GetKryParametry("PL", 402, null, false).Result.Select(p => p.Key + " " + p.Value)));
+            Console.WriteLine("Wartości parametrów 402 przy osi przód: " + string.Join(", ", service.GetKryParametry("PL", 402, new[] { 2 }, new KeyValuePair<string, string>("1", "przód")).Result.Select(i => i.Inf + "=" + i.Info)));
+            var order = service.GetEzamN(service.Username, "000000", "BT-1", "Pilne", "D", "G", "K", "N", "ASY1").Result;
+            Console.WriteLine("Nagłówek e-zamówienia: " + order.Id + " " + order.NrErp + " " + order.FirKod + " " + order.DataR);
         }
 
         private static void RunErpJobs(ICKODataService service, string login, string password)

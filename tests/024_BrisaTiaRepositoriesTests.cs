@@ -19,6 +19,8 @@ using BrisaTia.Repositories.Customers;
 using BrisaTia.Repositories.ERP;
 using BrisaTia.Repositories.NetExplainServiceReference;
 using BrisaTia.Repositories.PrintService;
+using BrisaTia.Repositories.Results;
+using BrisaTia.Contracts.Repositories;
 using BrisaTia.Services.CarTypes;
 using BrisaTia.Shared.Args;
 using BrisaTia.Shared.Storage;
@@ -170,6 +172,107 @@ namespace Tests
                 Assert.Equal(0x16, client.GetStream().ReadByte());
             tls.Stop();
             Assert.Throws<AggregateException>(() => download.Result);
+        }
+
+        private IWebApiRepository Web()
+        {
+            Assert.True(service.ValidateUserAsync("100200", "Warsztat1!").Result);
+            return new CommonFactory(() => false).CreateWebApiRepository();
+        }
+
+        [Fact]
+        public void StockAndPricesOfTheAskedProducts()
+        {
+            var sta = new StaCenRespository((WebApiRepository)Web()).GetStaCen(new StaCenQuery { Tow = new[] { "BOS-0986494" }, TowWithQty = new Dictionary<string, decimal> { { "FER-FDB1641", 1 } } }).Result.ToList();
+            Assert.Equal("BOS-0986494 187.60 230.75 WAW:8 KRK:4|FER-FDB1641 131.50 161.75 ", string.Join("|", sta.Select(r => string.Format(CultureInfo.InvariantCulture, "{0} {1:0.00} {2:0.00} ", r.Tow, r.Price.DN, r.Price.DB)
+                + string.Join(" ", r.Stock.Select(f => f.Fir + ":" + f.Quantity)))));
+        }
+
+        [Fact]
+        public void ResultsByTypePriceListPageAndCriteria()
+        {
+            var results = new ResultRepository(Web());
+            Assert.Equal(new[] { "TRW-GDB1550", "FER-FDB1641" }, results.GetResultCatalogue(new ResultCatalogueQuery { TypeID = 15001, GroupGens = "402,403" }).Result.Select(r => r.Tow));
+            Assert.Equal(new[] { "FER-FDB1641" }, results.GetResultPricelist(new ResultPricelistQuery { Gru = "01", SearchString = "hamulcowe", PageNr = 2, PageSize = 2 }).Result.Select(r => r.Tow));
+            Assert.Equal(new[] { "TRW-GDB1550" }, results.GetResultPricelist(new ResultPricelistQuery { Kth = "161" }).Result.Select(r => r.Tow));
+            Assert.Equal(new[] { "BOS-0986494", "FER-FDB1641" }, results.GetResultCriteria(new ResultCriteriaQuery { Gru = "HAM", KatInfParams = new List<KeyValuePair<int, int>> { new KeyValuePair<int, int>(2, 17) }, GetAllResults = true }).Result.Select(r => r.Tow));
+        }
+
+        [Fact]
+        public void PriceListTreeAndProducersAreReadOnceADayAndByGroup()
+        {
+            var web = Web();
+            var storage = new FileOperationsManager(new BrisaTia.Shared.SimpleAES());
+            var tree = new PriceListRepository(web, new LocalStorageManager(), storage);
+            var producers = new KthRepository(web, new LocalStorageManager(), storage);
+            Assert.Equal(3, tree.GetTreePriceListGru(new BaseQuery { Lang = "PL" }).Result.Count);
+            Assert.Equal(4, producers.GetAllProd(new BaseQuery { Lang = "PL" }).Result.Count);
+            Assert.True(SpinWait.SpinUntil(() => Directory.GetFiles(folder, "*_PL_*.json").Count(f => new FileInfo(f).Length > 0) == 2, 10000));
+            Assert.Equal(3, tree.GetTreePriceListGru(new BaseQuery { Lang = "PL" }).Result.Count);
+            Assert.Equal(4, producers.GetAllProd(new BaseQuery { Lang = "PL" }).Result.Count);
+            Assert.Single(server.Requests, r => r.Contains("gettreepricelistgru"));
+            Assert.Single(server.Requests, r => r.Contains("getallprod"));
+            Assert.Equal(new[] { "01", "0101" }, tree.GetResultPricelistGroup(new ResultPricelistGroupQuery { SearchString = "GDB", Gru = "01" }).Result.Select(g => g.Gru));
+            Assert.Equal(new[] { "MANN-FILTER" }, producers.GetResultPricelistProd(new ResultPricelistBaseQuery { Gru = "02" }).Result.Select(k => k.Naz));
+        }
+
+        [Fact]
+        public void CriteriaParametersAndTheirValuesNarrowedByAChosenOne()
+        {
+            Assert.Equal(new[] { "2 Grubość [mm]", "1 Oś" }, service.GetKryParametry("PL", 402, null, true).Result.Select(p => p.Key + " " + p.Value));
+            Assert.Equal(new[] { "1=przód", "1=tył", "2=17", "2=20" }, service.GetKryParametry("PL", 402, new[] { 1, 2 }, null).Result.Select(i => i.Inf + "=" + i.Info));
+            Assert.Equal(new[] { "1=tył", "2=17" }, service.GetKryParametry("PL", 402, new[] { 1, 2 }, new KeyValuePair<string, string>("1", "tył")).Result.Select(i => i.Inf + "=" + i.Info));
+        }
+
+        [Fact]
+        public void TyreDictionaryHoldsTheValuesOfTyresWithTheChosenOnes()
+        {
+            var tires = new TiresKryRepository(Web());
+            Assert.Equal(new[] { "Lato", "Zima" }, tires.GetSeasons(new TiresKryQuery { Inf = new[] { 31 } }).Result.Values);
+            Assert.Equal(new[] { "Zima" }, tires.GetSeasons(new TiresKryQuery { Inf = new[] { 1, 31 } }).Result.Values);
+        }
+
+        [Fact]
+        public void PdfsAndTheThumbnailBatchOfProducts()
+        {
+            var pdfs = new PdfsRepository(Web());
+            Assert.StartsWith("%PDF", Encoding.ASCII.GetString(pdfs.GetPdf(pdfs.GetPdfsList(new PdfsListQuery { TowKod = "BOS-0986494" }).Result.Single()).Result));
+            Assert.Equal(new[] { 70 }, service.GetImagesListThumbnailMultiple(new List<ImagesListQuery> { new ImagesListQuery { TowKod = "MAN-W71295" }, new ImagesListQuery { TowKod = "BOS-0986494" } }).Result.Select(i => i.Length));
+        }
+
+        [Fact]
+        public void HistoryVinAndErrorsAreSentToTheServer()
+        {
+            var web = Web();
+            var history = new HistoryRepository(web);
+            history.AddHistory(new HistoryAddQuery { UserName = "100200", Data = new DateTime(2024, 1, 1), SearchString = "GDB1550" }).Wait();
+            history.AddHistory(new HistoryAddQuery { UserName = "100200", Data = new DateTime(2024, 2, 1), SearchString = "W 712/95" }).Wait();
+            Assert.Equal(new[] { "W 712/95", "GDB1550" }, history.GetHistory(new HistoryQuery { UserName = "100200" }).Result.Select(h => h.SearchString));
+            history.ClearHistory(new HistoryQuery { UserName = "100200" }).Wait();
+            Assert.Empty(history.GetHistory(new HistoryQuery { UserName = "100200" }).Result);
+            new VinRepository(web).InsertVin(new VinTypQuery { Vin = "WVWZZZ1KZ6W000001", Typ = 14002, Wsk = "O" }).Wait();
+            Assert.Equal(14002m, server.Vins["WVWZZZ1KZ6W000001"]);
+            new LogRepository(web).LogErrorAsync(new { Message = "Błąd" }).Wait();
+            Assert.Equal("{\"Message\":\"Błąd\"}", server.LoggedErrors.Single());
+        }
+
+        [Fact]
+        public void CarTypesByIdKbaAndEngineCode()
+        {
+            var types = new CarTypesRepository(Web());
+            Assert.Equal(15001m, types.GetCarTypeByIdForExternalCommand(new TypesExactQuery { Wsk = "O", Typ = "15001" }).Result.Typ);
+            Assert.Equal(new[] { 14002m }, types.GetCarTypesByKba(new TypesKbaQuery { Wsk = "O", Kba = "0603 ahv" }).Result.Select(t => t.Typ));
+            Assert.Equal(new[] { 14002m }, types.GetCarTypesByMotkod(new TypesMotkodQuery { Wsk = "O", Motkod = "BXE" }).Result.Select(t => t.Typ));
+        }
+
+        [Fact]
+        public void EOrderHeaderGetsANumberAndTheCustomersBranch()
+        {
+            Assert.True(service.ValidateUserAsync("100200", "Warsztat1!").Result);
+            var order = service.GetEzamN("100200", "000000", "BT-7", "uwagi", "D", "G", "K", "N", "A1", "2024-09-02").Result;
+            Assert.Equal("1 WAW 2024-09-02 BT-7", order.Id + " " + order.FirKod + " " + order.DataR + " " + order.Nr_brisatia);
+            Assert.StartsWith("ZAM/", order.NrErp);
+            Assert.Throws<AggregateException>(() => service.GetEzamN("300400", "000000", "BT-8", null, null, null, null, null, null).Result);
         }
 
         [Fact]

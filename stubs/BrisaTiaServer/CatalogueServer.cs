@@ -4,7 +4,8 @@
 //   (HMAC-SHA256 of the relative url under the application key, lower-case hex); a wrong one is refused
 //   with 403. The answers are computed from a catalogue data file (catalogue.json): product search by
 //   index, product code and barcode, cross references, product details, makes, models, types,
-//   documents of the signed-in customer, images, the criteria tree, repair times, e-orders, companies.
+//   documents of the signed-in customer, images, the criteria tree, repair times, e-orders, companies;
+//   the other reads in CatalogueReads.cs.
 // - /cartypes/: the car-types file of a vehicle kind, edition and language, and its MD5.
 // - /ExplainService.svc: the WCF Explain service (SOAP 1.1, as basicHttpBinding sends it), answering
 //   with this server's addresses and the edition from the data file.
@@ -148,9 +149,10 @@ namespace BrisaTiaServerStub
             JToken request = string.IsNullOrWhiteSpace(body) ? JValue.CreateNull() : JToken.Parse(body);
             string khKod = ctx.Request.Headers["kh_kod"] ?? string.Empty;
 
-            if (path == "images/getimage" || path == "images/getimageslistthumbnail" || path == "images/getgruthumbnail")
+            if (path == "images/getimage" || path == "images/getimageslistthumbnail" || path == "images/getgruthumbnail"
+                || path == "images/getimageslistthumbnailmultiple" || path == "pdfs/getpdf")
             {
-                byte[] bytes = Image(path, request);
+                byte[] bytes = path == "pdfs/getpdf" ? Pdf(request) : path == "images/getimageslistthumbnailmultiple" ? ThumbnailBatch(request) : Image(path, request);
                 if (bytes == null)
                     WriteError(ctx.Response, 404, "No such image");
                 else
@@ -235,7 +237,7 @@ namespace BrisaTiaServerStub
                 case "fir/returnfirlist":
                     return new JArray(Items("Firs").Where(f => Str(f, "Kraj") == query["kraj"]));
             }
-            return null;
+            return MoreAnswers(path, request);
         }
 
         private JToken SignIn(string login, string password)
@@ -326,6 +328,8 @@ namespace BrisaTiaServerStub
             result.Remove("CrossReferences");
             result.Remove("Images");
             result.Remove("Details");
+            foreach (var name in new[] { "Cena", "Vat", "Stock", "Types", "Kry", "Pdfs" })
+                result.Remove(name);
             return result;
         }
 
