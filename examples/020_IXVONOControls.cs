@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using IXVONO.Controls;
 using IXVONO.Controls.Common;
+using IXVONO.Controls.Design;
 using IXVONO.Data;
 using HorizontalAlignment = IXVONO.Controls.Common.HorizontalAlignment;
 
@@ -63,6 +64,7 @@ namespace Examples
             editors.Controls.AddRange(new Control[]
             {
                 new ICTextEdit { Width = 120, Text = "Tekst", ActiveColor = Color.LightYellow, CharacterCasing = CharacterCasing.Upper },
+                new ICTextLabel { Width = 120, Label = "Kod", Text = "A-12" },
                 new ICMemoEdit { Width = 120, Height = 40, Text = "Uwagi\r\ndo towaru" },
                 combo, store,
                 new ICDateEdit { Width = 110, MinDate = new DateTime(2020, 1, 1), MaxDate = new DateTime(2030, 12, 31) },

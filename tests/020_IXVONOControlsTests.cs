@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -14,6 +16,28 @@ using HorizontalAlignment = IXVONO.Controls.Common.HorizontalAlignment;
 
 namespace Tests
 {
+    /// <summary>
+    /// Hands keys to a control as the message loop does: its pre-processing first (where a parent may take a
+    /// dialog key), then the control. SendKeys needs an active window, which Xvfb without a window manager has not.
+    /// </summary>
+    internal static class Keyboard
+    {
+        public static void Press(Control control, Keys key) { Send(control, 0x100 /* WM_KEYDOWN */, (int)key); }
+
+        public static void Type(Control control, string text)
+        {
+            foreach (char c in text)
+                Send(control, 0x102 /* WM_CHAR */, c);
+        }
+
+        private static void Send(Control control, int msg, int wParam)
+        {
+            Message message = Message.Create(control.Handle, msg, (IntPtr)wParam, IntPtr.Zero);
+            if (control.PreProcessControlMessage(ref message) != PreProcessControlState.MessageProcessed)
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
+        }
+    }
+
     [Collection("IXVONO windows")]
     public class IxvonoControls020GridFilterTests : IDisposable
     {
@@ -111,6 +135,24 @@ namespace Tests
             Assert.Null(_view.AutofilterParameters);
             Assert.Equal("t.NAZWA LIKE 'O''Ne%' AND t.CENA <= 20", _view.DatabaseFilterString());
             Assert.Equal("NAZWA LIKE 'O''Ne%' AND CENA <= 20", _view.LocalFilterString());
+        }
+
+        [Fact]
+        public void FilterRow_EnterAppliesTheTypedValue()
+        {
+            using (Form form = new Form())
+            {
+                form.Controls.Add(_grid);
+                form.Show();
+                TextBox box = _grid.Controls.OfType<TextBox>().Single(b => b.Tag == _view.Columns["NAZWA"]);
+                box.Focus();
+                Keyboard.Type(box, "Fil");
+                Keyboard.Press(box, Keys.Enter);
+
+                Assert.True(box.Focused);
+                Assert.Equal(1, _filterChanges);
+                Assert.Equal("Fil", _view.GetColumnFilter("colNAZWA"));
+            }
         }
 
         [Fact]
@@ -297,6 +339,21 @@ namespace Tests
         }
 
         [Fact]
+        public void TextLabel_ShowsInAFormAndTakesTypedText()
+        {
+            using (Form form = new Form())
+            {
+                IXVONO.Controls.Design.ICTextLabel textLabel = new IXVONO.Controls.Design.ICTextLabel { Label = "Ilość" };
+                form.Controls.Add(textLabel);
+                form.Show();
+                Keyboard.Type(textLabel.Controls.OfType<ICTextEdit>().Single(), "42");
+
+                Assert.Equal(42, textLabel.ToInt32());
+                Assert.Equal(textLabel.Controls.OfType<ICLabel>().Single().ForeColor, textLabel.ForeColor);
+            }
+        }
+
+        [Fact]
         public void ToolStripComboBox_AddsDistinctRowsAndTextBoxConvertsValue()
         {
             DataTable table = new DataTable();
@@ -339,10 +396,11 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("DATA", "2024", 4)]
-        [InlineData("DATA", "1/2024", 1)]
-        [InlineData("CENA", ">=20", 4)]
-        public void FilterRow_RequeriesTheAdapter(string field, string filter, int rows)
+        [InlineData("DATA", "2024", 4, true)]
+        [InlineData("DATA", "1/2024", 1, true)]
+        [InlineData("CENA", ">=20", 4, true)]
+        [InlineData("DATA", "3/2024", 1, false)]
+        public void FilterRow_RequeriesTheAdapter(string field, string filter, int rows, bool partialFilling)
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
@@ -351,7 +409,7 @@ namespace Tests
                 DataSet dataSet = new DataSet();
                 dataSet.Tables.Add("T");
                 ICBindingSource bindingSource = new ICBindingSource { DataSource = dataSet, DataMember = "T" };
-                ICTableAdapterUniversal adapter = new ICTableAdapterUniversal(_connection) { AllowPartialFilling = true, HideDbExceptions = false };
+                ICTableAdapterUniversal adapter = new ICTableAdapterUniversal(_connection) { AllowPartialFilling = partialFilling, HideDbExceptions = false };
                 adapter.BindingSource = bindingSource;
                 adapter.SelectCommandText = "SELECT ID, NAZWA, CENA, CAST(DATA AS date) AS DATA FROM IXVONO_TOWAR ORDER BY ID";
                 Assert.Equal(6, bindingSource.Fill());
@@ -362,8 +420,11 @@ namespace Tests
 
                 view.SetColumnFilter("col" + field, filter);
                 view.PrepareAutoFilter();
-                foreach (Parameter parameter in view.AutofilterParameters)
-                    bindingSource.Parameters.Add(parameter);
+                if (partialFilling)
+                    foreach (Parameter parameter in view.AutofilterParameters)
+                        bindingSource.Parameters.Add(parameter);
+                else
+                    bindingSource.Parameters.Add(new ParameterSqlLiteral("FILTR", view.DatabaseFilterString()));
 
                 Assert.Equal(rows, bindingSource.Fill());
                 Assert.Equal(rows, bindingSource.Count);

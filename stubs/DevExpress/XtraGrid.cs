@@ -113,6 +113,8 @@ namespace DevExpress.XtraGrid
                 if (!_filterBoxes.TryGetValue(column, out box))
                 {
                     box = new TextBox { Tag = column };
+                    // The grid takes Enter as a dialog key; the box asks for it first, as the real filter row does.
+                    box.PreviewKeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) e.IsInputKey = true; };
                     box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) CommitFilterRowValue((TextBox)s); };
                     box.Leave += (s, e) => CommitFilterRowValue((TextBox)s);
                     box.TextChanged += (s, e) => { if (((GridColumn)((TextBox)s).Tag).OptionsFilter.ImmediateUpdateAutoFilter) CommitFilterRowValue((TextBox)s); };

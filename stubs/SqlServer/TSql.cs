@@ -332,8 +332,8 @@ namespace SqlServerStandIn {
 
 		/// <summary>
 		/// (019_IXVONO/020_IXVONOControls' grid filter row) CAST(x AS date) keeps the date part, in
-		/// the stand-in's date text form; a variable compared with it is read as T-SQL reads date
-		/// text, mm/dd/yyyy or ISO.
+		/// the stand-in's date text form; a variable or text literal compared with it is read as
+		/// T-SQL reads date text, mm/dd/yyyy or ISO.
 		/// </summary>
 		static List<Token> DateCasts(List<Token> t) {
 			var r = new List<Token>();
@@ -348,7 +348,7 @@ namespace SqlServerStandIn {
 						continue;
 					}
 				}
-				if (date && i + 1 < t.Count && t[i].Kind == Tok.Op && Comparisons.Contains(t[i].Text) && t[i + 1].Kind == Tok.Var) {
+				if (date && i + 1 < t.Count && t[i].Kind == Tok.Op && Comparisons.Contains(t[i].Text) && (t[i + 1].Kind == Tok.Var || t[i + 1].Kind == Tok.String)) {
 					string v = t[++i].Text;
 					r.Add(t[i - 1]);
 					r.AddRange(P($"(case when {v} like '__/__/____' then substr({v}, 7, 4) || '-' || substr({v}, 1, 2) || '-' || substr({v}, 4, 2) || ' 00:00:00.000' else {v} end)"));

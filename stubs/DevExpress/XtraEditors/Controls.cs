@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors
         public LabelControl()
         {
             AutoSize = true;
+            ForeColor = SystemColors.ControlText;   // its own colour, not the parent's
             Appearance.Changed += (s, e) =>
             {
                 if (Appearance.Font != null) Font = Appearance.Font;
