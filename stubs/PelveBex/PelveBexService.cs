@@ -62,8 +62,6 @@ namespace PelveBexServer
 			_password = password;
 			Address = "http://127.0.0.1:" + port + "/";
 			_listener.Prefixes.Add(Address);
-			_listener.Realm = "PelveBex";
-			_listener.AuthenticationSchemes = password == null ? AuthenticationSchemes.Anonymous : AuthenticationSchemes.Basic;
 		}
 
 		public void Start()
@@ -99,8 +97,9 @@ namespace PelveBexServer
 			string contentType = "application/hal+json;charset=UTF-8";
 			try
 			{
-				var identity = context.User == null ? null : context.User.Identity as HttpListenerBasicIdentity;
-				if (_password != null && (identity == null || identity.Name != "pelvebex" || identity.Password != _password))
+				// The listener stays anonymous (Mono's Basic listener drops the client's signed-in retry); the
+				// Authorization header is checked here.
+				if (_password != null && request.Headers["Authorization"] != "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("pelvebex:" + _password)))
 				{
 					response.AddHeader("WWW-Authenticate", "Basic realm=\"PelveBex\"");
 					throw new HttpError(401, "Bad credentials");
