@@ -344,11 +344,16 @@ namespace Tests
             using (Form form = new Form())
             {
                 IXVONO.Controls.Design.ICTextLabel textLabel = new IXVONO.Controls.Design.ICTextLabel { Label = "Ilość" };
+                int changes = 0;
+                textLabel.TextChanged += (sender, e) => changes++;
                 form.Controls.Add(textLabel);
                 form.Show();
                 Keyboard.Type(textLabel.Controls.OfType<ICTextEdit>().Single(), "42");
 
                 Assert.Equal(42, textLabel.ToInt32());
+                Assert.Equal(2, changes);
+                textLabel.Text = "7";
+                Assert.Equal(3, changes);
                 Assert.Equal(textLabel.Controls.OfType<ICLabel>().Single().ForeColor, textLabel.ForeColor);
             }
         }

@@ -237,6 +237,7 @@ namespace IXVONO.Controls.Design
 			this.textEdit.Properties.Appearance.Options.UseFont = true;
 			this.textEdit.Size = new System.Drawing.Size(149, 20);
 			this.textEdit.TabIndex = 0;
+			this.textEdit.TextChanged += new System.EventHandler(this.textBox_TextChanged);
 			// 
 			// ICTextLabel
 			// 
