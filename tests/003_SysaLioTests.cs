@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using PelveBexServer;
 using SysaLio;
@@ -17,10 +16,7 @@ public class SysaLioServiceFixture : IDisposable
 
 	public SysaLioServiceFixture()
 	{
-		var probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
+		int port = Loopback.FreePort();
 		_service = new PelveBexService(port, Password);
 		_service.Start();
 		// Idle connections the client still keeps to an earlier stand-in that had this port would

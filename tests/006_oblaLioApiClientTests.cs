@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using oblaLio.ApiClient;
 using oblaLio.Web.Shared.DTO;
@@ -20,10 +19,7 @@ namespace Tests
 
         public ApiClient006Tests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = Loopback.FreePort();
             File.WriteAllText(rssFile, "{\"Priority\":2,\"Color\":\"red\",\"Content\":\"Przerwa serwisowa w sobotę\",\"Url\":null}");
             server = new LicenseServer(port, rssFile);
             server.Start();

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Pipes;
 using System.Net;
-using System.Net.Sockets;
 using System.Xml;
 using System.Xml.Linq;
 using Newtonsoft.Json;
@@ -38,10 +37,7 @@ public class PririRix017Tests
     [Fact]
     public void PririRix017_SocketDuplex_AnswersRequestAndReportsCallbackError()
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var endpoint = (IPEndPoint)probe.LocalEndpoint;
-        probe.Stop();
+        var endpoint = new IPEndPoint(IPAddress.Loopback, Loopback.FreePort());
         var server = new SocketDuplexServer<string, Reply>(new TypedJson(), endpoint);
         server.StartListen(r => r == "fail" ? throw new InvalidOperationException("refused") : new Reply { Text = r + "!" });
         try

@@ -47,10 +47,7 @@ namespace Tests
 
         public Repositories024Tests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = Loopback.FreePort();
             server = new CatalogueServer(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.json"));
             server.Start();
             Environment.SetEnvironmentVariable("BRISATIA_REST_URL", server.BaseUrl + "api/");
@@ -306,10 +303,7 @@ namespace Tests
 
         public Repositories024ErpTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = Loopback.FreePort();
             server = new CatalogueServer(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.json"));
             server.Start();
             var explain = new ExplainServiceClient(new BasicHttpBinding(), new EndpointAddress(server.BaseUrl + "ExplainService.svc")).Explain();

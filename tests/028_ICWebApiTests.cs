@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using ICWebApi;
 using ICWebApi.WCF;
@@ -25,10 +24,7 @@ namespace Tests
 
         public ICWebApi028Tests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = Loopback.FreePort();
             File.WriteAllText(goodsFile, @"[
  { ""Tow"": ""T1"", ""Indeks"": ""OP 520"", ""Art"": 11, ""Atg"": 0, ""Ceny"": { ""HN"": 18.5 }, ""KodyKreskowe"": [ ""590001"" ],
    ""Zamienniki"": [ ""T2"" ], ""Szczegoly"": { ""KryTowInfo"": [ {}, {} ], ""RestrictionDetail"": [ {} ] } },

@@ -1,5 +1,6 @@
 // Test fixture: starts the SQL Server stand-in (stubs/SqlServer) on a free loopback port with a
 // fresh database file (db/schema.sql loaded), gives its ConnectionString and stops it on Dispose.
+// Loopback.FreePort() gives the free port, here and for the tests' other stand-in servers.
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -17,10 +18,7 @@ public sealed class SqlServerFixture : IDisposable {
 	public SqlServerFixture() {
 		folder = Path.Combine(Path.GetTempPath(), "sqlserver-standin-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(folder);
-		var probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
+		int port = Loopback.FreePort();
 
 		string dll = null;
 		for (var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null && dll == null; d = d.Parent)
@@ -53,5 +51,16 @@ public sealed class SqlServerFixture : IDisposable {
 		}
 		catch (InvalidOperationException) { }
 		try { Directory.Delete(folder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+	}
+}
+
+/// <summary>A loopback port that is free now, for a test's stand-in server.</summary>
+public static class Loopback {
+	public static int FreePort() {
+		var probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		return port;
 	}
 }
