@@ -8,7 +8,7 @@ using CeidgApi;
 namespace Examples
 {
     // Reads a registry full report (<root><dane>...) and prints each entity's name, NIP, type and
-    // activity; each code argument ("P", "F", "LF", "PF", optionally ":silosId") goes with one <dane>.
+    // activity; each code argument ("P", "F", "LF", "LP", optionally ":silosId") goes with one <dane>.
     // "--image <file>" decodes the file's Base64 text as an image and prints its size.
     [Example("ceidg")]
     internal static class CeidgApiExample

@@ -42,7 +42,7 @@ namespace Tests
         public void EntityTypeAndActivityComeFromTheSimpleResult()
         {
             var entity = Report().dane[0];
-            var codes = new[] { "F", "P", "LF", "PF" };
+            var codes = new[] { "F", "P", "LF", "LP" };
             var types = new[] { TypJednostki.JednostkaFizyczna, TypJednostki.JednostkaPrawna,
                 TypJednostki.JednostkaLokalnaJednostkiFizycznej, TypJednostki.JednostkaLokalnaJednostkiPrawnej };
             for (int i = 0; i < codes.Length; i++)

@@ -928,7 +928,7 @@ namespace CeidgApi
         {
             get
             {
-                // "LF" and "PF" are local units, while "F" and "P" are the parent entities.
+                // "LF" and "LP" are local units, while "F" and "P" are the parent entities.
                 switch(_simpleResult.Typ)
                 {
                     case "F":
@@ -937,7 +937,7 @@ namespace CeidgApi
                         return TypJednostki.JednostkaPrawna;
                     case "LF":
                         return TypJednostki.JednostkaLokalnaJednostkiFizycznej;
-                    case "PF":
+                    case "LP":
                         return TypJednostki.JednostkaLokalnaJednostkiPrawnej;
                 }
                 // Any other code, including null or an empty string, ends here. The message
