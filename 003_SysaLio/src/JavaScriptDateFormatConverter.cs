@@ -16,7 +16,11 @@ namespace SysaLio
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
-			// Expects an integer token; a string or null date in the JSON fails this cast.
+			if (reader.TokenType == JsonToken.Null)
+			{
+				return null;
+			}
+			// Expects an integer token; a string date in the JSON fails this cast.
 			return ((long)reader.Value).JavaScriptDateToDateTime();
 		}
 	}
