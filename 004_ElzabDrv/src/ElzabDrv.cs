@@ -42,7 +42,7 @@ namespace ElzabDrv
 
         /// <summary>
         /// Each step runs only if the one before returned 0. The first nonzero code is turned into
-        /// a message and thrown, and the connection is left open in that case.
+        /// a message and thrown, and a connection that was opened is closed first.
         /// </summary>
         public unsafe bool BillBegin()
         {
@@ -67,7 +67,9 @@ namespace ElzabDrv
                         }
                     }
                 }
-
+                drv.pErrMessage(wynik, OpisBledu);
+                drv.CommunicationEnd();
+                throw new Exception(OpisBledu.ToString());
             }
             drv.pErrMessage(wynik, OpisBledu);
             throw new Exception(OpisBledu.ToString());
