@@ -124,6 +124,16 @@ namespace Tests
         }
 
         [Fact]
+        public void Insert_WhenTheProcedureFails_ReleasesTheConnection()
+        {
+            CompatibilityClass.CONNECTIONSTRING += ";Max Pool Size=1;Connect Timeout=3";
+
+            Assert.Throws<SqlException>(() => new Dal011Missing { NAZWA = "x" }.Insert());
+
+            Assert.True(NewMag("Po bledzie").MAG > 0);
+        }
+
+        [Fact]
         public void Delete_RemovesTheRow()
         {
             clsMAG mag = NewMag("Usuwany");

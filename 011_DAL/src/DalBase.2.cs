@@ -583,11 +583,14 @@ namespace DAL {
 
 			cmnd.Parameters.AddRange(parameters);
 
-			cmnd.Prepare();
-			cmnd.ExecuteNonQuery();
-
-			if (pTrans == null)
-				conn.Close();
+			try {
+				cmnd.Prepare();
+				cmnd.ExecuteNonQuery();
+			}
+			finally {
+				if (pTrans == null)
+					conn.Close();
+			}
 		}
 
 		private static SqlConnection GetConnection(SqlTransaction pTrans) {
