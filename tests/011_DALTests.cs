@@ -224,6 +224,26 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void Znajdz_OfAMakeWithoutModels_GivesThePlaceholderModelAndType()
+        {
+            clsMAR mar = new clsMAR { MARKOD = "SYR", NAZWA = "SYRENA" };
+            mar.Insert();
+
+            using (SqlConnection host = new SqlConnection(CompatibilityClass.CONNECTIONSTRING))
+            {
+                host.Open();
+                new SqlCommand("if object_id('tempdb..##MAR') is null create table ##MAR (MAR numeric(10,0), NAZWA varchar(255)) " +
+                    "if object_id('tempdb..##MARM') is null create table ##MARM (MARM numeric(10,0), NAZWA varchar(255)) " +
+                    "insert into ##MAR values (" + mar.MAR + ", 'SYRENA')", host).ExecuteNonQuery();
+
+                clsPOJ poj = new ZnajdzPojazd().Znajdz("Syrena", "Bosto", "", 0, 0, 0, 0);
+                new SqlCommand("drop table ##MAR drop table ##MARM", host).ExecuteNonQuery();
+
+                Assert.Equal(new decimal[] { mar.MAR, ZnajdzPojazd.modelBrakID, ZnajdzPojazd.typBrakID }, new[] { poj.MAR, poj.MARM, poj.MART });
+            }
+        }
+
         private static clsMART NewType(clsMARM marm, string nazwa, int pojemnosc, int kw, DateTime od)
         {
             clsMART mart = new clsMART { MARM = marm.MARM, MAR = marm.MAR, NAZWA = nazwa, TYP = "O", ABS = "T", ASR = "N",

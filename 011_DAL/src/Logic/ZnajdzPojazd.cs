@@ -107,7 +107,7 @@ where
                 dtt = SQLTable(sql);
             }
             // Still nothing, so only the model is chosen by name score and the type becomes the
-            // placeholder. If the make has no models at all, DefaultView[0] throws.
+            // placeholder. If the make has no models at all, the model becomes the placeholder too.
             if (dtt.Rows.Count == 0 && !string.IsNullOrEmpty(model) && model.Length >= 3)
             {
                 sql = "select MM.MAR, MM.MARM, tMM.nazwa, 0 POD from MARM MM, ##MARM tMM where tMM.MARM = MM.MARM and MM.MAR = " + poj.MAR;
@@ -118,7 +118,7 @@ where
                     dr["POD"] = CusCompare(model, dr["NAZWA"].ToString());
                 }
                 dtt.DefaultView.Sort = "POD desc";
-                poj.MARM = int.Parse(dtt.DefaultView[0]["MARM"].ToString());
+                if (dtt.Rows.Count > 0) poj.MARM = int.Parse(dtt.DefaultView[0]["MARM"].ToString());
                 NieZnaleziono();
                 return poj;
 
