@@ -183,10 +183,18 @@ namespace Google.Apis.Calendar.v3
 
         public class ListRequest : StoreRequest<CalendarList>
         {
+            internal const int PageSize = 100;
             internal ListRequest(CalendarStore store) : base(store) { }
+
+            public string PageToken { get; set; }
+
             internal override CalendarList Run(StoreData data)
             {
-                return new CalendarList { Items = data.Calendars.Select(c => new CalendarListEntry { Id = c.Id, Summary = c.Summary, Description = c.Description, TimeZone = c.TimeZone }).ToList() };
+                var offset = string.IsNullOrEmpty(PageToken) ? 0 : int.Parse(PageToken);
+                var result = new CalendarList { Items = data.Calendars.Skip(offset).Take(PageSize).Select(c => new CalendarListEntry { Id = c.Id, Summary = c.Summary, Description = c.Description, TimeZone = c.TimeZone }).ToList() };
+                if (offset + PageSize < data.Calendars.Count)
+                    result.NextPageToken = (offset + PageSize).ToString();
+                return result;
             }
         }
     }

@@ -54,6 +54,7 @@ namespace Google.Apis.Calendar.v3.Data
     public class CalendarList
     {
         public IList<CalendarListEntry> Items { get; set; }
+        public string NextPageToken { get; set; }
     }
 
     public class AclRule

@@ -39,8 +39,7 @@ namespace GCv3.Repos
                     }
                     if (calendarEntry.Summary != z.NAZWA) 
                     {
-                        // RenameCalendar is async void, so it is not awaited and its failures do
-                        // not reach this catch.
+                        // RenameCalendar is not awaited; it logs its own failures.
                         RenameCalendar(service, calendarEntry.Id, z.NAZWA);
                         continue;
                     }
@@ -83,8 +82,16 @@ namespace GCv3.Repos
 
         public async Task<IList<CalendarListEntry>> ListCalendars(CalendarService service)
         {
-            var result = await service.CalendarList.List().ExecuteAsync();
-            return result.Items;
+            var request = service.CalendarList.List();
+            var items = new List<CalendarListEntry>();
+            CalendarList result;
+            do
+            {
+                result = await request.ExecuteAsync();
+                if (result.Items != null) items.AddRange(result.Items);
+                request.PageToken = result.NextPageToken;
+            } while (!string.IsNullOrEmpty(result.NextPageToken));
+            return items;
         }
 
         public async Task<Calendar> CreateCalendarAndAddOwner(CalendarService service, string name, string ownerEmail)
@@ -105,7 +112,14 @@ namespace GCv3.Repos
                 Summary = newName
             };
 
-            await service.Calendars.Patch(calendar, calId).ExecuteAsync();
+            try
+            {
+                await service.Calendars.Patch(calendar, calId).ExecuteAsync();
+            }
+            catch (System.Exception e)
+            {
+                _log.Error(e, e.Message);
+            }
         }
 
         private async Task AddOwner(CalendarService service, string calId, string ownerEmail)
