@@ -113,6 +113,17 @@ public class GCv3013Tests : IDisposable
     }
 
     [Fact]
+    public void GCv3_RightSideSync_AnExpiredSyncTokenLeadsToAFullSync()
+    {
+        Organise();
+        Settings.SyncToken[Calendar(2)] = "seq:999";
+        Google().Events.Insert(new Event { Summary = "GD3333", Description = "Po 410", Start = new EventDateTime { DateTime = day.AddHours(8) }, End = new EventDateTime { DateTime = day.AddHours(9) } }, Calendar(2)).Execute();
+        Sync().RightSideSync();
+        Assert.Equal("GD3333", One<string>("select NUMREJ from ZAMT"));
+        Assert.NotEqual("seq:999", Settings.SyncToken[Calendar(2)]);
+    }
+
+    [Fact]
     public void GCv3_BothSidesChanged_TheWorkshopWins()
     {
         Organise();

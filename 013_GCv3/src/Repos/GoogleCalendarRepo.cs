@@ -183,8 +183,8 @@ where
                 End = e.End.DateTime ?? DateTime.MinValue,
                 Summary = e.Summary,
                 Descritpion = e.Description,
-                CalendarId = e.Organizer.Email,
-                OrginalCalendarId = e.Organizer.Email,
+                CalendarId = calendarId,
+                OrginalCalendarId = calendarId,
                 UpdateDateTime = e.Updated,
             };
 
@@ -238,11 +238,12 @@ else
 
         public void Save(GTask subject)
         {
-            // This only logs a warning and still goes on to save. Insert or Update is then sent
-            // with an empty calendar id.
+            // This logs a warning and skips the save, so no request is sent with an empty
+            // calendar id.
             if (string.IsNullOrWhiteSpace(subject.CalendarId))
             {
                 _log.Warn("Brak Id kalendarza Google, dane nie zostaną zsynchronizowane. Ponów konfigurację w ustawieniach.");
+                return;
             }
             // A null Id means the task has no Google event yet.
             if (subject.Id == null)
@@ -432,7 +433,7 @@ else
 
         #region SyncEvents
 
-        public List<Event> SyncEvents(string calId)
+        public List<Event> SyncEvents(string calId, bool fullSync = false)
         {
             /* 
              * Official Google Calendar google documentary
@@ -443,7 +444,7 @@ else
             var request = service.Events.List(calId);
             // With no stored token, only events from the last day are fetched. The token returned
             // at the end then drives the incremental syncs that follow.
-            var syncToken = Settings.Settings.SyncToken[calId];
+            var syncToken = fullSync ? null : Settings.Settings.SyncToken[calId];
             if (syncToken == null)
                 request.TimeMin = DateTime.Now.AddDays(-1);
             else
@@ -483,8 +484,12 @@ else
                 catch (Google.GoogleApiException ex)
                 {
                     Console.WriteLine(ex.Message);
-                    // On an API error, for example an expired token (410), the events collected so
-                    // far are returned and the stored token stays as it was.
+                    // An expired token (410) is dropped and a full sync is run instead; its new
+                    // token replaces the stored one.
+                    if (ex.HttpStatusCode == System.Net.HttpStatusCode.Gone && syncToken != null)
+                        return SyncEvents(calId, true);
+                    // On other API errors the events collected so far are returned and the stored
+                    // token stays as it was.
                     return taskEvents;
                 }
                 nextPageToken = events.NextPageToken;
