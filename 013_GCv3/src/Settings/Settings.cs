@@ -67,10 +67,10 @@ namespace GCv3.Settings
 
             private void Set(string calendarId, string syncToken)
             {
-                // The exists check matches WARTOSC of any TYP, so a CFG row of another type with
-                // the same value leads to an update that touches no row instead of an insert.
+                // The exists check matches only a sync token row for this calendar, so a CFG row
+                // of another type with the same value does not block the insert.
                 var query = @"
-if exists (select 1 from CFG where WARTOSC = @cid)
+if exists (select 1 from CFG where TYP = '" + CfgKey + @"' and WARTOSC = @cid)
     update CFG set OPIS = @token where TYP = '" + CfgKey + @"' and WARTOSC = @cid
 else
     insert into CFG (TYP, NAZWA, WARTOSC, OPIS) values ('" + CfgKey + "', 'Google Sync Token', @cid, @token)";
