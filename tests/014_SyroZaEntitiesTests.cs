@@ -103,6 +103,13 @@ public class SyroZaEntities014Tests
     }
 
     [Fact]
+    public void SyroZaEntities014_CartItemFromEstimateProduct_TakesGrossFromNetPriceAndVat()
+    {
+        var item = new SyroZa.Entities.Cart.UserCartItem(new WycenaP { Rodzaj = PozycjaWycenyRodzaj.Towar, CenaJednNetto = 40m, Vat = 23, Ile = 2 });
+        Assert.Equal(49.2m, item.DB);
+    }
+
+    [Fact]
     public void SyroZaEntities014_SearchQuery_BuildsItemsPerSearchType()
     {
         var query = new ResultUniversalQueryBase();

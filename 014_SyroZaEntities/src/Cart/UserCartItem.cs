@@ -558,7 +558,7 @@ namespace SyroZa.Entities.Cart
                 Currency = estimatePosition.WalKod;
                 HN = estimatePosition.CenaJednNetto;
                 Vat = (decimal)estimatePosition.Vat;
-                DB = vat + dn; 
+                DB = hn + hn * vat / 100; 
                 Indeks = estimatePosition.Indeks;
                 ProNazwa = estimatePosition.ProNaz;
                 Quantity = (int)estimatePosition.Ile.Value;
