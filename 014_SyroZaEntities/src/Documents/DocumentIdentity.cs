@@ -107,15 +107,14 @@ namespace SyroZa.Entities.Documents
         }
 
         /// <summary>
-        /// Built from the untrimmed values, so two identities that Equals calls equal because of
-        /// trimming can still get different hash codes. Any change to the equality rule must keep
-        /// the two in step.
+        /// Built from the trimmed values, matching the equality rule. Any change to the equality
+        /// rule must keep the two in step.
         /// </summary>
         public override int GetHashCode()
         {            
             // The parts are joined with no separator, so Id "1" with Type "23" and Id "12" with
             // Type "3" give the same string and the same hash.
-            return string.Format("{0}{1}{2}", Id, Type, SystemContext).GetHashCode();
+            return string.Format("{0}{1}{2}", Id == null ? null : Id.Trim(), Type == null ? null : Type.Trim(), SystemContext).GetHashCode();
         }
 
         /// <summary>
