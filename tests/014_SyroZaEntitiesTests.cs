@@ -1,8 +1,13 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml;
+using System.Xml.Serialization;
 using SyroZa.Entities.ERP;
 using SyroZa.Entities.Estimate;
+using SyroZa.Entities.ICPremia;
 using SyroZa.Entities.Orders;
 using SyroZa.Entities.Payments;
 using SyroZa.Entities.Query;
@@ -107,6 +112,24 @@ public class SyroZaEntities014Tests
     {
         var item = new SyroZa.Entities.Cart.UserCartItem(new WycenaP { Rodzaj = PozycjaWycenyRodzaj.Towar, CenaJednNetto = 40m, Vat = 23, Ile = 2 });
         Assert.Equal(49.2m, item.DB);
+    }
+
+    [Fact]
+    public void SyroZaEntities014_BonusCashHistory_ReadsDotDecimalsUnderPolishCulture()
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+        try
+        {
+            var list = (ICPCCustomerCashList)new XmlSerializer(typeof(ICPCCustomerCashList)).Deserialize(new StringReader(
+                "<ICPCCustomerCashList><ICPCCustomerCash><document_value>1234.5</document_value><premia_cash_value>12.35</premia_cash_value></ICPCCustomerCash></ICPCCustomerCashList>"));
+            Assert.Equal(1234.5m, list.CashList[0].document_value);
+            Assert.Equal(12.35m, list.CashList[0].premia_cash_value);
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
     }
 
     [Fact]

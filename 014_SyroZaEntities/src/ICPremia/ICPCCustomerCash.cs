@@ -88,17 +88,17 @@ namespace SyroZa.Entities.ICPremia
         [JsonIgnore]
         public string Serializable_document_value
         {
-            // Culture-dependent text, as in ICPCCustomerCashTotal. For example, 1234.5 may appear
-            // as "1234,5", and reading uses the current culture too.
+            // Invariant-culture text with a dot decimal separator. For example, 1234.5 appears
+            // as "1234.5", and reading uses the invariant culture too.
             get
             {
-                return this.document_value == null ? "" : this.document_value.ToString();
+                return this.document_value == null ? "" : this.document_value.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
                 // Empty text maps to null, which keeps a missing value distinct from 0. Malformed
                 // text throws FormatException.
-                this.document_value = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value);
+                this.document_value = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
@@ -115,12 +115,12 @@ namespace SyroZa.Entities.ICPremia
         {
             get
             {
-                return this.premia_cash_value == null ? "" : this.premia_cash_value.ToString();
+                return this.premia_cash_value == null ? "" : this.premia_cash_value.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
                 // Same null and culture rules as document_value.
-                this.premia_cash_value = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value);
+                this.premia_cash_value = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
