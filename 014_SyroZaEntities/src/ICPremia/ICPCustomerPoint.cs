@@ -49,8 +49,8 @@ namespace SyroZa.Entities.ICPremia
             // ToString and Convert.ToDecimal both use the current culture, so 12.5 may be written
             // as "12,5" and must be read back under the same culture.
             get { return (Wartosc == null ? "" : Wartosc.ToString()); }
-            // Convert.ToDecimal throws FormatException on an empty or non-numeric string.
-            set { this.Wartosc = Convert.ToDecimal(value); }
+            // An empty string reads back as null; Convert.ToDecimal throws FormatException on a non-numeric string.
+            set { this.Wartosc = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value); }
         }
 
         [XmlIgnore]
@@ -61,7 +61,7 @@ namespace SyroZa.Entities.ICPremia
         {
             get { return (Kwota == null ? "" : Kwota.ToString()); }
             // Kwota follows the same culture and empty-string rules as Wartosc.
-            set { this.Kwota = Convert.ToDecimal(value); }
+            set { this.Kwota = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value); }
         }
     }
 }
