@@ -73,7 +73,7 @@ namespace SyroZa.Entities.Offer
                 Pozycji = oldOffer.Pozycji,
                 Kom = oldOffer.Kom,
                 WspD = oldOffer.WspD,
-                WspH = oldOffer.WspD,
+                WspH = oldOffer.WspH,
                 Nr = oldOffer.Nr_zam
             };
         }
