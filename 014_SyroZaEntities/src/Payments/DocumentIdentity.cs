@@ -71,10 +71,10 @@ namespace SyroZa.Entities.Payments
 
         public override int GetHashCode()
         {
-            // The hash uses untrimmed strings and only the date of CreateDate, while Equals trims
-            // and compares full DateTime values. Equal objects that differ only in padding can
-            // therefore hash differently.
-            return String.Format("{0}{1}{2}", Number, CreateDate.ToString("yyyyMMdd"), EbsType).GetHashCode();
+            // The hash uses trimmed strings, as Equals does, and only the date of CreateDate,
+            // while Equals compares full DateTime values.
+            return String.Format("{0}{1}{2}", Number == null ? null : Number.Trim(), CreateDate.ToString("yyyyMMdd"),
+                EbsType == null ? null : EbsType.Trim()).GetHashCode();
         }
 
         public string SerializeToXml()
