@@ -187,6 +187,7 @@ namespace IXVONO.oblaLio.Proxy
         /// </summary>
         private Task<bool> ValidateUserInternal()
         {
+            var credential = password;
             return
                 repo.Post<AadUser>("v2", "aad", "validateuser", new
                 {
@@ -195,7 +196,7 @@ namespace IXVONO.oblaLio.Proxy
                     client_id = clientId,
                     authority = authority
                 })
-                    .WhenSuccess(user => { lock (lockObj) { this.user = user; } })
+                    .WhenSuccess(user => { lock (lockObj) { if (password != null && ReferenceEquals(password, credential)) this.user = user; } })
                     .WhenError(ex => { lock (lockObj) { this.user = null; } })
                     .ContinueWith(t => IsUserAuthenticated);
         }
@@ -209,6 +210,7 @@ namespace IXVONO.oblaLio.Proxy
         {
             shouldStop = false;
             refreshTokenThread = new Thread(RefreshTokenProcessor);
+            refreshTokenThread.IsBackground = true;
             refreshTokenThread.Start();
         }
 
