@@ -32,8 +32,12 @@ namespace IXVONO.oblaLio.Proxy
             if (SignInManager.Instance.IsUserAuthenticated)
             {
                 // User can become null after the check above, since the refresh thread may clear
-                // it in between.
-                username = SignInManager.Instance.User.Username;
+                // it in between, so it is read once and tested.
+                var user = SignInManager.Instance.User;
+                if (user != null)
+                {
+                    username = user.Username;
+                }
             }
 
             headers.Add("kh_kod", username);
