@@ -207,11 +207,22 @@ namespace PririRix.Communication.Pipes
         private T2 WriteCallbackTask(IAsyncResult iar)
         {
             NamedPipeClientStream pipeStream = null;
-            pipeStream = (NamedPipeClientStream)iar.AsyncState;
-            pipeStream.EndWrite(iar);
-            pipeStream.Flush();
-            pipeStream.WaitForPipeDrain();
-            return (T2)ReadStream(pipeStream);
+            try
+            {
+                pipeStream = (NamedPipeClientStream)iar.AsyncState;
+                pipeStream.EndWrite(iar);
+                pipeStream.Flush();
+                pipeStream.WaitForPipeDrain();
+                return (T2)ReadStream(pipeStream);
+            }
+            finally
+            {
+                if (pipeStream != null)
+                {
+                    pipeStream.Close();
+                    pipeStream.Dispose();
+                }
+            }
         }
 
         private void OnError(ErrorEventArgs args)
