@@ -228,6 +228,14 @@ namespace Tests
             warehouse.CurrentSqlStringIndex = 5;
             Assert.Equal(string.Empty, adapter.SelectCommandText);
         }
+
+        [Fact]
+        public void SetOrderBy_KeepsATableWhoseNameHoldsOrder()
+        {
+            ICTableAdapterUniversal adapter = new ICTableAdapterUniversal { SelectCommandText = "SELECT ID FROM ORDERS" };
+            adapter.SetOrderBy("ID", ICTableAdapterUniversal.Order.Asc);
+            Assert.Equal("SELECT ID FROM ORDERS\r\nORDER BY ID ASC", adapter.SelectCommandText);
+        }
     }
 
     public class Ixvono019ToolsTests

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 
 
 namespace IXVONO.Data
@@ -260,7 +261,8 @@ namespace IXVONO.Data
 
         private string SelectCommandWithoutOrder(string selectCommandWithOrder)
         {
-            int orderIndex = selectCommandWithOrder.LastIndexOf("ORDER", StringComparison.OrdinalIgnoreCase);
+            Match orderMatch = Regex.Match(selectCommandWithOrder, @"\bORDER\s+BY\b", RegexOptions.IgnoreCase | RegexOptions.RightToLeft);
+            int orderIndex = orderMatch.Success ? orderMatch.Index : -1;
 
             string selectCommandWithoutOrder = selectCommandWithOrder;
             if (orderIndex > 0)
@@ -610,7 +612,7 @@ namespace IXVONO.Data
             }
             set
             {
-                this._buffer = Math.Min(value < 1 ? 1 : value, this.MaxRows);
+                this._buffer = Math.Min(value < 1 ? 1 : value, this._maxRows);
             }
         }
         private int _lastFillResult;
