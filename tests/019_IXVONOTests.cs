@@ -163,6 +163,14 @@ namespace Tests
         }
 
         [Fact]
+        public void AutoFilterAndExpression_LookPastSubqueriesAndFunctionArguments()
+        {
+            Assert.Equal("SELECT * FROM T WHERE /*FILTR*/ /*FILTR*/ AND A IN (SELECT B FROM U WHERE C = 1)",
+                SqlTools.GetSelectCommandWithAutoFilter("SELECT * FROM T WHERE A IN (SELECT B FROM U WHERE C = 1)"));
+            Assert.Equal("COALESCE(t.A, t.B, '')", SqlTools.GetSelectCommandExpression("SELECT ID, COALESCE(t.A, t.B, '') OPIS FROM T t", "OPIS"));
+        }
+
+        [Fact]
         public void AdvancedFilters_AreCommentedAndUncommentedByName()
         {
             string sql = "SELECT * FROM T WHERE 1=1\n\t/**STAN**/ AND STAN = 1\n/**TYP**/ AND TYP = 2\n\n";

@@ -84,7 +84,7 @@ namespace IXVONO.Data
             retVal = (string[])Array.CreateInstance("".GetType(), column.Table.Rows.Count);
             foreach (DataRow dr in column.Table.Rows)
             {
-                retVal[i] = dr[column.ColumnName].ToString();
+                retVal[i] = (dr.RowState == DataRowState.Deleted ? dr[column.ColumnName, DataRowVersion.Original] : dr[column.ColumnName]).ToString();
                 i++;
             }
 
@@ -430,10 +430,17 @@ namespace IXVONO.Data
             string cSql = sql.ToUpper().Replace('\r', ' ').Replace('\n', ' ');
             if (cSql.Contains(" WHERE "))
             {
-                // The last WHERE is used, so a WHERE in an earlier subquery is not picked when the
-                // outer query also has one. Seven is the length of " WHERE ", so the markers go
-                // right after it.
-                int x = cSql.LastIndexOf(" WHERE ");
+                // The last WHERE outside parentheses is used, so a WHERE in a subquery is not
+                // picked when the outer query also has one. Seven is the length of " WHERE ", so
+                // the markers go right after it.
+                int x = -1, depth = 0;
+                for (int j = 0; j + 7 <= cSql.Length; j++)
+                {
+                    if (cSql[j] == '(') depth++;
+                    else if (cSql[j] == ')') depth--;
+                    else if (depth == 0 && string.CompareOrdinal(cSql, j, " WHERE ", 0, 7) == 0) x = j;
+                }
+                if (x < 0) x = cSql.LastIndexOf(" WHERE ");
                 // The trailing "AND " leaves the original condition in place after the markers.
                 return sql.Substring(0, x + 7) + "/*FILTR*/ /*FILTR*/ AND " + sql.Substring(x + 7);
             }
@@ -467,15 +474,19 @@ namespace IXVONO.Data
                 sql = sql.Substring(0, sql.ToUpper().IndexOf(" FROM "));
 
                 bool isString = false;
+                int depth = 0;
 
-                // List commas are turned into '^' except inside single-quoted literals; the quote
-                // toggle also handles a doubled '' correctly.
+                // List commas are turned into '^' except inside single-quoted literals and
+                // parentheses; the quote toggle also handles a doubled '' correctly.
                 for (int i = 0; i < sql.Length; i++)
                 {
                     if (sql[i] == '\'')
                         isString = !isString;
 
-                    if (sql[i] == ',' && !isString)
+                    if (!isString && sql[i] == '(') depth++;
+                    if (!isString && sql[i] == ')') depth--;
+
+                    if (sql[i] == ',' && !isString && depth == 0)
                     {
                         // The replacement keeps the length, so index i stays valid for the rest of
                         // the loop.
