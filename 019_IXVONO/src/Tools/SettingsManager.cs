@@ -41,7 +41,13 @@ namespace IXVONO.Tools
 
         ~SettingsManager()
         {
-            Save();
+            try
+            {
+                Save();
+            }
+            catch (System.Exception)
+            {
+            }
         }
         
         public object GetValue(string keyName)
