@@ -38,14 +38,14 @@ namespace IXVONO.Tools
         /// <param name="includeSuffix">Czy wstawić suffix do wartości odpowiedzi</param>
         public static string FindText(string document, string prefix, string suffix, bool includePrefix, bool includeSuffix)
         {
-            string sPrefix = RegExReplaceSpecialCharacters(prefix);
-            string sSuffix = RegExReplaceSpecialCharacters(suffix);
+            string sPrefix = Regex.Escape(prefix).Replace("\\ ", "\\s*");
+            string sSuffix = Regex.Escape(suffix).Replace("\\ ", "\\s*");
             string patternMulti = "(?<=" + sPrefix + ")\\w*(?=" + sSuffix + ")";
             string result = string.Empty;
-            Regex r = new Regex(patternMulti);
 
             try
             {
+                Regex r = new Regex(patternMulti);
                 Match a = Regex.Match(document, patternMulti, RegexOptions.IgnoreCase);
                 result = a.ToString();
             }
