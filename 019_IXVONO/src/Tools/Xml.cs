@@ -7,7 +7,7 @@ namespace IXVONO.Tools
     {
         public static string ReplaceStringInXmlTag(string xmlDoc, string xmlTag, string oldValue, string newValue)
         {
-            Regex re = new Regex(@"(<(?<tag>" + xmlTag + @")>(?<text>.*)</\k<tag>>)");
+            Regex re = new Regex(@"(<(?<tag>" + xmlTag + @")>(?<text>.*?)</\k<tag>>)");
 
             string[] resSplit = re.Split(xmlDoc);
 
@@ -17,7 +17,7 @@ namespace IXVONO.Tools
                     &&
                     resSplit[i].EndsWith("</" + xmlTag + ">")
                     )
-                    xmlDoc = xmlDoc.Replace(resSplit[i], resSplit[i].Replace(oldValue, newValue));
+                    xmlDoc = xmlDoc.Replace(resSplit[i], "<" + xmlTag + ">" + resSplit[i].Substring(xmlTag.Length + 2, resSplit[i].Length - 2 * xmlTag.Length - 5).Replace(oldValue, newValue) + "</" + xmlTag + ">");
 
             return xmlDoc;
         }
