@@ -195,6 +195,7 @@ namespace Tests
         [InlineData(2, "2.345", "2.34")]
         [InlineData(1, "1,234.56", "1,234.6")]
         [InlineData(0, "-2.7", "-3")]
+        [InlineData(0, "2.7", "3")]
         public void DecimalEdit_RoundsOnLeaving(int decimalPlaces, string typed, string shown)
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;

@@ -263,10 +263,10 @@ namespace IXVONO.Controls
 
             if (_roundToDecimalPlaces)
             {
-                // With zero places the value is floored rather than rounded, so 2.7 becomes 2 and
+                // With zero places the value is rounded to a whole number, so 2.7 becomes 3 and
                 // -2.7 becomes -3.
                 if (this.DecimalPlaces == 0)
-                    this.Value = Decimal.Floor(this.Value);
+                    this.Value = Decimal.Round(this.Value, 0);
                 else
                     this.Value = Decimal.Round(this.Value, this.DecimalPlaces);
             }
