@@ -86,8 +86,9 @@ namespace IXVONO.Controls
 
             // The caption shows the item at _selectedIndex, which is 0 at this point.
             DropDownControl = _popupMenu;
-            // If every line is a comment, the menu is empty and this indexing throws.
-            this.Text = _popupMenu.Items[_selectedIndex].Caption;
+            // If every line is a comment, the menu is empty and no caption is set.
+            if (_popupMenu.Items.Count > 0)
+                this.Text = _popupMenu.Items[_selectedIndex].Caption;
         }
 
 		protected void SetIndex(int itemIndex, bool raiseDropDownItemSelectedEvent)
