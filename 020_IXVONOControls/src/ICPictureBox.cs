@@ -91,10 +91,12 @@ namespace IXVONO.Controls
             }
 
             // Wymaga przerobienia, aby używać przezroczystości przy skalowaniu
-            Bitmap bitmap = new Bitmap(Image);
-            Color transparentColor = bitmap.GetPixel(0, 0);
-            bitmap.MakeTransparent(transparentColor);
-            pe.Graphics.DrawImage(bitmap, 0, 0);
+            using(Bitmap bitmap = new Bitmap(Image))
+            {
+                Color transparentColor = bitmap.GetPixel(0, 0);
+                bitmap.MakeTransparent(transparentColor);
+                pe.Graphics.DrawImage(bitmap, 0, 0);
+            }
         }
 
         public virtual void SetSize(DefaultControlSize itemSize)
