@@ -141,10 +141,11 @@ namespace IXVONO.Controls
                     string currentText = this.Text; 
                         base.OnKeyDown(e);
                     this.Text = currentText;
+                    return;
                 }
 
-            // Runs for every key, so with an external editor the non-Return keys reach the base
-            // handler twice.
+            // Runs for every key except the non-Return keys already passed to the base handler
+            // above.
             base.OnKeyDown(e);
         }
 
