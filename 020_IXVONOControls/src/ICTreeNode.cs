@@ -10,6 +10,7 @@ namespace IXVONO.Controls
     {
         private DictionaryEntry _nodeEntry;
         private IEnumerator _enumerator;
+        private bool _started;
 
 
         #region fields & properties
@@ -60,8 +61,8 @@ namespace IXVONO.Controls
 
         public ICTreeNode()
         {
-            // The enumerator is created once, so calling Reset is needed to walk the children
-            // again.
+            // The enumerator is recreated on the first MoveNext after construction or Reset,
+            // so it sees the current children.
             _enumerator = this.Nodes.GetEnumerator();
         }
 
@@ -73,12 +74,18 @@ namespace IXVONO.Controls
 
         bool System.Collections.IEnumerator.MoveNext()
         {
+            if (!_started)
+            {
+                _enumerator = this.Nodes.GetEnumerator();
+                _started = true;
+            }
             return _enumerator.MoveNext();
         }
 
         void System.Collections.IEnumerator.Reset()
         {
             _enumerator.Reset();
+            _started = false;
         }
 
         #endregion
