@@ -406,10 +406,11 @@ namespace Tests
         [InlineData("DATA", "1/2024", 1, true)]
         [InlineData("CENA", ">=20", 4, true)]
         [InlineData("DATA", "3/2024", 1, false)]
-        public void FilterRow_RequeriesTheAdapter(string field, string filter, int rows, bool partialFilling)
+        [InlineData("DATA", "1.2024", 1, true, "pl-PL")]
+        public void FilterRow_RequeriesTheAdapter(string field, string filter, int rows, bool partialFilling, string cultureName = "")
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo(cultureName);
             try
             {
                 DataSet dataSet = new DataSet();

@@ -438,7 +438,7 @@ namespace IXVONO.Controls
                     value = "'" + value.Replace("'", "''") + "'";
 
             if(PassAutofilterThroughParameter && col.ColumnType == typeof(DateTime))
-                value = Convert.ToDateTime(value).ToString("MM/dd/yyyy");
+                value = Convert.ToDateTime(value).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 
             if(col.ColumnType == typeof(decimal))
                 value = value.Replace(',', '.');
