@@ -28,9 +28,9 @@ namespace BrisaTia.DATA.Estimate
             Ile = repairTime.Time.HasValue ? repairTime.Time.Value : 0;
             InfoId = repairTime.Id;
             CzyWykluczony = false;
-            // Only the exact NodeType "OPE_F" gives a fixed operation; any other value, including
-            // null, is priced as hours (RBH_F).
-            Typ = repairTime.NodeType == "OPE_F" ? WycenaCzynnoscTyp.OPE_F : WycenaCzynnoscTyp.RBH_F;
+            // Only the exact NodeType "OPE_F" (a fixed operation) gives OperacjaDodatkowa; any other
+            // value, including null, gives CzynnoscSkladowa.
+            Typ = repairTime.NodeType == "OPE_F" ? WycenaCzynnoscTyp.OperacjaDodatkowa : WycenaCzynnoscTyp.CzynnoscSkladowa;
         }
 
         /// <summary>
