@@ -55,9 +55,12 @@ public class BrisaTiaModel023Tests
     private sealed class CountingPriceListService : IPriceListService
     {
         public int Calls;
+        public string FailLang;
         public Task<List<TreePriceListGru>> GetTreePriceListGru(string lang, string country)
         {
             Calls++;
+            if (lang == FailLang)
+                return Task.FromException<List<TreePriceListGru>>(new System.Net.WebException("offline"));
             return Task.FromResult(new List<TreePriceListGru> { new TreePriceListGru { Gru = "1" }, new TreePriceListGru { Gru = "2" } });
         }
     }
@@ -79,5 +82,22 @@ public class BrisaTiaModel023Tests
         Assert.Equal(1, service.Calls);
         cache.GetAllTreePriceListGru("EN").Wait();
         Assert.Equal(2, service.Calls);
+    }
+
+    [Fact]
+    public void BrisaTiaModel023_PriceListCache_AFailedLoadKeepsNoListForThatLanguage()
+    {
+        var service = new CountingPriceListService { FailLang = "EN" };
+        var customer = new Customer();
+        customer.Fill(new AadUser { Username = "123456", Roles = new string[0], KhFilie = new List<string>() });
+        var cache = new AllTreePriceListGru(service, customer);
+
+        Assert.Null(cache.GetTreePriceListGruForListGru(new List<TreePriceListGru> { new TreePriceListGru { Gru = "1" } }, "EN").Result);
+        cache.GetAllTreePriceListGru("PL").Wait();
+        Assert.Null(cache.GetAllTreePriceListGru("EN").Result);
+        // The next call for that language asks the service again instead of taking the PL list.
+        service.FailLang = null;
+        cache.GetAllTreePriceListGru("EN").Wait();
+        Assert.Equal(4, service.Calls);
     }
 }

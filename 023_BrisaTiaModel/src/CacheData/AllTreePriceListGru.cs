@@ -40,15 +40,16 @@ namespace BrisaTia.Model.CacheData {
         public Task<List<TreePriceListGru>> GetAllTreePriceListGru(string lang) {
             if (AllTreePriceList != null && AllTreePriceList.Count > 0 && this.lang == lang && country == customer.Kraj)
                 return Task.Factory.StartNew(() => AllTreePriceList);
-            // Language and country are stored before the load finishes, so a failed load leaves
-            // them set but the old list in place.
-            this.lang = lang;
-            country = customer.Kraj;
-            return service.GetTreePriceListGru(this.lang, country)
+            // Language and country are stored only once the load succeeds, so a failed load leaves
+            // the old list and its keys in place.
+            var kraj = customer.Kraj;
+            return service.GetTreePriceListGru(lang, kraj)
                 .ContinueWith(t => {
                     // On failure the task yields null instead of rethrowing, and the cache is left
                     // unchanged.
                     if (t.Exception == null) {
+                        this.lang = lang;
+                        country = kraj;
                         AllTreePriceList = t.Result;
                         return AllTreePriceList;
                     }
@@ -73,7 +74,7 @@ namespace BrisaTia.Model.CacheData {
                 return Task.Factory.StartNew(() => getList());
             // If the load fails, the result is null and the event is not raised.
             return GetAllTreePriceListGru(lang)
-                .ContinueWith(t => t.Exception == null ? getList() : null);
+                .ContinueWith(t => t.Exception == null && t.Result != null ? getList() : null);
         }
 
         public event EventHandler AllTreePriceListLoaded;
