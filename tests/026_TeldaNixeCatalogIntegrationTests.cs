@@ -116,6 +116,22 @@ namespace Tests
         }
 
         [Fact]
+        public async Task BasketIsReadAfterTheTokenExpired()
+        {
+            var session = new eCatalogSessionService(1, 2);
+            session.InitializeSession("GDB1840");
+            await session.BeginSession();
+            using (var page = new WebClient())
+            {
+                page.Headers.Add(HttpRequestHeader.Authorization, "Bearer " + eCatalogSessionService.TokenICAPI);
+                page.UploadString(apiUrl + "/oblalio/customer/K1/session-task/" + session.SessionParameters.UUID + "/products", "[\"GDB1840\"]");
+            }
+            eCatalogSessionService.ExpireDateICAPI = DateTime.Now.AddSeconds(-1);
+            var basket = await session.GetShoppingBasket();
+            Assert.Equal(new[] { "GDB1840" }, basket.Select(i => i.ItemCode));
+        }
+
+        [Fact]
         public async Task BasketWithoutSignInThrows()
         {
             var session = new eCatalogSessionService(1, 2);

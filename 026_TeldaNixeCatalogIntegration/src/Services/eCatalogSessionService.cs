@@ -162,13 +162,12 @@ namespace TeldaNix.eCatalogIntegration.Services
         /// <exception cref="Exception"></exception>
         public async Task<ECatRoot> GetSessionTask(string customerCode, string UUID)
         {
-            // With an expired or missing token, this refreshes the token and returns null without
-            // querying the session, so the caller must retry.
+            // With an expired or missing token, this refreshes the token first and then queries
+            // the session.
             if (!CheckTokenIsValid())
             {
                 await GenerateSessionSeriviceToken().ConfigureAwait(false);
             }
-            else
             {
 
                 using (var httpClientTask = new HttpClient())
@@ -196,7 +195,7 @@ namespace TeldaNix.eCatalogIntegration.Services
                     }
                 }
             }
-            // Reached only on the token-refresh path.
+            // Not reached; the block above always returns.
             return null;
         }
 
@@ -386,16 +385,21 @@ namespace TeldaNix.eCatalogIntegration.Services
         public static void TryLog()
         {
             ConnectionLogs.Log("???", $"Początek logowania");
-            Task.Run(() =>
+            Task.Run(async () =>
             {
                 try
                 {
-                    // The task is not awaited, so its exceptions never reach this catch block.
-                    GenerateSessionSeriviceToken(isTryLog: true).ConfigureAwait(false);
+                    // The task is awaited, so its exceptions reach the catch blocks below.
+                    await GenerateSessionSeriviceToken(isTryLog: true).ConfigureAwait(false);
                 }
                 catch (ConnectionException ex)
                 {
                     ConnectionLogs.Log($"Błąd logowania", ex.ResponseMessage + " - " + ex.Message);
+                    eCatalogConnection.IsConnectionWithECatalog = false;
+                }
+                catch (Exception ex)
+                {
+                    ConnectionLogs.Log($"Błąd logowania", ex.Message);
                     eCatalogConnection.IsConnectionWithECatalog = false;
                 }
             });
