@@ -84,8 +84,7 @@ internal class BazaDanych
 		if (transaction == null)
 		{
 			// Without a shared transaction every command opens its own connection here; the caller
-			// closes it, but the connection is never disposed, so an exception before
-			// CloseConnection leaves it open.
+			// closes it even when the command throws, but the connection is never disposed.
 			sqlCommand = new SqlCommand(sql, new SqlConnection(ConnectionString));
 			sqlCommand.Connection.Open();
 		}
@@ -138,8 +137,14 @@ internal class BazaDanych
 		int result = 0;
 		using (SqlCommand sqlCommand = GetSqlCommand(sql, sqlParams))
 		{
-			result = sqlCommand.ExecuteNonQuery();
-			CloseConnection(sqlCommand.Connection);
+			try
+			{
+				result = sqlCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				CloseConnection(sqlCommand.Connection);
+			}
 		}
 		return result;
 	}
@@ -164,8 +169,14 @@ internal class BazaDanych
 		object result = null;
 		using (SqlCommand sqlCommand = GetSqlCommand(sql, sqlParams))
 		{
-			result = sqlCommand.ExecuteScalar();
-			CloseConnection(sqlCommand.Connection);
+			try
+			{
+				result = sqlCommand.ExecuteScalar();
+			}
+			finally
+			{
+				CloseConnection(sqlCommand.Connection);
+			}
 		}
 		return result;
 	}
@@ -222,8 +233,14 @@ internal class BazaDanych
 			result = new System.Data.DataSet();
 			// Fill sees the connection is already open and leaves it open, so CloseConnection
 			// below still decides whether it is closed.
-			sqlDataAdapter.Fill(result);
-			CloseConnection(sqlCommand.Connection);
+			try
+			{
+				sqlDataAdapter.Fill(result);
+			}
+			finally
+			{
+				CloseConnection(sqlCommand.Connection);
+			}
 		}
 		return result;
 	}
