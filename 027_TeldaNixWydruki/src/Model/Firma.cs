@@ -45,10 +45,10 @@ namespace TeldaNix.Wydruki.Model
         public string BankDane { get; set; }
 
         /// <summary>
-        /// Accepts raw bytes or an Image. A null value throws on GetType; the stream is disposed
-        /// right after loading.
+        /// Accepts raw bytes or an Image. A null value throws on GetType; the stream stays open
+        /// for the lifetime of the image.
         /// </summary>
-        object LOGO { set { if (value.GetType() == typeof(byte[])) using (var strem = new MemoryStream((byte[])value)) { this._logo = Image.FromStream(strem); } else { this._logo = value as Image; } } }
+        object LOGO { set { if (value.GetType() == typeof(byte[])) { var strem = new MemoryStream((byte[])value); this._logo = Image.FromStream(strem); } else { this._logo = value as Image; } } }
         Image _logo;
         Image _logoNaglowek;
         /// <summary>
