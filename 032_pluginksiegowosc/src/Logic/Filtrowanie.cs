@@ -15,7 +15,7 @@ namespace plugin_ksiegowosc.Logic
 
             // With null or only blank types there is no type filter.
             if (rodzaje == null) return lista;
-            rodzaje = rodzaje.Where(r => !string.IsNullOrWhiteSpace(r)).ToArray();
+            rodzaje = rodzaje.Where(r => !string.IsNullOrWhiteSpace(r) && r != "%").ToArray();
             if (rodzaje.Length == 0) return lista;
 
             return lista.Where(r => rodzaje.Contains(r.RODZAJ)).ToList();
