@@ -154,6 +154,26 @@ namespace Tests
         }
 
         [Fact]
+        public void FaMaper_takes_a_buyer_without_country_as_domestic_outside_p13_5()
+        {
+            using (var con = new SqlConnection(_baza.ConnectionString))
+            {
+                con.Open();
+                new SqlCommand("update KTH set PANSTWO = '' where KH_KOD = 'K1'", con).ExecuteNonQuery();
+                try
+                {
+                    var fv1 = Maper().DajFaktury().Single(f => f.P_2A == "FV/1/2024");
+                    Assert.Equal(JPKFa.TKodyKrajowUE.PL, fv1.P_5A);
+                    Assert.False(fv1.P_13_5Specified);
+                }
+                finally
+                {
+                    new SqlCommand("update KTH set PANSTWO = 'PL' where KH_KOD = 'K1'", con).ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
         public void FaMaper_marks_corrections_with_the_corrected_bill_and_final_bills_with_their_advances()
         {
             var faktury = Maper().DajFaktury().ToDictionary(f => f.P_2A);

@@ -135,9 +135,9 @@ namespace plugin_ksiegowosc.Logic.JPK
                     faktura.P_13_4 = rachunek.Vat.Where(x => x.VATKOD == "OO").Sum(x => x.WartoscNetto); //wartość sprzedaży netto opodatkowana odwrotnym obciążeniem
                     faktura.P_13_4Specified = faktura.P_13_4 != 0;
 
-                    // The whole invoice net goes here for any country code other than exactly
-                    // "PL". That includes an empty PANSTWO, which was mapped to PL for P_5A above.
-                    if (rachunek.Kontrahent.PANSTWO != "PL")
+                    // The whole invoice net goes here for any buyer country other than PL, as
+                    // resolved for P_5A above, so an empty PANSTWO counts as PL.
+                    if (faktura.P_5A != TKodyKrajowUE.PL)
                     {
                         faktura.P_13_5 = rachunek.WARTSN;           //wartość sprzedaży netto dostawa zwolniona (tylko dla wewnątrzwspólnotowej dost)
                         faktura.P_13_5Specified = faktura.P_13_5 != 0;
