@@ -60,7 +60,7 @@ namespace plugin_ksiegowosc.Logic.JPK
 
         /// <summary>
         /// Documents for the whole date range are loaded once and reused for all sections and
-        /// warehouses; a second Eksport with other parameters would reuse the first load.
+        /// warehouses of one Eksport call; each Eksport call loads them again.
         /// </summary>
         private List<DTO.DokN> DajDokumenty()
         {
@@ -213,6 +213,7 @@ namespace plugin_ksiegowosc.Logic.JPK
         public List<JPKMag.JPK> Eksport(EksportParametry parametry)
         {
             _parametry = parametry;
+            _dokumenty = null;
 
             var dokumenty = new List<JPKMag.JPK>();
 
