@@ -100,6 +100,15 @@ namespace Tests
             Assert.Equal(new[] { "Olej 5W30:100.00", "Wymiana oleju:50.00" }, fv.Elements("position").Select(p => $"{p.Element("nazwa").Value}:{decimal.Parse(p.Element("wartosc").Value, System.Globalization.CultureInfo.InvariantCulture):0.00}"));
             Assert.Equal("20240304", fv.Element("header").Element("dat_sp").Value);
         }
+
+        [Fact]
+        public void Optima_cash_report_without_entries_closes_on_its_own_date()
+        {
+            var raport = new plugin_ksiegowosc.DTO.RapK { RAPK = 5, NUMER = "RK 1", DATARAP = new DateTime(2024, 3, 5), Rozliczenia = new List<plugin_ksiegowosc.DTO.ZapN>() };
+
+            var kb = new plugin_ksiegowosc.Logic.Optima.RaportyKbEksport(default(plugin_ksiegowosc.Model.Optima.SekcjaInfo)).Eksportuj(new List<plugin_ksiegowosc.DTO.RapK> { raport });
+            Assert.Equal("2024-03-05", kb.RAPORT_KB.Single().DATA_ZAMKNIECIA);
+        }
     }
 
     /// <summary>The database stand-in with the sample bills, documents and payments loaded, and a folder for the files written.</summary>

@@ -29,7 +29,7 @@ namespace plugin_ksiegowosc.Logic.Optima
                     ID_ZRODLA = $"RAPK_{item.RAPK}",
                     RACHUNEK = item.MAGKOD + item.PRCKOD,
                     DATA_OTWARCIA = item.DATARAP.ToString("yyyy-MM-dd"),
-                    DATA_ZAMKNIECIA = item.Rozliczenia.Select(zapn => zapn.DATAZAP).Max().ToString("yyyy-MM-dd"),
+                    DATA_ZAMKNIECIA = item.Rozliczenia.Select(zapn => zapn.DATAZAP).DefaultIfEmpty(item.DATARAP).Max().ToString("yyyy-MM-dd"),
                     SYMBOL_DOKUMENTU = "RAPK", //TWORZENIE RAPORTU
                     NUMER = item.NUMER.Replace(" ", "/"),
                     NUMERATOR_NUMER_NR = item.NR
