@@ -44,7 +44,7 @@ namespace plugin_ksiegowosc.Logic.Rachmistrz
         /// </summary>
         public void Zapisz(EdiExport dane, string file)
         {
-            using (var fs = File.OpenWrite(file))
+            using (var fs = File.Create(file))
             {
                 using (var sw = new StreamWriter(fs))
                 {
