@@ -26,7 +26,7 @@ namespace plugin_ksiegowosc.Logic.Rachmistrz
 
             // Comma-separated codes; empty entries are dropped and spaces trimmed, e.g. "GTU_01,
             // ,MPP" gives GTU_01 and MPP.
-            var parsowane_gtu = rachun.GTU
+            var parsowane_gtu = (rachun.GTU ?? string.Empty)
                 .Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(z => z.Trim())
                 .ToArray();
