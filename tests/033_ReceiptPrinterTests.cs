@@ -104,6 +104,15 @@ public class ReceiptPrinter033Tests : IDisposable
     }
 
     [Fact]
+    public void ReceiptPrinter033_ElzabSendsFractionalQuantityInThousandths()
+    {
+        var elzab = new Elzab { PortName = "COM3", BaudRate = 9600 };
+        elzab.AddItem("Ser", "A", 40, 1.005, "kg", 40.2);
+        Assert.True(elzab.PrintReceipt(40.2, 40.2));
+        Assert.Contains(Log(), l => l.Contains("\"Ser\" VAT A qty=1005/1000 kg"));
+    }
+
+    [Fact]
     public void ReceiptPrinter033_ElzabDailyReportAndDrawer()
     {
         var elzab = new Elzab { PortName = "com4", BaudRate = 9600 };

@@ -230,7 +230,7 @@ namespace ReceiptPrinter
                         // Quantity goes in thousandths and price in grosze, e.g. quantity 1.5 and
                         // price 12.345 send 1500 and 1235. Any discount type other than None sets
                         // only the discount flag; the item's discount amount is not sent.
-                        wynik = pReceiptItemEx(1, items[i].Name, items[i].TaxRate[0] - 65 + 1, (items[i].DiscountType == DiscountType.None) ? 0 : 1, (int)(items[i].Quantity * 1000), 3, items[i].Unit, (int)Math.Round(items[i].Price * 100, 0));
+                        wynik = pReceiptItemEx(1, items[i].Name, items[i].TaxRate[0] - 65 + 1, (items[i].DiscountType == DiscountType.None) ? 0 : 1, (int)Math.Round(items[i].Quantity * 1000, 0), 3, items[i].Unit, (int)Math.Round(items[i].Price * 100, 0));
                         if (wynik != 0)
                             break;
                     }
