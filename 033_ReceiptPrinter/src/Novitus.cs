@@ -98,8 +98,14 @@ namespace ReceiptPrinter
         /// </summary>
         public bool OpenDrawer()
         {
-            // Works only on an open connection, and print is null until Connect has run once.
-            return print.OpenDrawer(0);
+            // Opens a connection when none is open and closes it afterwards.
+            if (!isConnected && !Connect())
+            {
+                return false;
+            }
+            var opened = print.OpenDrawer(0);
+            Disconnect();
+            return opened;
         }
 
         /// <summary>
@@ -125,6 +131,7 @@ namespace ReceiptPrinter
         {
             // Each receipt opens a fresh driver object and connection; Connect also aborts any
             // receipt left open on the printer.
+            result = false;
             if (Connect())
             {
                 result = print.OpenReceipt();
@@ -192,8 +199,7 @@ namespace ReceiptPrinter
                     }
                 }
             }
-            // When Connect fails, result may still be true from an earlier call, so no message is
-            // taken from the driver.
+            // When Connect fails, result is false and the message is taken from the driver.
             if (!result)
             {
                 errorMsg = print.LastNativeErrorMessage;
