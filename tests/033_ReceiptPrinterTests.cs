@@ -67,6 +67,12 @@ public class ReceiptPrinter033Tests : IDisposable
     }
 
     [Fact]
+    public void ReceiptPrinter033_VelsavelDailyReportFailsWithoutPort()
+    {
+        Assert.False(new Velsavel { BaudRate = 9600 }.DailyReport());
+    }
+
+    [Fact]
     public void ReceiptPrinter033_VelsavelReportsPrinterErrorInErrorMsg()
     {
         var velsavel = new Velsavel { PortName = "COM3", BaudRate = 9600 };

@@ -82,11 +82,11 @@ namespace ReceiptPrinter
         {
             if (Connect())
             {
-                // The return code is ignored, so DailyReport always returns true.
-                printer.LBDAYREP(5000, 0, "", "");
+                // The return code decides what DailyReport returns.
+                result = printer.LBDAYREP(5000, 0, "", "");
             }
             Disconnect();
-            return true;
+            return result == 0;
         }
 
         /// <summary>
@@ -125,11 +125,13 @@ namespace ReceiptPrinter
         /// </summary>
         public bool OpenDrawer()
         {
-            // The connection is never closed here; the next Connect reuses the same control and
-            // opens the port again.
+            // The connection is closed after the drawer command, so the next Connect can open the
+            // port again.
             Connect();
 
             printer.LBDSP(1, "", "");
+
+            Disconnect();
 
             return true;
         }
@@ -225,12 +227,13 @@ namespace ReceiptPrinter
                         var l2 = lLength > 1 ? footerItems?[1].Text : "";
                         var l3 = lLength > 2 ? footerItems?[2].Text : "";
 
-                        // A failure here is overwritten by the next call's result.
+                        // A failure here skips the closing call and is reported.
                         if (lLength > 0)
                             result = printer.THLAddLines((short)lLength, l1, l2, l3);
 
                      
 
+                        if (result == 0)
                             // The system-number flag is 1 only when receiptSystemNumber is set,
                             // and the change amount is always sent as 0.
                             result = printer.LBTRXEND1(!string.IsNullOrEmpty(receiptSystemNumber) ? (short)1 : (short)0, 0, 1, string.IsNullOrEmpty(receiptSystemNumber) ? "" : receiptSystemNumber, Format(totalSale), Format(cash), Format(0),  cashName, cashierName);
