@@ -133,9 +133,19 @@ public class BazaDanych
         SqlConnection c = new SqlConnection(ConnectionString);
         c.FireInfoMessageEventOnUserErrors = true;
         c.InfoMessage += connection_InfoMessage;
-        // Any info message, including a user error routed here by the flag above, closes the
-        // connection, so the running command ends early.
-        c.InfoMessage += (sender, args) => c.Close();
+        // A user error routed here by the flag above closes the connection, so the running
+        // command ends early; plain info messages (class 10 or lower) leave it running.
+        c.InfoMessage += (sender, args) =>
+        {
+            foreach (SqlError error in args.Errors)
+            {
+                if (error.Class > 10)
+                {
+                    c.Close();
+                    break;
+                }
+            }
+        };
 
         int result = 0;
         using (var command = GetSqlCommand(ref sql, ref sqlParams, c))
@@ -284,8 +294,14 @@ public class BazaDanych
         public static void Potwierdz()
         {
             // Throws NullReferenceException when no transaction is active.
-            BazaDanych.transaction.Commit();
-            Zakoncz();
+            try
+            {
+                BazaDanych.transaction.Commit();
+            }
+            finally
+            {
+                Zakoncz();
+            }
         }
 
         /// <summary>
@@ -293,8 +309,14 @@ public class BazaDanych
         /// </summary>
         public static void Wycofaj()
         {
-            BazaDanych.transaction.Rollback();
-            Zakoncz();
+            try
+            {
+                BazaDanych.transaction.Rollback();
+            }
+            finally
+            {
+                Zakoncz();
+            }
         }
 
         // zwraca połączenie i transakcję do poola
