@@ -30,6 +30,7 @@ namespace RemoteBillPrinter
         /// emptied by the print thread.
         /// </summary>
         Queue<int> queue = new Queue<int>();
+        readonly object queueLock = new object();
 
         /// <summary>
         /// Highest bill id already seen; null until the first poll after connecting, so bills
@@ -104,7 +105,7 @@ namespace RemoteBillPrinter
                                 PobierzRachunkiDoWydruku();
                                 // Advanced only after the fetch succeeded; on an exception the
                                 // same range is fetched again on the next poll.
-                                lastRacnId = newRacnId;
+                                if (newRacnId > lastRacnId) lastRacnId = newRacnId;
                             }
                         }
                     }
@@ -127,16 +128,19 @@ namespace RemoteBillPrinter
         {
             if (!lastRacnId.HasValue) return;
 
+            int max = lastRacnId.Value;
             foreach (var id in baza.PobierzRachunkiDoWydruku(lastRacnId.Value))
             {
-                queue.Enqueue(id);
+                lock (queueLock) queue.Enqueue(id);
+                if (id > max) max = id;
             }
+            lastRacnId = max;
         }
 
         public void DrukujParagon(int id)
         {
             Log($"Dodanie paragonu do kolejki: {id}");
-            queue.Enqueue(id);
+            lock (queueLock) queue.Enqueue(id);
         }
 
         private void DrukujParagony()
@@ -149,7 +153,8 @@ namespace RemoteBillPrinter
                 while (queue.Count > 0)
                 {
                     Fiskarka.Bill doWydruku = null;
-                    var r = queue.Dequeue();
+                    int r;
+                    lock (queueLock) r = queue.Dequeue();
                     try
                     {
                         Log($"Pobieranie rachunku id: {r}");
