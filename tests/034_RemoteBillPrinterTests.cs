@@ -198,6 +198,14 @@ public class RemoteBillPrinter034PrintingTests : IClassFixture<Fiskarka012Drukar
     }
 
     [Fact]
+    public void CurrentVelsavelDriverSendsThePercentDiscountAsAnAmount()
+    {
+        ustawienia.DiscountLocal = false;
+        Assert.True(Drukuj(GrupaSterownikow.Aktualne, "velsavel"));
+        Assert.Contains("2. Wymiana opon 1 x 19.99 = 19.99 B discount 1:2", File.ReadAllLines(log));
+    }
+
+    [Fact]
     public void NewDriverPrintsOnTheThermalPrinter()
     {
         ustawienia.COM = drukarka.Port;

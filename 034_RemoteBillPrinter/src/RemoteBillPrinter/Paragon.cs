@@ -115,7 +115,7 @@ namespace RemoteBillPrinter
                     printer.AddItem(this.GetArticleNameForReceipt(item), item.VATKOD, (double)prevVal, (double)item.ILOSC, item.JMIKOD, (double)item.WARTSB);
                 }
                 else
-                    printer.AddItem(this.GetArticleNameForReceipt(item), item.VATKOD, (double)item.CENASB, (double)item.ILOSC, item.JMIKOD, (double)MyRound(item.CENASB * item.ILOSC, 2), ReceiptPrinter.DiscountType.Amount, (double)item.RABAT);
+                    printer.AddItem(this.GetArticleNameForReceipt(item), item.VATKOD, (double)item.CENASB, (double)item.ILOSC, item.JMIKOD, (double)MyRound(item.CENASB * item.ILOSC, 2), ReceiptPrinter.DiscountType.Amount, (double)MyRound(MyRound(item.CENASB * item.ILOSC, 2) * item.RABAT / 100, 2));
             }
 
             bool result = true;
