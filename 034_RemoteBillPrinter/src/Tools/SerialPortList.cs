@@ -53,7 +53,7 @@ namespace Tools
                             }
                             else
                             {
-                                Marshal.ThrowExceptionForHR(Convert.ToInt32(GetLastError()));
+                                throw new System.ComponentModel.Win32Exception(Convert.ToInt32(GetLastError()));
                             }
                         }
                     }
