@@ -122,8 +122,14 @@ public class BazaDanych
         int result = 0;
         using (var command = GetSqlCommand(ref sql, ref sqlParams))
         {
-            result = command.ExecuteNonQuery();
-            CloseConnection(command.Connection);
+            try
+            {
+                result = command.ExecuteNonQuery();
+            }
+            finally
+            {
+                CloseConnection(command.Connection);
+            }
         }
         return result;
     }
@@ -154,15 +160,14 @@ public class BazaDanych
             {
                 result = command.ExecuteNonQuery();
             }
-            catch
+            finally
             {
-                throw;
+                CloseConnection(command.Connection);
             }
-            // The caller's handler is detached only after a successful run; on exception it stays
-            // attached to the discarded connection.
-            CloseConnection(command.Connection);
         }
 
+        // The caller's handler is detached only after a successful run; on exception it stays
+        // attached to the discarded connection.
         c.InfoMessage -= connection_InfoMessage;
         c.FireInfoMessageEventOnUserErrors = false;
         return result;
@@ -184,8 +189,14 @@ public class BazaDanych
         object result = null;
         using (var command = GetSqlCommand(ref sql, ref sqlParams))
         {
-            result = command.ExecuteScalar();
-            CloseConnection(command.Connection);
+            try
+            {
+                result = command.ExecuteScalar();
+            }
+            finally
+            {
+                CloseConnection(command.Connection);
+            }
         }
         return result;
     }
@@ -232,9 +243,14 @@ public class BazaDanych
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(command);
 
                 result = new DataSet();
-                sqlDataAdapter.Fill(result);
-
-                CloseConnection(command.Connection);
+                try
+                {
+                    sqlDataAdapter.Fill(result);
+                }
+                finally
+                {
+                    CloseConnection(command.Connection);
+                }
             }
         }
         catch
