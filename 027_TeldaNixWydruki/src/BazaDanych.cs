@@ -306,9 +306,15 @@ internal class BazaDanych
 		public static void Potwierdz()
 		{
 			// Throws NullReferenceException when no transaction was started; if Commit throws,
-			// Zakoncz is skipped and the transaction stays set.
-			transaction.Commit();
-			Zakoncz();
+			// Zakoncz still clears the transaction.
+			try
+			{
+				transaction.Commit();
+			}
+			finally
+			{
+				Zakoncz();
+			}
 		}
 
 		/// <summary>
@@ -316,8 +322,14 @@ internal class BazaDanych
 		/// </summary>
 		public static void Wycofaj()
 		{
-			transaction.Rollback();
-			Zakoncz();
+			try
+			{
+				transaction.Rollback();
+			}
+			finally
+			{
+				Zakoncz();
+			}
 		}
 
 		private static void Zakoncz()
