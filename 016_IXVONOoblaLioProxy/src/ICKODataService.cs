@@ -53,12 +53,9 @@ namespace IXVONO.oblaLio.Proxy
         {
             get
             {
-                if (SignInManager.Instance.IsUserAuthenticated)
-                {
-                    return SignInManager.Instance.User.Username;
-                }
-
-                return string.Empty;
+                // Read once: the refresh thread may clear the user at any time.
+                var user = SignInManager.Instance.User;
+                return user != null ? user.Username : string.Empty;
             }
         }
 
