@@ -20,16 +20,15 @@ namespace SyroZa.Entities.ICPremia
         {
             get
             {
-                // decimal.ToString uses the current culture, so 12.5 may be written as "12,5".
-                // Convert.ToDecimal also reads with the current culture, so the writer and the
-                // reader must share one culture.
-                return this.cash == null ? "" : this.cash.ToString();
+                // Invariant-culture text with a dot decimal separator, so 12.5 is written as
+                // "12.5" and read back with the invariant culture too.
+                return this.cash == null ? "" : this.cash.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
                 // Empty or missing text becomes null rather than 0. Non-numeric text throws
                 // FormatException.
-                this.cash = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value);
+                this.cash = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
@@ -46,11 +45,11 @@ namespace SyroZa.Entities.ICPremia
         {
             get
             {
-                return this.cash_expiring == null ? "" : this.cash_expiring.ToString();
+                return this.cash_expiring == null ? "" : this.cash_expiring.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
-                this.cash_expiring = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value);
+                this.cash_expiring = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
     }
