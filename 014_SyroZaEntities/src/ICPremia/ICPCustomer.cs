@@ -17,15 +17,15 @@ namespace SyroZa.Entities.ICPremia
         public Decimal? Cash { get; set; }
 
         /// <summary>
-        /// Written and parsed with the current culture. An empty element reads back as null, not
-        /// zero.
+        /// Written and parsed with the invariant culture (a dot decimal separator). An empty element
+        /// reads back as null, not zero.
         /// </summary>
         [XmlElement("Cash", IsNullable = false)]
         [JsonIgnore]
         public string SerializableCash
         {
-            get { return (Cash == null ? "" : Cash.ToString()); }
-            set { Cash = string.IsNullOrEmpty(value) ? (Decimal?)null : Convert.ToDecimal(value); }
+            get { return (Cash == null ? "" : Cash.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+            set { Cash = string.IsNullOrEmpty(value) ? (Decimal?)null : Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture); }
         }
 
 
