@@ -46,11 +46,11 @@ namespace SyroZa.Entities.ICPremia
         [JsonIgnore]
         public string SerializableWartosc
         {
-            // ToString and Convert.ToDecimal both use the current culture, so 12.5 may be written
-            // as "12,5" and must be read back under the same culture.
-            get { return (Wartosc == null ? "" : Wartosc.ToString()); }
+            // ToString and Convert.ToDecimal both use the invariant culture, so 12.5 is written
+            // as "12.5" whatever the current culture.
+            get { return (Wartosc == null ? "" : Wartosc.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
             // An empty string reads back as null; Convert.ToDecimal throws FormatException on a non-numeric string.
-            set { this.Wartosc = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value); }
+            set { this.Wartosc = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture); }
         }
 
         [XmlIgnore]
@@ -59,9 +59,9 @@ namespace SyroZa.Entities.ICPremia
         [JsonIgnore]
         public string SerializableKwota
         {
-            get { return (Kwota == null ? "" : Kwota.ToString()); }
+            get { return (Kwota == null ? "" : Kwota.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
             // Kwota follows the same culture and empty-string rules as Wartosc.
-            set { this.Kwota = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value); }
+            set { this.Kwota = string.IsNullOrEmpty(value) ? (decimal?)null : Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture); }
         }
     }
 }
