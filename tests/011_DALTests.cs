@@ -124,6 +124,16 @@ namespace Tests
         }
 
         [Fact]
+        public void Insert_WhenTheProcedureFails_ReleasesTheConnection()
+        {
+            CompatibilityClass.CONNECTIONSTRING += ";Max Pool Size=1;Connect Timeout=3";
+
+            Assert.Throws<SqlException>(() => new Dal011Missing { NAZWA = "x" }.Insert());
+
+            Assert.True(NewMag("Po bledzie").MAG > 0);
+        }
+
+        [Fact]
         public void Delete_RemovesTheRow()
         {
             clsMAG mag = NewMag("Usuwany");
@@ -211,6 +221,26 @@ namespace Tests
                 Assert.Equal(new decimal[] { ZnajdzPojazd.markaBrakID, ZnajdzPojazd.modelBrakID, ZnajdzPojazd.typBrakID },
                     new[] { unknown.MAR, unknown.MARM, unknown.MART });
                 Assert.NotEqual(0, ZnajdzPojazd.typBrakID);
+            }
+        }
+
+        [Fact]
+        public void Znajdz_OfAMakeWithoutModels_GivesThePlaceholderModelAndType()
+        {
+            clsMAR mar = new clsMAR { MARKOD = "SYR", NAZWA = "SYRENA" };
+            mar.Insert();
+
+            using (SqlConnection host = new SqlConnection(CompatibilityClass.CONNECTIONSTRING))
+            {
+                host.Open();
+                new SqlCommand("if object_id('tempdb..##MAR') is null create table ##MAR (MAR numeric(10,0), NAZWA varchar(255)) " +
+                    "if object_id('tempdb..##MARM') is null create table ##MARM (MARM numeric(10,0), NAZWA varchar(255)) " +
+                    "insert into ##MAR values (" + mar.MAR + ", 'SYRENA')", host).ExecuteNonQuery();
+
+                clsPOJ poj = new ZnajdzPojazd().Znajdz("Syrena", "Bosto", "", 0, 0, 0, 0);
+                new SqlCommand("drop table ##MAR drop table ##MARM", host).ExecuteNonQuery();
+
+                Assert.Equal(new decimal[] { mar.MAR, ZnajdzPojazd.modelBrakID, ZnajdzPojazd.typBrakID }, new[] { poj.MAR, poj.MARM, poj.MART });
             }
         }
 

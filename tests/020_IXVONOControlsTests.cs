@@ -195,6 +195,7 @@ namespace Tests
         [InlineData(2, "2.345", "2.34")]
         [InlineData(1, "1,234.56", "1,234.6")]
         [InlineData(0, "-2.7", "-3")]
+        [InlineData(0, "2.7", "3")]
         public void DecimalEdit_RoundsOnLeaving(int decimalPlaces, string typed, string shown)
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
@@ -405,10 +406,11 @@ namespace Tests
         [InlineData("DATA", "1/2024", 1, true)]
         [InlineData("CENA", ">=20", 4, true)]
         [InlineData("DATA", "3/2024", 1, false)]
-        public void FilterRow_RequeriesTheAdapter(string field, string filter, int rows, bool partialFilling)
+        [InlineData("DATA", "1.2024", 1, true, "pl-PL")]
+        public void FilterRow_RequeriesTheAdapter(string field, string filter, int rows, bool partialFilling, string cultureName = "")
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo(cultureName);
             try
             {
                 DataSet dataSet = new DataSet();

@@ -67,6 +67,12 @@ public class ReceiptPrinter033Tests : IDisposable
     }
 
     [Fact]
+    public void ReceiptPrinter033_VelsavelDailyReportFailsWithoutPort()
+    {
+        Assert.False(new Velsavel { BaudRate = 9600 }.DailyReport());
+    }
+
+    [Fact]
     public void ReceiptPrinter033_VelsavelReportsPrinterErrorInErrorMsg()
     {
         var velsavel = new Velsavel { PortName = "COM3", BaudRate = 9600 };
@@ -101,6 +107,15 @@ public class ReceiptPrinter033Tests : IDisposable
         Assert.True(elzab.PrintReceipt(3, 3));
         Assert.DoesNotContain(Log().Skip(first), l => l.Contains("Chleb") || l.Contains("Dziękujemy"));
         Assert.Contains(Log().Skip(first), l => l.Contains("\"Mleko\""));
+    }
+
+    [Fact]
+    public void ReceiptPrinter033_ElzabSendsFractionalQuantityInThousandths()
+    {
+        var elzab = new Elzab { PortName = "COM3", BaudRate = 9600 };
+        elzab.AddItem("Ser", "A", 40, 1.005, "kg", 40.2);
+        Assert.True(elzab.PrintReceipt(40.2, 40.2));
+        Assert.Contains(Log(), l => l.Contains("\"Ser\" VAT A qty=1005/1000 kg"));
     }
 
     [Fact]

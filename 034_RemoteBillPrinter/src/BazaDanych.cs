@@ -122,8 +122,14 @@ public class BazaDanych
         int result = 0;
         using (var command = GetSqlCommand(ref sql, ref sqlParams))
         {
-            result = command.ExecuteNonQuery();
-            CloseConnection(command.Connection);
+            try
+            {
+                result = command.ExecuteNonQuery();
+            }
+            finally
+            {
+                CloseConnection(command.Connection);
+            }
         }
         return result;
     }
@@ -133,9 +139,19 @@ public class BazaDanych
         SqlConnection c = new SqlConnection(ConnectionString);
         c.FireInfoMessageEventOnUserErrors = true;
         c.InfoMessage += connection_InfoMessage;
-        // Any info message, including a user error routed here by the flag above, closes the
-        // connection, so the running command ends early.
-        c.InfoMessage += (sender, args) => c.Close();
+        // A user error routed here by the flag above closes the connection, so the running
+        // command ends early; plain info messages (class 10 or lower) leave it running.
+        c.InfoMessage += (sender, args) =>
+        {
+            foreach (SqlError error in args.Errors)
+            {
+                if (error.Class > 10)
+                {
+                    c.Close();
+                    break;
+                }
+            }
+        };
 
         int result = 0;
         using (var command = GetSqlCommand(ref sql, ref sqlParams, c))
@@ -144,15 +160,14 @@ public class BazaDanych
             {
                 result = command.ExecuteNonQuery();
             }
-            catch
+            finally
             {
-                throw;
+                CloseConnection(command.Connection);
             }
-            // The caller's handler is detached only after a successful run; on exception it stays
-            // attached to the discarded connection.
-            CloseConnection(command.Connection);
         }
 
+        // The caller's handler is detached only after a successful run; on exception it stays
+        // attached to the discarded connection.
         c.InfoMessage -= connection_InfoMessage;
         c.FireInfoMessageEventOnUserErrors = false;
         return result;
@@ -174,8 +189,14 @@ public class BazaDanych
         object result = null;
         using (var command = GetSqlCommand(ref sql, ref sqlParams))
         {
-            result = command.ExecuteScalar();
-            CloseConnection(command.Connection);
+            try
+            {
+                result = command.ExecuteScalar();
+            }
+            finally
+            {
+                CloseConnection(command.Connection);
+            }
         }
         return result;
     }
@@ -222,9 +243,14 @@ public class BazaDanych
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(command);
 
                 result = new DataSet();
-                sqlDataAdapter.Fill(result);
-
-                CloseConnection(command.Connection);
+                try
+                {
+                    sqlDataAdapter.Fill(result);
+                }
+                finally
+                {
+                    CloseConnection(command.Connection);
+                }
             }
         }
         catch
@@ -284,8 +310,14 @@ public class BazaDanych
         public static void Potwierdz()
         {
             // Throws NullReferenceException when no transaction is active.
-            BazaDanych.transaction.Commit();
-            Zakoncz();
+            try
+            {
+                BazaDanych.transaction.Commit();
+            }
+            finally
+            {
+                Zakoncz();
+            }
         }
 
         /// <summary>
@@ -293,8 +325,14 @@ public class BazaDanych
         /// </summary>
         public static void Wycofaj()
         {
-            BazaDanych.transaction.Rollback();
-            Zakoncz();
+            try
+            {
+                BazaDanych.transaction.Rollback();
+            }
+            finally
+            {
+                Zakoncz();
+            }
         }
 
         // zwraca połączenie i transakcję do poola
