@@ -1,880 +1,616 @@
 using System;
-using Microsoft.ApplicationBlocks.Data;
-using System.Data.SqlClient;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using Microsoft.ApplicationBlocks.Data;
+
+namespace DAL {
+	/// <summary>
+	/// Base for record classes mapped to a table; the derived type T must be the record class
+	/// itself, since instances are cast back to DalBase&lt;T&gt;.
+	/// </summary>
+	public abstract class DalBase<T> : INotifyPropertyChanged, IId, ILock {
+
+		protected byte[] _recversion;
+
+		protected abstract string TableName { get; }
+
+		#region release
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		protected virtual void OnPropertyChanged(string propertyName) {
+			try {
+				var handler = PropertyChanged;
+				if (handler != null)
+					handler(this, new PropertyChangedEventArgs(propertyName));
+			}
+			catch (Exception e) {
+				Console.WriteLine(e);
+			}
+		}
+
+		/// <summary>
+		/// IsDirty and IsNull are assigned without raising a change or marking the record dirty;
+		/// any other changed value sets _IsDirty and raises PropertyChanged.
+		/// </summary>
+		protected bool SetField<TT>(ref TT field, TT value, [CallerMemberName] string propertyName = "") {
+			if (propertyName == "IsDirty" || propertyName == "IsNull") {
+				field = value;
+				return false;
+			}
+			if (EqualityComparer<TT>.Default.Equals(field, value))
+				return false;
+
+			field = value;
+			_IsDirty = true;
+			OnPropertyChanged(propertyName);
+			return true;
+		}
+		#endregion
+
+		#region Core
+		/// <summary>
+		/// Read from the field whose name is "_" plus the lower-cased table name; it must hold a
+		/// decimal.
+		/// </summary>
+		public decimal Id => info.GetId<T>(this, TableName);
+		
+		protected bool _IsDirty = false;
+		public bool IsDirty {
+			get { return _IsDirty; }
+			set { SetField(ref _IsDirty, value, "IsDirty"); }
+		}
 
-namespace DAL
-{
-    /// <summary>
-    /// Tyre model record stored in table OPO, keyed by OPO; width, profile and rim size are held as
-    /// separate integers.
-    /// </summary>
-    public class clsOPO : DalBase<clsOPO>
-    {
-        protected override string TableName { get { return "OPO"; } }
-
-        /// <summary>
-        /// The field order and ColumnInfo attributes describe the column shape; several fields
-        /// share a domain name, so the name alone does not identify a column.
-        /// </summary>
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _opo = default(decimal);
-        public decimal OPO
-        {
-            get { return this._opo; }
-            // Every setter goes through SetField with the public property name, so the name string
-            // must stay identical to the property name when renaming.
-            set { SetField(ref this._opo, value, "OPO"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.String, false, "D_NAZWAK")]
-        protected string _zastos = string.Empty;
-        public string ZASTOS
-        {
-            get { return this._zastos; }
-            set { SetField(ref this._zastos, value, "ZASTOS"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.String, false, "D_NAZWAK")]
-        protected string _sezon = string.Empty;
-        public string SEZON
-        {
-            get { return this._sezon; }
-            set { SetField(ref this._sezon, value, "SEZON"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _produc = string.Empty;
-        public string PRODUC
-        {
-            get { return this._produc; }
-            set { SetField(ref this._produc, value, "PRODUC"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _bieznik = string.Empty;
-        public string BIEZNIK
-        {
-            get { return this._bieznik; }
-            set { SetField(ref this._bieznik, value, "BIEZNIK"); }
-        }
-
-        /// <summary>
-        /// SZER, PROFIL and SRED are kept as whole numbers; a size written with a fractional part
-        /// cannot be stored in these fields.
-        /// </summary>
-        [ColumnInfo(10, 0, System.Data.DbType.Int32, false, "D_ILOSCK")]
-        protected int _szer = 0;
-        public int SZER
-        {
-            get { return this._szer; }
-            set { SetField(ref this._szer, value, "SZER"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Int32, false, "D_ILOSCK")]
-        protected int _profil = 0;
-        public int PROFIL
-        {
-            get { return this._profil; }
-            set { SetField(ref this._profil, value, "PROFIL"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Int32, false, "D_ILOSCK")]
-        protected int _sred = 0;
-        public int SRED
-        {
-            get { return this._sred; }
-            set { SetField(ref this._sred, value, "SRED"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.String, false, "D_NAZWAK")]
-        protected string _indpr = string.Empty;
-        public string INDPR
-        {
-            get { return this._indpr; }
-            set { SetField(ref this._indpr, value, "INDPR"); }
-        }
-
-
-        /// <summary>
-        /// The parameterless constructor marks the record as null so callers can tell a new,
-        /// unloaded record from one read by identifier.
-        /// </summary>
-        public clsOPO() { _IsNull = true; }
-        /// <summary>
-        /// Passing a null transaction loads the row outside any transaction; pass the caller's
-        /// transaction to read rows it has written but not yet committed.
-        /// </summary>
-        public clsOPO(decimal pOPO) : this(pOPO, null) { }
-        public clsOPO(decimal pOPO, SqlTransaction pTrans)
-        {
-            // Zero is never looked up: the object keeps its default field values, so a caller that
-            // passes 0 gets an empty record rather than an exception.
-            if (pOPO == 0) return;
-            try
-            {
-                // Construct receives this instance and fills its fields in place, so field
-                // initializers above are only the values seen when no row is loaded.
-                this.Construct(pOPO, pTrans, this);
-            }
-            catch (Exception)
-            {
-                // The rethrow keeps the original stack trace; any exception from loading leaves
-                // the constructor and no partially built object is handed back.
-                throw;
-            }
-        }
-    }
-
-    /// <summary>
-    /// Vehicle record stored in table POJ, keyed by POJ, with links to KTH and three MAR-family
-    /// identifiers held as decimals.
-    /// </summary>
-    public class clsPOJ : DalBase<clsPOJ>
-    {
-        protected override string TableName { get { return "POJ"; } }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _poj = default(decimal);
-        public decimal POJ
-        {
-            get { return this._poj; }
-            set { SetField(ref this._poj, value, "POJ"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _kth = default(decimal);
-        public decimal KTH
-        {
-            get { return this._kth; }
-            set { SetField(ref this._kth, value, "KTH"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _mart = default(decimal);
-        public decimal MART
-        {
-            get { return this._mart; }
-            set { SetField(ref this._mart, value, "MART"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _mar = default(decimal);
-        public decimal MAR
-        {
-            get { return this._mar; }
-            set { SetField(ref this._mar, value, "MAR"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _marm = default(decimal);
-        public decimal MARM
-        {
-            get { return this._marm; }
-            set { SetField(ref this._marm, value, "MARM"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _numerrej = string.Empty;
-        public string NUMERREJ
-        {
-            get { return this._numerrej; }
-            set { SetField(ref this._numerrej, value, "NUMERREJ"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _numernad = string.Empty;
-        public string NUMERNAD
-        {
-            get { return this._numernad; }
-            set { SetField(ref this._numernad, value, "NUMERNAD"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _numersil = string.Empty;
-        public string NUMERSIL
-        {
-            get { return this._numersil; }
-            set { SetField(ref this._numersil, value, "NUMERSIL"); }
-        }
-
-        /// <summary>
-        /// Nullable date columns default to DateTime.MinValue here, so that value stands for a date
-        /// that was never set.
-        /// </summary>
-        [ColumnInfo(0, 0, System.Data.DbType.DateTime, true, "D_DATA")]
-        protected DateTime _datarej = DateTime.MinValue;
-        public DateTime DATAREJ
-        {
-            get { return this._datarej; }
-            set { SetField(ref this._datarej, value, "DATAREJ"); }
-        }
-
-        [ColumnInfo(0, 0, System.Data.DbType.DateTime, true, "D_DATA")]
-        protected DateTime _dataprod = DateTime.MinValue;
-        public DateTime DATAPROD
-        {
-            get { return this._dataprod; }
-            set { SetField(ref this._dataprod, value, "DATAPROD"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _kolor = string.Empty;
-        public string KOLOR
-        {
-            get { return this._kolor; }
-            set { SetField(ref this._kolor, value, "KOLOR"); }
-        }
-
-        /// <summary>
-        /// METALIK is a one-character string column rather than a boolean, unlike WLASNY below
-        /// which maps to a bit.
-        /// </summary>
-        [ColumnInfo(1, 0, System.Data.DbType.String, false, "D_LOGIC")]
-        protected string _metalik = string.Empty;
-        public string METALIK
-        {
-            get { return this._metalik; }
-            set { SetField(ref this._metalik, value, "METALIK"); }
-        }
-
-        [ColumnInfo(255, 0, System.Data.DbType.String, false, "D_OPIS")]
-        protected string _opis = string.Empty;
-        public string OPIS
-        {
-            get { return this._opis; }
-            set { SetField(ref this._opis, value, "OPIS"); }
-        }
-
-        [ColumnInfo(0, 0, System.Data.DbType.DateTime, true, "D_DATA")]
-        protected DateTime _databad = DateTime.MinValue;
-        public DateTime DATABAD
-        {
-            get { return this._databad; }
-            set { SetField(ref this._databad, value, "DATABAD"); }
-        }
-
-        /// <summary>
-        /// WLASNY defaults to false, so a record that was never loaded reads as not set.
-        /// </summary>
-        [ColumnInfo(1, 0, System.Data.DbType.Boolean, false, "BIT")]
-        protected bool _wlasny = false;
-        public bool WLASNY
-        {
-            get { return this._wlasny; }
-            set { SetField(ref this._wlasny, value, "WLASNY"); }
-        }
-
-
-        public clsPOJ() { _IsNull = true; }
-        public clsPOJ(decimal pPOJ) : this(pPOJ, null) { }
-        public clsPOJ(decimal pPOJ, SqlTransaction pTrans)
-        {
-            // As in the other records, identifier 0 skips the database read and leaves an empty
-            // vehicle.
-            if (pPOJ == 0) return;
-            try
-            {
-                this.Construct(pPOJ, pTrans, this);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
-    }
-
-    /// <summary>
-    /// Order record stored in table POJT, keyed by POJT, with optional links to ZAMN, ZASG, ZAMO,
-    /// PRC and KTH.
-    /// </summary>
-    public class clsPOJT : DalBase<clsPOJT>
-    {
-        protected override string TableName { get { return "POJT"; } }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _pojt = default(decimal);
-        public decimal POJT
-        {
-            get { return this._pojt; }
-            set { SetField(ref this._pojt, value, "POJT"); }
-        }
-
-        /// <summary>
-        /// Link columns marked nullable read as 0 when empty, so 0 in ZAMN, ZASG, ZAMO, PRC or KTH
-        /// means no linked record.
-        /// </summary>
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _zamn = default(decimal);
-        public decimal ZAMN
-        {
-            get { return this._zamn; }
-            set { SetField(ref this._zamn, value, "ZAMN"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _zasg = default(decimal);
-        public decimal ZASG
-        {
-            get { return this._zasg; }
-            set { SetField(ref this._zasg, value, "ZASG"); }
-        }
-
-        [ColumnInfo(0, 0, System.Data.DbType.DateTime, true, "D_DATA")]
-        protected DateTime _dataod = DateTime.MinValue;
-        public DateTime DATAOD
-        {
-            get { return this._dataod; }
-            set { SetField(ref this._dataod, value, "DATAOD"); }
-        }
-
-        [ColumnInfo(0, 0, System.Data.DbType.DateTime, true, "D_DATA")]
-        protected DateTime _datado = DateTime.MinValue;
-        public DateTime DATADO
-        {
-            get { return this._datado; }
-            set { SetField(ref this._datado, value, "DATADO"); }
-        }
-
-        /// <summary>
-        /// STATUS is a single character; values longer than one character do not fit the declared
-        /// column size.
-        /// </summary>
-        [ColumnInfo(1, 0, System.Data.DbType.String, false, "D_SYMBOL")]
-        protected string _status = string.Empty;
-        public string STATUS
-        {
-            get { return this._status; }
-            set { SetField(ref this._status, value, "STATUS"); }
-        }
-
-        [ColumnInfo(0, 0, System.Data.DbType.DateTime, true, "D_DATA")]
-        protected DateTime _datazam = DateTime.MinValue;
-        public DateTime DATAZAM
-        {
-            get { return this._datazam; }
-            set { SetField(ref this._datazam, value, "DATAZAM"); }
-        }
-
-        [ColumnInfo(0, 0, System.Data.DbType.DateTime, true, "D_DATA")]
-        protected DateTime _datapotw = DateTime.MinValue;
-        public DateTime DATAPOTW
-        {
-            get { return this._datapotw; }
-            set { SetField(ref this._datapotw, value, "DATAPOTW"); }
-        }
-
-        /// <summary>
-        /// TYP is declared as a 16-bit column but held in an int, so values outside the Int16 range
-        /// cannot be stored.
-        /// </summary>
-        [ColumnInfo(5, 0, System.Data.DbType.Int16, false, "smallint")]
-        protected int _typ = 0;
-        public int TYP
-        {
-            get { return this._typ; }
-            set { SetField(ref this._typ, value, "TYP"); }
-        }
-
-        /// <summary>
-        /// NUMREJ allows 10 characters here, while the vehicle record allows 40 for its
-        /// registration number, so a copied value can be too long.
-        /// </summary>
-        [ColumnInfo(10, 0, System.Data.DbType.String, false, "varchar")]
-        protected string _numrej = string.Empty;
-        public string NUMREJ
-        {
-            get { return this._numrej; }
-            set { SetField(ref this._numrej, value, "NUMREJ"); }
-        }
-
-        [ColumnInfo(100, 0, System.Data.DbType.String, false, "varchar")]
-        protected string _pojazd = string.Empty;
-        public string POJAZD
-        {
-            get { return this._pojazd; }
-            set { SetField(ref this._pojazd, value, "POJAZD"); }
-        }
-
-        [ColumnInfo(100, 0, System.Data.DbType.String, false, "varchar")]
-        protected string _kontakt = string.Empty;
-        public string KONTAKT
-        {
-            get { return this._kontakt; }
-            set { SetField(ref this._kontakt, value, "KONTAKT"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _zamo = default(decimal);
-        public decimal ZAMO
-        {
-            get { return this._zamo; }
-            set { SetField(ref this._zamo, value, "ZAMO"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _prc = default(decimal);
-        public decimal PRC
-        {
-            get { return this._prc; }
-            set { SetField(ref this._prc, value, "PRC"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _kth = default(decimal);
-        public decimal KTH
-        {
-            get { return this._kth; }
-            set { SetField(ref this._kth, value, "KTH"); }
-        }
-
-
-        public clsPOJT() { _IsNull = true; }
-        public clsPOJT(decimal pPOJT) : this(pPOJT, null) { }
-        /// <summary>
-        /// Loading an order reads only this row; linked records are not loaded and must be built
-        /// from their identifiers separately.
-        /// </summary>
-        public clsPOJT(decimal pPOJT, SqlTransaction pTrans)
-        {
-            if (pPOJT == 0) return;
-            try
-            {
-                this.Construct(pPOJT, pTrans, this);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
-    }
-
-
-    /// <summary>
-    /// Employee record stored in table PRC, keyed by PRC, holding name, address and identity
-    /// numbers as strings.
-    /// </summary>
-    public class clsPRC : DalBase<clsPRC>
-    {
-        protected override string TableName { get { return "PRC"; } }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _prc = default(decimal);
-        public decimal PRC
-        {
-            get { return this._prc; }
-            set { SetField(ref this._prc, value, "PRC"); }
-        }
-
-        /// <summary>
-        /// PRCKOD and PANSTWO are limited to three characters by their column size.
-        /// </summary>
-        [ColumnInfo(3, 0, System.Data.DbType.String, false, "D_KOD")]
-        protected string _prckod = string.Empty;
-        public string PRCKOD
-        {
-            get { return this._prckod; }
-            set { SetField(ref this._prckod, value, "PRCKOD"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _nazwisko = string.Empty;
-        public string NAZWISKO
-        {
-            get { return this._nazwisko; }
-            set { SetField(ref this._nazwisko, value, "NAZWISKO"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _imie1 = string.Empty;
-        public string IMIE1
-        {
-            get { return this._imie1; }
-            set { SetField(ref this._imie1, value, "IMIE1"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _imie2 = string.Empty;
-        public string IMIE2
-        {
-            get { return this._imie2; }
-            set { SetField(ref this._imie2, value, "IMIE2"); }
-        }
-
-        [ColumnInfo(3, 0, System.Data.DbType.String, false, "D_KOD")]
-        protected string _panstwo = string.Empty;
-        public string PANSTWO
-        {
-            get { return this._panstwo; }
-            set { SetField(ref this._panstwo, value, "PANSTWO"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _miasto = string.Empty;
-        public string MIASTO
-        {
-            get { return this._miasto; }
-            set { SetField(ref this._miasto, value, "MIASTO"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.String, false, "D_KODPOCZTOWY")]
-        protected string _kodpoczt = string.Empty;
-        public string KODPOCZT
-        {
-            get { return this._kodpoczt; }
-            set { SetField(ref this._kodpoczt, value, "KODPOCZT"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "D_NAZWA")]
-        protected string _adres = string.Empty;
-        public string ADRES
-        {
-            get { return this._adres; }
-            set { SetField(ref this._adres, value, "ADRES"); }
-        }
-
-        /// <summary>
-        /// Identity numbers are kept as strings so leading zeros and separators survive.
-        /// </summary>
-        [ColumnInfo(15, 0, System.Data.DbType.String, false, "D_NIP")]
-        protected string _nip = string.Empty;
-        public string NIP
-        {
-            get { return this._nip; }
-            set { SetField(ref this._nip, value, "NIP"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.String, false, "D_NAZWAK")]
-        protected string _regon = string.Empty;
-        public string REGON
-        {
-            get { return this._regon; }
-            set { SetField(ref this._regon, value, "REGON"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.String, false, "D_NAZWAK")]
-        protected string _pesel = string.Empty;
-        public string PESEL
-        {
-            get { return this._pesel; }
-            set { SetField(ref this._pesel, value, "PESEL"); }
-        }
-
-        /// <summary>
-        /// HASLO is loaded with the rest of the row like any other column, so it is held in memory
-        /// whenever an employee record is built.
-        /// </summary>
-        [ColumnInfo(200, 0, System.Data.DbType.String, false, "D_NAZWAD")]
-        protected string _haslo = string.Empty;
-        public string HASLO
-        {
-            get { return this._haslo; }
-            set { SetField(ref this._haslo, value, "HASLO"); }
-        }
-
-
-        public clsPRC() { _IsNull = true; }
-        public clsPRC(decimal pPRC) : this(pPRC, null) { }
-        public clsPRC(decimal pPRC, SqlTransaction pTrans)
-        {
-            if (pPRC == 0) return;
-            try
-            {
-                this.Construct(pPRC, pTrans, this);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
-    }
-
-    /// <summary>
-    /// Link record stored in table PRCG, keyed by PRCG, joining one employee (PRC) to one group
-    /// (GRUP); both links are required columns.
-    /// </summary>
-    public class clsPRCG : DalBase<clsPRCG>
-    {
-        protected override string TableName { get { return "PRCG"; } }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _prcg = default(decimal);
-        public decimal PRCG
-        {
-            get { return this._prcg; }
-            set { SetField(ref this._prcg, value, "PRCG"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _grup = default(decimal);
-        public decimal GRUP
-        {
-            get { return this._grup; }
-            set { SetField(ref this._grup, value, "GRUP"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _prc = default(decimal);
-        public decimal PRC
-        {
-            get { return this._prc; }
-            set { SetField(ref this._prc, value, "PRC"); }
-        }
-
-
-        public clsPRCG() { _IsNull = true; }
-        public clsPRCG(decimal pPRCG) : this(pPRCG, null) { }
-        public clsPRCG(decimal pPRCG, SqlTransaction pTrans)
-        {
-            if (pPRCG == 0) return;
-            try
-            {
-                this.Construct(pPRCG, pTrans, this);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
-    }
-
-    /// <summary>
-    /// Manufacturer record stored in table PRO, keyed by PRO, with a name of up to 40 characters.
-    /// </summary>
-    public class clsPRO : DalBase<clsPRO>
-    {
-        protected override string TableName { get { return "PRO"; } }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _pro = default(decimal);
-        public decimal PRO
-        {
-            get { return this._pro; }
-            set { SetField(ref this._pro, value, "PRO"); }
-        }
-
-        [ColumnInfo(40, 0, System.Data.DbType.String, false, "varchar")]
-        protected string _nazwa = string.Empty;
-        public string NAZWA
-        {
-            get { return this._nazwa; }
-            set { SetField(ref this._nazwa, value, "NAZWA"); }
-        }
-
-
-        public clsPRO() { _IsNull = true; }
-        public clsPRO(decimal pPRO) : this(pPRO, null) { }
-        public clsPRO(decimal pPRO, SqlTransaction pTrans)
-        {
-            if (pPRO == 0) return;
-            try
-            {
-                this.Construct(pPRO, pTrans, this);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
-    }
-
-    /// <summary>
-    /// Discount list header stored in table RABN, keyed by RABN, with who created and who cancelled
-    /// it and when.
-    /// </summary>
-    public class clsRABN : DalBase<clsRABN>
-    {
-        protected override string TableName { get { return "RABN"; } }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _rabn = default(decimal);
-        public decimal RABN
-        {
-            get { return this._rabn; }
-            set { SetField(ref this._rabn, value, "RABN"); }
-        }
-
-        [ColumnInfo(20, 0, System.Data.DbType.String, false, "varchar")]
-        protected string _nazwa = string.Empty;
-        public string NAZWA
-        {
-            get { return this._nazwa; }
-            set { SetField(ref this._nazwa, value, "NAZWA"); }
-        }
-
-        /// <summary>
-        /// STATUS is a 16-bit column held in an int, so values outside the Int16 range cannot be
-        /// stored.
-        /// </summary>
-        [ColumnInfo(5, 0, System.Data.DbType.Int16, false, "smallint")]
-        protected int _status = 0;
-        public int STATUS
-        {
-            get { return this._status; }
-            set { SetField(ref this._status, value, "STATUS"); }
-        }
-
-        /// <summary>
-        /// KTORAB and KTOANUL read as 0 and their dates as DateTime.MinValue while the list has not
-        /// been created or cancelled by a recorded person.
-        /// </summary>
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _ktorab = default(decimal);
-        public decimal KTORAB
-        {
-            get { return this._ktorab; }
-            set { SetField(ref this._ktorab, value, "KTORAB"); }
-        }
-
-        [ColumnInfo(0, 0, System.Data.DbType.DateTime, true, "datetime")]
-        protected DateTime _datarab = DateTime.MinValue;
-        public DateTime DATARAB
-        {
-            get { return this._datarab; }
-            set { SetField(ref this._datarab, value, "DATARAB"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _ktoanul = default(decimal);
-        public decimal KTOANUL
-        {
-            get { return this._ktoanul; }
-            set { SetField(ref this._ktoanul, value, "KTOANUL"); }
-        }
-
-        [ColumnInfo(0, 0, System.Data.DbType.DateTime, true, "datetime")]
-        protected DateTime _dataanul = DateTime.MinValue;
-        public DateTime DATAANUL
-        {
-            get { return this._dataanul; }
-            set { SetField(ref this._dataanul, value, "DATAANUL"); }
-        }
-
-
-        public clsRABN() { _IsNull = true; }
-        public clsRABN(decimal pRABN) : this(pRABN, null) { }
-        public clsRABN(decimal pRABN, SqlTransaction pTrans)
-        {
-            if (pRABN == 0) return;
-            try
-            {
-                this.Construct(pRABN, pTrans, this);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
-    }
-
-    /// <summary>
-    /// Discount item stored in table RABP, keyed by RABP; every item belongs to the list in RABN, a
-    /// required column.
-    /// </summary>
-    public class clsRABP : DalBase<clsRABP>
-    {
-        protected override string TableName { get { return "RABP"; } }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _rabp = default(decimal);
-        public decimal RABP
-        {
-            get { return this._rabp; }
-            set { SetField(ref this._rabp, value, "RABP"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, false, "D_ID")]
-        protected decimal _rabn = default(decimal);
-        public decimal RABN
-        {
-            get { return this._rabn; }
-            set { SetField(ref this._rabn, value, "RABN"); }
-        }
-
-        /// <summary>
-        /// TOW, GRU and MAR are optional, so an item may name a product, a group or a MAR
-        /// identifier; an empty link reads as 0.
-        /// </summary>
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _tow = default(decimal);
-        public decimal TOW
-        {
-            get { return this._tow; }
-            set { SetField(ref this._tow, value, "TOW"); }
-        }
-
-        [ColumnInfo(5, 0, System.Data.DbType.Int16, false, "smallint")]
-        protected int _towtyp = 0;
-        public int TOWTYP
-        {
-            get { return this._towtyp; }
-            set { SetField(ref this._towtyp, value, "TOWTYP"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _gru = default(decimal);
-        public decimal GRU
-        {
-            get { return this._gru; }
-            set { SetField(ref this._gru, value, "GRU"); }
-        }
-
-        [ColumnInfo(10, 0, System.Data.DbType.Decimal, true, "D_ID")]
-        protected decimal _mar = default(decimal);
-        public decimal MAR
-        {
-            get { return this._mar; }
-            set { SetField(ref this._mar, value, "MAR"); }
-        }
-
-        /// <summary>
-        /// RABAT has three decimal places and up to ten digits in total, so for example 12.345 is
-        /// stored exactly and 12.3456 is not.
-        /// </summary>
-        [ColumnInfo(10, 3, System.Data.DbType.Decimal, false, "D_ILOSC")]
-        protected decimal _rabat = default(decimal);
-        public decimal RABAT
-        {
-            get { return this._rabat; }
-            set { SetField(ref this._rabat, value, "RABAT"); }
-        }
-
-        /// <summary>
-        /// RABATCENA and MINMARZA use the price shape of nine digits with two decimals, so the
-        /// largest value is 9999999.99.
-        /// </summary>
-        [ColumnInfo(9, 2, System.Data.DbType.Decimal, false, "D_CENA")]
-        protected decimal _rabatcena = default(decimal);
-        public decimal RABATCENA
-        {
-            get { return this._rabatcena; }
-            set { SetField(ref this._rabatcena, value, "RABATCENA"); }
-        }
-
-        [ColumnInfo(9, 2, System.Data.DbType.Decimal, false, "D_CENA")]
-        protected decimal _minmarza = default(decimal);
-        public decimal MINMARZA
-        {
-            get { return this._minmarza; }
-            set { SetField(ref this._minmarza, value, "MINMARZA"); }
-        }
-
-
-        public clsRABP() { _IsNull = true; }
-        public clsRABP(decimal pRABP) : this(pRABP, null) { }
-        public clsRABP(decimal pRABP, SqlTransaction pTrans)
-        {
-            // Identifier 0 skips the read, so a new item must have RABN and its other fields set
-            // by the caller before it is saved.
-            if (pRABP == 0) return;
-            try
-            {
-                this.Construct(pRABP, pTrans, this);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
-    }
+		protected bool _IsNull = true;
+		public bool IsNull {
+			get { return _IsNull; }
+			// Passes "IsDirty" as the name so SetField takes its plain-assignment branch and does
+			// not mark the record dirty.
+			set { SetField(ref _IsNull, value, "IsDirty"); }
+		}
+
+		public byte[] RecVersion {
+			get { return _recversion; }
+			set { _recversion = value; }
+		}
+
+		private static Informator info = Informator.GetInformator();
+		#endregion
+
+		#region Constructors
+
+		protected DalBase() {
+		}
+
+		#endregion
+
+		#region List Methods
+
+
+
+		public static List<T> List() {
+			return List(null, null);
+		}
+
+
+
+		public static List<T> List(SqlTransaction t) {
+			return List(null, t);
+		}
+
+
+
+		public static List<T> List(string sql) {
+			return List(sql, null);
+		}
+
+
+
+		/// <summary>
+		/// With no sql, every row of the table is read. Each row becomes a new T marked as loaded
+		/// and unchanged.
+		/// </summary>
+		public static List<T> List(string sql, SqlTransaction t, params SqlParameter[] sqlParams) {
+			if (sql == null)
+				sql = String.Format("SELECT * FROM {0}", info.GetTablename<T>());
+
+			List<T> lst = new List<T>();
+			SqlDataReader dr = null;
+			try {
+				if (t == null)
+					dr = SqlHelper.ExecuteReader(CompatibilityClass.CONNECTIONSTRING, CommandType.Text, sql, sqlParams);
+				else
+					dr = SqlHelper.ExecuteReader(t, CommandType.Text, sql, sqlParams);
+
+				while (dr.Read()) {
+					T element = MakeInstance(dr);
+					MakeNotDirtyNotNull(element);
+					lst.Add(element);
+
+				}
+			}
+			catch {
+				throw;
+			}
+			finally {
+				if (dr != null)
+					dr.Close();
+			}
+			return lst;
+		}
+
+
+
+		public static DataTable ListDT() {
+			return ListDT(null, null);
+		}
+
+
+
+		public static DataTable ListDT(SqlTransaction t) {
+			return ListDT(null, t);
+		}
+
+
+
+		public static DataTable ListDT(string sql) {
+			return ListDT(sql, null);
+		}
+
+
+
+		public static DataTable ListDT(string sql, SqlTransaction t) {
+			if (sql == null)
+				sql = String.Format("SELECT * FROM {0}", info.GetTablename<T>());
+			DataTable ret;
+			if (t == null)
+				ret = SqlHelper.ExecuteDataset(CompatibilityClass.CONNECTIONSTRING, CommandType.Text, sql).Tables[0];
+			else
+				ret = SqlHelper.ExecuteDataset(t, CommandType.Text, sql).Tables[0];
+			return ret;
+		}
+
+
+
+
+		public static List<TT> ListBL<TT>(SqlTransaction t) where TT : T {
+			return ListBL<TT>(null, t);
+		}
+
+
+
+		public static List<TT> ListBL<TT>(string sql) where TT : T {
+			return ListBL<TT>(sql, null);
+		}
+
+
+
+		/// <summary>
+		/// Loads rows as T and copies every mapped field into a new TT, so fields declared only on
+		/// TT stay at their defaults.
+		/// </summary>
+		public static List<TT> ListBL<TT>(string sql, SqlTransaction t) where TT : T {
+			List<T> list = List(sql, t);
+			List<TT> results = new List<TT>(list.Count);
+
+			List<FieldInfo> fields = info.GetTableInfo<T>().GetFields();
+			foreach (T element in list) {
+				TT elem = (TT)Activator.CreateInstance(typeof(TT));
+				foreach (FieldInfo fi in fields) {
+					fi.SetValue(elem, fi.GetValue(element));
+				}
+				MakeNotDirtyNotNull(elem);
+				results.Add(elem);
+			}
+
+			return results;
+		}
+
+
+		public static List<TT> ListBL<TT>(string sql, SqlTransaction t, params SqlParameter[] sqlParams) where TT : T {
+
+			List<T> list = List(sql, t, sqlParams);
+			List<TT> results = new List<TT>(list.Count);
+
+			
+			List<FieldInfo> fields = info.GetTableInfo<T>().GetFields();
+			foreach (T element in list) {
+				TT elem = (TT)Activator.CreateInstance(typeof(TT));
+				foreach (FieldInfo fi in fields) {
+					fi.SetValue(elem, fi.GetValue(element));
+				}
+				MakeNotDirtyNotNull(elem);
+				results.Add(elem);
+
+			}
+
+			return results;
+		}
+
+
+		#endregion
+
+		#region CRUD All
+		public virtual int Insert() {
+			return Insert(null);
+		}
+
+
+
+		public virtual int Insert(SqlTransaction pTrans) {
+			// The Id goes out as prm[1], so its value after the call is the new key, read back as
+			// an int.
+			SqlParameter[] prm = CreateParameters(true);
+			string command = TableName + "_DODAJ";
+
+			ExecuteStoredProcedure(pTrans, prm, command);
+
+			// Copies output values such as the new Id and RECVERSION back into the fields before
+			// the record is marked clean.
+			AssignResult(prm);
+
+			_IsDirty = false;
+			_IsNull = false;
+
+			return (int)prm[1].Value;
+		}
+
+
+		public virtual int Update() {
+			return Update(null);
+		}
+
+
+		public virtual int Update(SqlTransaction pTrans) {
+			byte[] beforeRecversion = this._recversion;
+
+			// The Id and RECVERSION are sent in and read back, so a changed row version returns to
+			// _recversion.
+			SqlParameter[] prm = CreateParameters(false);
+			string command = TableName + "_POPRAW";
+
+			ExecuteStoredProcedure(pTrans, prm, command);
+
+			AssignResult(prm);
+
+			_IsDirty = false;
+			_IsNull = false;
+
+			// Returns the @WYNIK result; a DBNull there makes the cast throw.
+			return (int)prm[0].Value;
+		}
+
+
+		public virtual void Delete() {
+			Delete(null);
+		}
+
+
+		public virtual void Delete(SqlTransaction pTrans) {
+			string command = TableName + "_USUN";
+			string paramName = "@" + TableName;
+			SqlParameter[] prm = new SqlParameter[2];
+			SqlParameter prmWynik = new SqlParameter("@WYNIK", SqlDbType.Int);
+			prmWynik.Direction = ParameterDirection.Output;
+			prm[0] = prmWynik;
+
+
+			// The key parameter is named "@" plus the table name, the same way GetId finds the
+			// field.
+			SqlParameter prmId = new SqlParameter(paramName, info.GetId<T>(this, TableName));
+			prm[1] = prmId;
+			ExecuteStoredProcedure(pTrans, prm, command);
+			// The record is marked empty only after the procedure runs without throwing.
+			_IsNull = true;
+			_IsDirty = false;
+		}
+		#endregion
+
+
+
+		#region ILock
+
+		/// <summary>
+		/// Returns false and shows the lock message when the record is already locked; otherwise
+		/// takes the lock.
+		/// </summary>
+		public bool BeginEdit() {
+			string message = CompatibilityClass.LOCK.IsLockedMessage(TableName, info.GetId<T>(this, TableName));
+			if (!string.IsNullOrEmpty(message)) {
+				CompatibilityClass.MSGI(message);
+				return false;
+			}
+			CompatibilityClass.LOCK.AddLock(TableName, info.GetId<T>(this, TableName));
+			return true;
+
+		}
+
+		public void EndEdit() {
+			CompatibilityClass.LOCK.RemoveLock(TableName, info.GetId<T>(this, TableName));
+		}
+
+		public bool IsLocked() {
+			return CompatibilityClass.LOCK.IsLocked(TableName, info.GetId<T>(this, TableName));
+		}
+		#endregion
+
+		#region Utils
+
+
+
+		/// <summary>
+		/// tworzy nowa instancje i przypisuje wartosci
+		/// </summary>
+		static T MakeInstance(SqlDataReader dr) {
+			T element = Activator.CreateInstance<T>();
+			AsignValues(dr, element);
+			return element;
+		}
+
+
+		public static void AsignValues(SqlDataReader dr, T element) {
+			foreach (FieldInfo fi in info.GetTableInfo<T>().GetFields()) {
+				// Every mapped field needs a column of the same name in the reader, or the indexer
+				// throws; DBNull values leave the field at its default.
+				object data = dr[FieldToColumn(fi.Name)];
+				if (!Object.Equals(data, DBNull.Value))
+					fi.SetValue(element, data);
+			}
+		}
+
+
+		public static void AsignValues(DataRow dr, T element) {
+			foreach (FieldInfo fi in info.GetTableInfo<T>().GetFields()) {
+				string colName = FieldToColumn(fi.Name);
+				// Unlike the reader overload, columns missing from the row are skipped.
+				if (!dr.Table.Columns.Contains(colName)) continue;
+				object data = dr[colName];
+				if (!Object.Equals(data, DBNull.Value))
+					fi.SetValue(element, data);
+
+			}
+		}
+
+
+		/// <summary>
+		/// Tworzy lokalnie nowa instancje oraz klonuje wartosci
+		/// </summary>
+		public T Clone() {
+			// Copies only mapped fields. Byte arrays such as _recversion are shared by reference,
+			// and IsDirty and IsNull keep their defaults.
+			T element = Activator.CreateInstance<T>();
+
+			foreach (FieldInfo fi in info.GetTableInfo<T>().GetFields()) {
+				fi.SetValue(element, fi.GetValue(this));
+			}
+			return element;
+		}
+
+
+		/// <summary>
+		/// tworzy nazwe kolumny w bazie z nazwy pola
+		/// </summary>
+		static string FieldToColumn(string fieldName) {
+			// Drops the first character and upper-cases the rest, e.g. "_nazwa" becomes "NAZWA".
+			return fieldName.Substring(1, fieldName.Length - 1).ToUpper();
+		}
+
+
+		/// <summary>
+		/// asignes results to _fields
+		/// </summary>
+		private void AssignResult(SqlParameter[] parameters) {
+			FieldInfo field;
+			// Starts at 1 to skip @WYNIK. The field is found by lower-casing the parameter name,
+			// so "@RECVERSION" maps to "_recversion".
+			for (int i = 1; i < parameters.Length; i++) {
+				if (!Object.Equals(parameters[i].Value, DBNull.Value)) {
+					field = info.GetFieldForParameterName<T>(parameters[i].ParameterName);
+					object asignment;
+					// The Id is sent as Int32, but key fields are decimal, so the boxed int is
+					// converted before SetValue.
+					if (parameters[i].DbType == DbType.Int32 && field.FieldType == typeof(Decimal)) {
+						asignment = (Decimal)((int)parameters[i].Value);
+					}
+					else
+						asignment = parameters[i].Value;
+					field.SetValue(this, asignment);
+				}
+			}
+		}
+
+
+		protected void Construct(decimal Id, SqlTransaction pTrans, T instance) {
+			// The cast to uint throws on a negative Id when the check context is on, and otherwise
+			// wraps it.
+			string sql = String.Format("SELECT * FROM {0} WHERE {0} = {1}", TableName, (uint)Id);
+			SqlConnection conn = null;
+			SqlCommand sqlCmd;
+			SqlDataReader dr = null;
+
+			try {
+				conn = GetConnection(pTrans);
+				sqlCmd = new SqlCommand(sql, conn);
+				sqlCmd.Transaction = pTrans;
+				sqlCmd.CommandType = CommandType.Text;
+				sqlCmd.Prepare();
+				dr = sqlCmd.ExecuteReader();
+
+				if (dr.Read()) {
+					AsignValues(dr, instance);
+					this._IsNull = false;
+				}
+
+
+			}
+			catch {
+				throw;
+			}
+			finally {
+				if (dr != null && !dr.IsClosed)
+					dr.Close();
+
+			}
+
+			// A connection opened here is closed only when no transaction was given; the
+			// transaction's connection stays open.
+			if (pTrans == null)
+				conn.Close();
+		}
+
+
+		/// <summary>
+		/// Converts fieldName to ParamName
+		/// </summary>
+		string fieldNameToParam(string fieldName) {
+			return "@" + FieldToColumn(fieldName);
+		}
+
+
+		private SqlParameter[] CreateParameters(bool newInstance) {
+			FieldInfo[] list = info.GetTableInfo<T>().GetFields().ToArray();
+			SqlParameter[] prm = new SqlParameter[list.Length + 1];
+
+
+
+			//result parameter
+			prm[0] = new SqlParameter("@WYNIK", SqlDbType.Int);
+			prm[0].Direction = ParameterDirection.Output;
+
+			// ID parameter
+			prm[1] = new SqlParameter(fieldNameToParam(list[0].Name), SqlDbType.Int);
+			if (newInstance)
+				prm[1].Direction = ParameterDirection.Output;
+			else
+				prm[1].Direction = ParameterDirection.InputOutput;
+			prm[1].Value = (object)info.GetId<T>(this, TableName);
+
+			for (int i = 1; i < list.Length; i++) {
+				object fValue = list[i].GetValue(this);
+				if (list[i].Name == "_recversion") {
+					prm[i + 1] = new SqlParameter("@RECVERSION", SqlDbType.Timestamp);
+					prm[i + 1].Value = fValue != null ? fValue : DBNull.Value;
+
+					if (newInstance)
+						prm[i + 1].Direction = ParameterDirection.Output;
+					else
+						prm[i + 1].Direction = ParameterDirection.InputOutput;
+				}
+				else {
+					ColumnInfo columnInfo = info.GetTableInfo<T>().GetColumnInfo(list[i].Name);
+					if (columnInfo.Nullable) {   //dla null sprawdzenie typu/wartosci
+						// Zero D_ID values and DateTime.MinValue stand for empty and are sent as
+						// NULL only when the column allows NULL.
+						if (columnInfo.UserType == "D_ID" && (fValue == null || (decimal)fValue == decimal.Zero)
+							|| columnInfo.Type == System.Data.DbType.DateTime && (fValue == null || (DateTime)fValue == DateTime.MinValue))
+							fValue = DBNull.Value;
+					}
+					prm[i + 1] = new SqlParameter(fieldNameToParam(list[i].Name), columnInfo.Type);
+					prm[i + 1].Value = fValue;
+
+					if (columnInfo.Type == DbType.Decimal) {
+						prm[i + 1].SqlDbType = SqlDbType.Decimal;
+						prm[i + 1].Precision = (byte)columnInfo.Length;
+						prm[i + 1].Scale = (byte)columnInfo.Scale;
+					}
+					else if (columnInfo.Type == DbType.String) {
+						prm[i + 1].SqlDbType = SqlDbType.NVarChar;
+						prm[i + 1].Size = columnInfo.Length;
+						// A null string goes as an empty string to a NOT NULL column and as NULL
+						// to a nullable one.
+						if (!columnInfo.Nullable && prm[i + 1].Value == null) {
+							prm[i + 1].Value = string.Empty;
+						}
+						else if (columnInfo.Nullable && prm[i + 1].Value == null) {
+							prm[i + 1].Value = DBNull.Value;
+						}
+					}
+					else if (columnInfo.Type == DbType.DateTime) {
+						prm[i + 1].SqlDbType = SqlDbType.DateTime;
+						prm[i + 1].Value = fValue;
+					}
+					prm[i + 1].Direction = ParameterDirection.InputOutput;
+				}
+			}
+			return prm;
+		}
+
+
+		public bool IsVersionOK() {
+			string command = string.Format("SELECT RECVERSION FROM {0} (nolock) WHERE {0} = {1}", TableName, info.GetId<T>(this, TableName));
+			// Compares the row version stored now with the one loaded; a difference means someone
+			// else saved the row meanwhile.
+			return CompatibilityClass.BytesAreEqual((byte[])ExecuteScalar(command), this._recversion);
+		}
+
+		#endregion
+
+
+		public static List<T> GetListFromArrayList(ArrayList arrayList) {
+			List<T> list = new List<T>(arrayList.Count);
+
+			foreach (object item in arrayList) {
+				list.Add((T)item);
+			}
+
+			return list;
+		}
+
+
+		private static object ExecuteScalar(string sql, SqlTransaction pTrans = null) {
+			SqlConnection conn = GetConnection(pTrans);
+			SqlCommand command = new SqlCommand(sql, conn);
+			command.Transaction = pTrans;
+			command.CommandType = CommandType.Text;
+			command.Prepare();
+			object result = command.ExecuteScalar();
+			if (pTrans == null)
+				conn.Close();
+			return result;
+		}
+
+
+		private static void ExecuteStoredProcedure(SqlTransaction pTrans, SqlParameter[] parameters, string command) {
+			SqlConnection conn = GetConnection(pTrans);
+
+			SqlCommand cmnd = new SqlCommand(command, conn);
+			cmnd.Transaction = pTrans;
+			cmnd.CommandType = CommandType.StoredProcedure;
+
+			cmnd.Parameters.AddRange(parameters);
+
+			try {
+				cmnd.Prepare();
+				cmnd.ExecuteNonQuery();
+			}
+			finally {
+				if (pTrans == null)
+					conn.Close();
+			}
+		}
+
+		private static SqlConnection GetConnection(SqlTransaction pTrans) {
+			SqlConnection conn;
+			if (pTrans == null) {
+				conn = new SqlConnection(CompatibilityClass.CONNECTIONSTRING);
+				conn.Open();
+			}
+			else {
+				conn = pTrans.Connection;
+			}
+			return conn;
+		}
+
+		private static void MakeNotDirtyNotNull(T instance) {
+			// The as-cast yields null, and so a NullReferenceException here, if T does not derive
+			// from DalBase<T>.
+			DalBase<T> dal = instance as DalBase<T>;
+			dal._IsNull = false;
+			dal._IsDirty = false;
+		}
+	}
 }
