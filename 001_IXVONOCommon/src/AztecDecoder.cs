@@ -569,9 +569,9 @@ namespace IXVONO.Common
         private static int CustomDecoder(byte[] InputData, uint InputSize, byte[] OutputData, uint lpdwOutputSize)
         {
             // ebp is the bit buffer. Its bit 8 is the current flag bit. ebx keeps the last match
-            // offset, and eax_20 holds the match length while it is built.
+            // offset, and matchLength holds the length while it is built.
             uint esi, eax, edi, ebp, ebx, outputIndex;
-            uint eax_20 = 0;
+            uint matchLength = 0;
             uint inputStartIndex = 0;
             uint inputIndex = 0;
             uint outputSize = lpdwOutputSize;
@@ -738,7 +738,7 @@ namespace IXVONO.Common
 
                     ebp = eax;
                     eax = eax >> 8 & 1;
-                    eax_20 = eax;
+                    matchLength = eax;
                 }
                 else
                 {
@@ -767,14 +767,14 @@ namespace IXVONO.Common
                     // offset. 266 gives length bit 1 and offset 266>>1+1 = 134.
                     eax = (edi ^ 1) & 1;
                     edi = edi >> 1;
-                    eax_20 = eax;
+                    matchLength = eax;
                     edi++;
                     ebx = edi;
                 }
 
                 // Length coding: one bit gives 1-2. Otherwise a second bit gives 3-4, or a longer
                 // gamma-style code gives 5 and up.
-                if (eax_20 != 0)
+                if (matchLength != 0)
                 {
                     if ((ebp & 127) != 0)
                     {
@@ -792,7 +792,7 @@ namespace IXVONO.Common
                     ebp = eax;
                     eax = eax >> 8 & 1;
                     eax++;
-                    eax_20 = eax;
+                    matchLength = eax;
                     
                 }
                 else
@@ -831,12 +831,12 @@ namespace IXVONO.Common
 
                         ebp = eax;
                         eax = (eax >> 8 & 1) + 3;
-                        eax_20 = eax;
+                        matchLength = eax;
                         
                     }
                     else
                     {
-                        eax_20++;
+                        matchLength++;
                         do
                         {
                             if ((ebp & 127) != 0)
@@ -854,12 +854,12 @@ namespace IXVONO.Common
                             }
 
                             ebp = eax;
-                            esi = eax_20;
+                            esi = matchLength;
                             eax = eax >> 8;
                             esi += esi;
                             eax = eax & 1;
                             eax += esi;
-                            eax_20 = eax;
+                            matchLength = eax;
 
                             if (inputIndex >= InputSize)
                             { 
@@ -867,7 +867,7 @@ namespace IXVONO.Common
                                 return 1;
                             }
 
-                            eax = eax_20;
+                            eax = matchLength;
                             if (eax >= outputSize)
                             {
                                 lpdwOutputSize = outputStartIndex;
@@ -892,7 +892,7 @@ namespace IXVONO.Common
                             eax = eax >> 8;
                         } while ((eax & 1) == 0);
 
-                        eax_20 += 3;
+                        matchLength += 3;
 
                     }
                 }
@@ -907,8 +907,8 @@ namespace IXVONO.Common
                     eax = 0;
                 }
 
-                eax_20 += (eax & 1);
-                eax = eax_20;
+                matchLength += (eax & 1);
+                eax = matchLength;
                 eax += outputStartIndex;
                 // The copy is stopped before it can run past the size taken from the header.
                 if (eax > outputSize)
@@ -936,7 +936,7 @@ namespace IXVONO.Common
                 outputStartIndex++;
                 OutputData[outputIndex] = (byte)eax;
 
-                // Together with the byte above, eax_20+1 bytes are copied in total.
+                // Together with the byte above, matchLength+1 bytes are copied in total.
                 do
                 {
                     outputIndex = inputStartIndex + outputStartIndex;
@@ -944,8 +944,8 @@ namespace IXVONO.Common
                     edi++;
                     outputStartIndex++;
                     OutputData[outputIndex] = (byte)eax;
-                    eax_20--;
-                } while (eax_20 != 0);
+                    matchLength--;
+                } while (matchLength != 0);
             }
             lpdwOutputSize = outputStartIndex;
 
