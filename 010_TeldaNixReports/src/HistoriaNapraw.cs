@@ -204,8 +204,7 @@ public class CachedHistoriaNapraw : Component, ICachedReport
 	/// </summary>
 	public virtual string GetCustomizedCacheKey(RequestContext request)
 	{
-		string key = null;
-		return key;
+		return null;
 	}
 }
 

@@ -151,8 +151,7 @@ public class CachedReportsHeader : Component, ICachedReport
 	public virtual string GetCustomizedCacheKey(RequestContext request)
 	{
 		// A null key leaves caching to the server's default key.
-		string key = null;
-		return key;
+		return null;
 	}
 }
 

@@ -137,8 +137,7 @@ public class CachedrptCheckList : Component, ICachedReport
 	public virtual string GetCustomizedCacheKey(RequestContext request)
 	{
 		// Null means the default cache key is used.
-		string key = null;
-		return key;
+		return null;
 	}
 }
 

@@ -170,8 +170,7 @@ public class CachedrptFM : Component, ICachedReport
 	public virtual string GetCustomizedCacheKey(RequestContext request)
 	{
 		// No custom cache key.
-		string key = null;
-		return key;
+		return null;
 	}
 }
 

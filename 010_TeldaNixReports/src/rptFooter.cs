@@ -143,8 +143,7 @@ public class CachedrptFooter : Component, ICachedReport
 	public virtual string GetCustomizedCacheKey(RequestContext request)
 	{
 		// Null key leaves cache keying to the server.
-		string key = null;
-		return key;
+		return null;
 	}
 }
 
