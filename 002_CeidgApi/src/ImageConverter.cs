@@ -22,8 +22,7 @@ namespace CeidgApi
             }
             // Convert byte[] to Image
             ms.Write(imageBytes, 0, imageBytes.Length);
-            Image image = Image.FromStream(ms, true);
-            return image;
+            return Image.FromStream(ms, true);
         }
     }
 }
