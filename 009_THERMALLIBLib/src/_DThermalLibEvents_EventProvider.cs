@@ -35,7 +35,7 @@ namespace THERMALLIBLib {
             // little-endian.
             iID = new Guid(array);
             m_ConnectionPointContainer.FindConnectionPoint(ref iID, out val);
-            m_ConnectionPoint = (IConnectionPoint)(object)val;
+            m_ConnectionPoint = val;
             m_aEventSinkHelpers = new ArrayList();
         }
 
