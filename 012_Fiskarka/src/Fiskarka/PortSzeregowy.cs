@@ -36,9 +36,9 @@ namespace Fiskarka.Fiskarka
             port.Open();
         }
 
-        public int Read(byte[] data, int p1, int p2)
+        public int Read(byte[] data, int start, int ilosc)
         {
-            return port.Read(data, p1, p2);
+            return port.Read(data, start, ilosc);
         }
 
         public int ReadByte()

@@ -83,7 +83,7 @@ namespace Fiskarka.Fiskarka
         void Close();
         void Dispose();
         void Open();
-        int Read(byte[] data, int p1, int p2);
+        int Read(byte[] data, int start, int ilosc);
         int ReadByte();
         string ReadTo(string p);
         void Write(byte[] dane, int start, int ilosc);
