@@ -67,91 +67,91 @@ namespace DAL
         /// width, scale, DbType, a nullable flag and a domain name. A value that does not fit the
         /// declared width or scale can fail when it is written.
         /// </summary>
-        [ColumnInfo((int)6, (int)0, DbType.String, false, "D_KODSAFO")]
+        [ColumnInfo(6, 0, DbType.String, false, "D_KODSAFO")]
         protected string _kh_kod = string.Empty;
 
         /// <summary>
         /// This is a single-character code that shares the D_SYMBOL domain with STATUS, KTHWYDRUK
         /// and RODZAJPLAT. Anything longer than one character does not fit.
         /// </summary>
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _typ = string.Empty;
 
-        [ColumnInfo((int)3, (int)0, DbType.String, false, "D_KOD")]
+        [ColumnInfo(3, 0, DbType.String, false, "D_KOD")]
         protected string _rodzaj = string.Empty;
 
         /// <summary>
         /// This is declared as Int32 with width 10, so it is stored as a whole number and never
         /// holds a fraction.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Int32, false, "D_ILOSCK")]
+        [ColumnInfo(10, 0, DbType.Int32, false, "D_ILOSCK")]
         protected int _nr = 0;
 
         /// <summary>
         /// The invoice number is text of at most 20 characters, not a numeric value, so leading
         /// zeros and separators are kept as written.
         /// </summary>
-        [ColumnInfo((int)20, (int)0, DbType.String, false, "D_NUMDOK")]
+        [ColumnInfo(20, 0, DbType.String, false, "D_NUMDOK")]
         protected string _numer = string.Empty;
 
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _status = string.Empty;
 
         /// <summary>
         /// This is declared as nullable false and defaults to an empty string rather than null, so
         /// a new object carries an empty value until it is set.
         /// </summary>
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_LOGIC")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_LOGIC")]
         protected string _statusrozlicz = string.Empty;
 
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_LOGIC")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_LOGIC")]
         protected string _statusfisk = string.Empty;
 
         /// <summary>
         /// Nazwa kontrahenta.
         /// </summary>
-        [ColumnInfo((int)200, (int)0, DbType.String, false, "D_NAZWAD")]
+        [ColumnInfo(200, 0, DbType.String, false, "D_NAZWAD")]
         protected string _kthnazwa = string.Empty;
 
         /// <summary>
         /// Adres kontrahenta.
         /// </summary>
-        [ColumnInfo((int)40, (int)0, DbType.String, false, "D_ADRES")]
+        [ColumnInfo(40, 0, DbType.String, false, "D_ADRES")]
         protected string _kthadres = string.Empty;
 
         /// <summary>
         /// Miejscowość kontrahenta.
         /// </summary>
-        [ColumnInfo((int)40, (int)0, DbType.String, false, "D_NAZWA")]
+        [ColumnInfo(40, 0, DbType.String, false, "D_NAZWA")]
         protected string _kthmiasto = string.Empty;
 
         /// <summary>
         /// Kod pocztowy.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.String, false, "D_KODPOCZTOWY")]
+        [ColumnInfo(10, 0, DbType.String, false, "D_KODPOCZTOWY")]
         protected string _kthkodpoczt = string.Empty;
 
         /// <summary>
         /// The remarks field allows up to 4096 characters, which is far wider than the other text
         /// columns.
         /// </summary>
-        [ColumnInfo((int)4096, (int)0, DbType.String, false, "D_OPIS")]
+        [ColumnInfo(4096, 0, DbType.String, false, "D_OPIS")]
         protected string _kthuwagi = string.Empty;
 
         /// <summary>
         /// The four header amounts share the D_WARTOSC domain with width 12 and scale 2. They start
         /// at zero, so a fresh object reports zero totals until they are set or loaded.
         /// </summary>
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartzn = Decimal.Zero;
 
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartzb = Decimal.Zero;
 
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsn = Decimal.Zero;
 
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsb = Decimal.Zero;
 
         /// <summary>
@@ -159,140 +159,140 @@ namespace DAL
         /// datetime type cannot hold years before 1753, so a column of that type cannot store this
         /// default value as it is.
         /// </summary>
-        [ColumnInfo((int)0, (int)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _datarac = DateTime.MinValue;
 
-        [ColumnInfo((int)0, (int)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _dataanul = DateTime.MinValue;
 
         /// <summary>
         /// This is declared like the other nullable key references. Zero is its default when
         /// nothing has been set or loaded.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _ktospr = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego KTOANUL.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _ktoanul = Decimal.Zero;
 
         /// <summary>
         /// Termin płatności.
         /// </summary>
-        [ColumnInfo((int)0, (int)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _dataplat = DateTime.MinValue;
 
         /// <summary>
         /// This is a one-character code in the D_SYMBOL domain.
         /// </summary>
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _kthwydruk = string.Empty;
 
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _rodzajplat = string.Empty;
 
         /// <summary>
         /// The payment remarks hold at most 255 characters, which is a narrower limit than
         /// KTHUWAGI.
         /// </summary>
-        [ColumnInfo((int)255, (int)0, DbType.String, false, "D_OPIS")]
+        [ColumnInfo(255, 0, DbType.String, false, "D_OPIS")]
         protected string _uwagiplat = string.Empty;
 
         /// <summary>
         /// Numer rachunku.
         /// </summary>
-        [ColumnInfo((int)20, (int)0, DbType.String, false, "D_NUMDOK")]
+        [ColumnInfo(20, 0, DbType.String, false, "D_NUMDOK")]
         protected string _numerrac = string.Empty;
 
         /// <summary>
         /// NIP podmiotu.
         /// </summary>
-        [ColumnInfo((int)15, (int)0, DbType.String, false, "D_NIP")]
+        [ColumnInfo(15, 0, DbType.String, false, "D_NIP")]
         protected string _kthnip = string.Empty;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego RACO.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _raco = Decimal.Zero;
 
         /// <summary>
         /// The country shares the 40-character D_NAZWA domain with KTHMIASTO.
         /// </summary>
-        [ColumnInfo((int)40, (int)0, DbType.String, false, "D_NAZWA")]
+        [ColumnInfo(40, 0, DbType.String, false, "D_NAZWA")]
         protected string _kthkraj = string.Empty;
 
         /// <summary>
         /// The buyer's document text is limited to 10 characters in the D_NAZWAK domain.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.String, false, "D_NAZWAK")]
+        [ColumnInfo(10, 0, DbType.String, false, "D_NAZWAK")]
         protected string _kthdokument = string.Empty;
 
         /// <summary>
         /// Data realizacji.
         /// </summary>
-        [ColumnInfo((int)0, (int)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _datareal = DateTime.MinValue;
 
         /// <summary>
         /// This field is an int in C#, but the column is declared as Byte with tinyint. SQL Server
         /// tinyint accepts only 0 to 255, so values outside that range cannot be stored.
         /// </summary>
-        [ColumnInfo((int)3, (int)0, DbType.Byte, false, "tinyint")]
+        [ColumnInfo(3, 0, DbType.Byte, false, "tinyint")]
         protected int _kthszablon = 0;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego KTHO.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _ktho = Decimal.Zero;
 
         /// <summary>
         /// NIP nabywcy.
         /// </summary>
-        [ColumnInfo((int)15, (int)0, DbType.String, false, "D_NIP")]
+        [ColumnInfo(15, 0, DbType.String, false, "D_NIP")]
         protected string _kthnipo = string.Empty;
 
         /// <summary>
         /// Nazwa kontrahenta.
         /// </summary>
-        [ColumnInfo((int)200, (int)0, DbType.String, false, "D_NAZWAD")]
+        [ColumnInfo(200, 0, DbType.String, false, "D_NAZWAD")]
         protected string _kthnazwao = string.Empty;
 
         /// <summary>
         /// Adres kontrahenta.
         /// </summary>
-        [ColumnInfo((int)40, (int)0, DbType.String, false, "D_ADRES")]
+        [ColumnInfo(40, 0, DbType.String, false, "D_ADRES")]
         protected string _kthadreso = string.Empty;
 
         /// <summary>
         /// Kod pocztowy.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.String, false, "D_KODPOCZTOWY")]
+        [ColumnInfo(10, 0, DbType.String, false, "D_KODPOCZTOWY")]
         protected string _kthkodpoczto = string.Empty;
 
         /// <summary>
         /// Miejscowość kontrahenta.
         /// </summary>
-        [ColumnInfo((int)40, (int)0, DbType.String, false, "D_NAZWA")]
+        [ColumnInfo(40, 0, DbType.String, false, "D_NAZWA")]
         protected string _kthmiastoo = string.Empty;
 
         /// <summary>
         /// These are the currency-side counterparts of WARTSN and WARTSB. They use the same width
         /// of 12 and scale of 2.
         /// </summary>
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsn_wal = Decimal.Zero;
 
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsb_wal = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego BANK.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _bank = Decimal.Zero;
         /// <summary>
         /// Klucz.

@@ -22,26 +22,26 @@ namespace DAL
         /// <summary>
         /// Klucz.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _raco = Decimal.Zero;
 
         /// <summary>
         /// The short name is limited to 40 characters.
         /// </summary>
-        [ColumnInfo((int)40, (int)0, DbType.String, false, "D_NAZWA")]
+        [ColumnInfo(40, 0, DbType.String, false, "D_NAZWA")]
         protected string _nazwak = string.Empty;
 
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _rodzaj = string.Empty;
 
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _status = string.Empty;
 
         /// <summary>
         /// The description is declared at 5120 characters of plain varchar. It is the widest text
         /// column in this module.
         /// </summary>
-        [ColumnInfo((int)5120, (int)0, DbType.String, false, "varchar")]
+        [ColumnInfo(5120, 0, DbType.String, false, "varchar")]
         protected string _opis = string.Empty;
         /// <summary>
         /// Klucz.

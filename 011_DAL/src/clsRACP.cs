@@ -29,186 +29,186 @@ namespace DAL
         /// <summary>
         /// Klucz.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _racp = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego RACN.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _racn = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego TOW.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _tow = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego MAG.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _mag = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego WAL.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _wal = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego VAT.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _vat = Decimal.Zero;
 
         /// <summary>
         /// The line position is an Int32 in the D_ILOSCK domain.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Int32, false, "D_ILOSCK")]
+        [ColumnInfo(10, 0, DbType.Int32, false, "D_ILOSCK")]
         protected int _lp = 0;
 
-        [ColumnInfo((int)6, (int)0, DbType.String, false, "D_KODSAFO")]
+        [ColumnInfo(6, 0, DbType.String, false, "D_KODSAFO")]
         protected string _tow_kod = string.Empty;
 
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _typ = string.Empty;
 
-        [ColumnInfo((int)3, (int)0, DbType.String, false, "D_KOD")]
+        [ColumnInfo(3, 0, DbType.String, false, "D_KOD")]
         protected string _rodzaj = string.Empty;
 
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _status = string.Empty;
 
         /// <summary>
         /// Quantities use width 10 and scale 3, so for example 2.125 fits but 2.1255 does not.
         /// </summary>
-        [ColumnInfo((int)10, (int)3, DbType.Decimal, false, "D_ILOSC")]
+        [ColumnInfo(10, 3, DbType.Decimal, false, "D_ILOSC")]
         protected decimal _ilosc = Decimal.Zero;
 
         /// <summary>
         /// The correction quantity shares the D_ILOSC domain with ILOSC.
         /// </summary>
-        [ColumnInfo((int)10, (int)3, DbType.Decimal, false, "D_ILOSC")]
+        [ColumnInfo(10, 3, DbType.Decimal, false, "D_ILOSC")]
         protected decimal _ilosckor = Decimal.Zero;
 
-        [ColumnInfo((int)25, (int)0, DbType.String, false, "D_INDTOW")]
+        [ColumnInfo(25, 0, DbType.String, false, "D_INDTOW")]
         protected string _indeks = string.Empty;
 
-        [ColumnInfo((int)40, (int)0, DbType.String, false, "D_NAZWA")]
+        [ColumnInfo(40, 0, DbType.String, false, "D_NAZWA")]
         protected string _nazwa = string.Empty;
 
         /// <summary>
         /// The long name allows up to 1000 characters, while NAZWA stops at 40.
         /// </summary>
-        [ColumnInfo((int)1000, (int)0, DbType.String, false, "D_NAZWAD")]
+        [ColumnInfo(1000, 0, DbType.String, false, "D_NAZWAD")]
         protected string _nazwad = string.Empty;
 
         /// <summary>
         /// The PKWIU value reuses the 20-character D_NUMDOK domain.
         /// </summary>
-        [ColumnInfo((int)20, (int)0, DbType.String, false, "D_NUMDOK")]
+        [ColumnInfo(20, 0, DbType.String, false, "D_NUMDOK")]
         protected string _pkwiu = string.Empty;
 
-        [ColumnInfo((int)3, (int)0, DbType.String, false, "D_KOD")]
+        [ColumnInfo(3, 0, DbType.String, false, "D_KOD")]
         protected string _jmikod = string.Empty;
 
         /// <summary>
         /// The unit prices CENAZN and CENAZB use the D_CENA domain with 9 and 2. CENASN and CENASB
         /// use 11 and 2 under numeric(11,2).
         /// </summary>
-        [ColumnInfo((int)9, (int)2, DbType.Decimal, false, "D_CENA")]
+        [ColumnInfo(9, 2, DbType.Decimal, false, "D_CENA")]
         protected decimal _cenazn = Decimal.Zero;
 
-        [ColumnInfo((int)9, (int)2, DbType.Decimal, false, "D_CENA")]
+        [ColumnInfo(9, 2, DbType.Decimal, false, "D_CENA")]
         protected decimal _cenazb = Decimal.Zero;
 
-        [ColumnInfo((int)11, (int)2, DbType.Decimal, false, "numeric(11,2)")]
+        [ColumnInfo(11, 2, DbType.Decimal, false, "numeric(11,2)")]
         protected decimal _cenasn = Decimal.Zero;
 
-        [ColumnInfo((int)11, (int)2, DbType.Decimal, false, "numeric(11,2)")]
+        [ColumnInfo(11, 2, DbType.Decimal, false, "numeric(11,2)")]
         protected decimal _cenasb = Decimal.Zero;
 
         /// <summary>
         /// The VAT percentage has width 5 and scale 2, so for example 23.00 fits.
         /// </summary>
-        [ColumnInfo((int)5, (int)2, DbType.Decimal, false, "D_PROCENT")]
+        [ColumnInfo(5, 2, DbType.Decimal, false, "D_PROCENT")]
         protected decimal _vatproc = Decimal.Zero;
 
         /// <summary>
         /// This date defaults to DateTime.MinValue and is flagged as nullable.
         /// </summary>
-        [ColumnInfo((int)0, (int)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _datarac = DateTime.MinValue;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego RACPK.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _racpk = Decimal.Zero;
 
         /// <summary>
         /// This is a one-character status code in the D_SYMBOL domain.
         /// </summary>
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _racnstatus = string.Empty;
 
         /// <summary>
         /// The discount shares the D_ILOSC domain with width 10 and scale 3, so it keeps three
         /// decimals.
         /// </summary>
-        [ColumnInfo((int)10, (int)3, DbType.Decimal, false, "D_ILOSC")]
+        [ColumnInfo(10, 3, DbType.Decimal, false, "D_ILOSC")]
         protected decimal _rabat = Decimal.Zero;
 
         /// <summary>
         /// This is a one-character code in the D_SYMBOL domain.
         /// </summary>
-        [ColumnInfo((int)1, (int)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _racpnb = string.Empty;
 
         /// <summary>
         /// The line values use D_WARTOSC with width 12 and scale 2, the same domain as the invoice
         /// header totals.
         /// </summary>
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsn = Decimal.Zero;
 
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsb = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego ZAMP.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _zamp = Decimal.Zero;
 
         /// <summary>
         /// This is the currency-side net price. Its attribute declares 9 and 2 under the
         /// numeric(11,2) domain name.
         /// </summary>
-        [ColumnInfo((int)9, (int)2, DbType.Decimal, false, "numeric(11,2)")]
+        [ColumnInfo(9, 2, DbType.Decimal, false, "numeric(11,2)")]
         protected decimal _cenasn_wal = Decimal.Zero;
 
-        [ColumnInfo((int)11, (int)2, DbType.Decimal, false, "numeric(11,2)")]
+        [ColumnInfo(11, 2, DbType.Decimal, false, "numeric(11,2)")]
         protected decimal _cenasb_wal = Decimal.Zero;
 
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsn_wal = Decimal.Zero;
 
-        [ColumnInfo((int)12, (int)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsb_wal = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego DOKP.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _dokp = Decimal.Zero;
 
         /// <summary>
         /// Unlike the other text fields, GTU starts as null rather than an empty string, so callers
         /// must handle null when nothing has been set or loaded.
         /// </summary>
-        [ColumnInfo((int)8, (int)0, DbType.String, false, "varchar")]
+        [ColumnInfo(8, 0, DbType.String, false, "varchar")]
         protected string _gtu = null;
         /// <summary>
         /// Klucz.

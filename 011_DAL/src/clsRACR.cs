@@ -22,19 +22,19 @@ namespace DAL
         /// <summary>
         /// Klucz.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _racr = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego RACN.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _racn = Decimal.Zero;
 
         /// <summary>
         /// Relacja do tabeli  dla klucza obcego ZAMN.
         /// </summary>
-        [ColumnInfo((int)10, (int)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _zamn = Decimal.Zero;
         /// <summary>
         /// Klucz.
