@@ -28,24 +28,24 @@ namespace DAL
             }
         }
 
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _adr = new decimal();
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _mag = new decimal();
         /// <summary>
         /// Marked nullable in ColumnInfo, but a plain decimal cannot hold null, so an empty column
         /// can only show up here as zero or the default.
         /// </summary>
-        [ColumnInfo(10, (byte)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _adr_adr = new decimal();
-        [ColumnInfo(10, (byte)0, DbType.String, false, "D_NAZWAK")]
+        [ColumnInfo(10, 0, DbType.String, false, "D_NAZWAK")]
         protected string _adres = string.Empty;
-        [ColumnInfo(10, (byte)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _ktoadr = new decimal();
         /// <summary>
         /// DateTime.MinValue stands for "no date" until a row is loaded.
         /// </summary>
-        [ColumnInfo((byte)0, (byte)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _dataadr = DateTime.MinValue;
 
 

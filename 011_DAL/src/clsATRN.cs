@@ -26,41 +26,41 @@ namespace DAL
             }
         }
 
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _atrn;
         /// <summary>
         /// MAG is the only nullable id in this record, yet both constructors set it to zero rather
         /// than null before any load.
         /// </summary>
-        [ColumnInfo(10, (byte)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal? _mag;
         /// <summary>
         /// Widths come from ColumnInfo: 5 characters for TABELA, 50 for GRUPA and NAZWA, 200 for
         /// OPIS; longer values may not fit the column.
         /// </summary>
-        [ColumnInfo(5, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(5, 0, DbType.String, false, "varchar")]
         protected string _tabela;
-        [ColumnInfo(50, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(50, 0, DbType.String, false, "varchar")]
         protected string _grupa;
-        [ColumnInfo(50, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(50, 0, DbType.String, false, "varchar")]
         protected string _nazwa;
-        [ColumnInfo(200, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(200, 0, DbType.String, false, "varchar")]
         protected string _opis;
-        [ColumnInfo(10, (byte)0, DbType.Int32, false, "int")]
+        [ColumnInfo(10, 0, DbType.Int32, false, "int")]
         protected int _status;
-        [ColumnInfo(10, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(10, 0, DbType.String, false, "varchar")]
         protected string _typ;
-        [ColumnInfo(100, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(100, 0, DbType.String, false, "varchar")]
         protected string _wartosc;
-        [ColumnInfo(100, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(100, 0, DbType.String, false, "varchar")]
         protected string _wartoscd;
-        [ColumnInfo(30, (byte)0, DbType.String, true, "varchar")]
+        [ColumnInfo(30, 0, DbType.String, true, "varchar")]
         protected string _klucz;
-        [ColumnInfo(10, (byte)0, DbType.Int32, false, "int")]
+        [ColumnInfo(10, 0, DbType.Int32, false, "int")]
         protected int _lp;
-        [ColumnInfo((byte)0, (byte)0, DbType.Boolean, false, "bit")]
+        [ColumnInfo(0, 0, DbType.Boolean, false, "bit")]
         protected bool _drukuj;
-        [ColumnInfo((byte)0, (byte)0, DbType.Boolean, false, "bit")]
+        [ColumnInfo(0, 0, DbType.Boolean, false, "bit")]
         protected bool _wymagany;
 
 

@@ -26,20 +26,20 @@ namespace DAL
             }
         }
 
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _atrp = new decimal();
         /// <summary>
         /// ATRN holds the id of the parent record this row belongs to.
         /// </summary>
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _atrn = new decimal();
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _rowid = new decimal();
         /// <summary>
         /// This is the only string field across these records that starts as null rather than
         /// empty, so callers must handle a null WARTOSC on an unloaded record.
         /// </summary>
-        [ColumnInfo(100, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(100, 0, DbType.String, false, "varchar")]
         protected string _wartosc = null;
 
 

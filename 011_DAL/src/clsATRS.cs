@@ -26,16 +26,16 @@ namespace DAL
             }
         }
 
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _atrs = new decimal();
         /// <summary>
         /// ATRN holds the id of the parent record this option belongs to.
         /// </summary>
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _atrn = new decimal();
-        [ColumnInfo(50, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(50, 0, DbType.String, false, "varchar")]
         protected string _nazwa = string.Empty;
-        [ColumnInfo(200, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(200, 0, DbType.String, false, "varchar")]
         protected string _opis = string.Empty;
 
 

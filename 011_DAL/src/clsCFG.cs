@@ -26,18 +26,18 @@ namespace DAL
             }
         }
 
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _cfg = new decimal();
         /// <summary>
         /// TYP and NAZWA are both limited to 40 characters; WARTOSC can take up to 512.
         /// </summary>
-        [ColumnInfo(40, (byte)0, DbType.String, false, "D_NAZWA")]
+        [ColumnInfo(40, 0, DbType.String, false, "D_NAZWA")]
         protected string _typ = string.Empty;
-        [ColumnInfo(40, (byte)0, DbType.String, false, "D_NAZWA")]
+        [ColumnInfo(40, 0, DbType.String, false, "D_NAZWA")]
         protected string _nazwa = string.Empty;
-        [ColumnInfo(512, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(512, 0, DbType.String, false, "varchar")]
         protected string _wartosc = string.Empty;
-        [ColumnInfo(255, (byte)0, DbType.String, false, "D_OPIS")]
+        [ColumnInfo(255, 0, DbType.String, false, "D_OPIS")]
         protected string _opis = string.Empty;
 
 

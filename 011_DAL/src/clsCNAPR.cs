@@ -26,33 +26,33 @@ namespace DAL
             }
         }
 
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _cnapr = new decimal();
         /// <summary>
         /// ZAMN, ZAMP and PRC are all non-nullable ids, so each must point to an existing row when
         /// saved.
         /// </summary>
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _zamn = new decimal();
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _zamp = new decimal();
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _prc = new decimal();
         /// <summary>
         /// These dates have no initializer, so an unloaded record holds default(DateTime), which
         /// equals DateTime.MinValue.
         /// </summary>
-        [ColumnInfo((byte)0, (byte)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _poczatek;
-        [ColumnInfo((byte)0, (byte)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _koniec;
         /// <summary>
         /// CZAS is stored as an int, separate from POCZATEK and KONIEC; nothing here derives it
         /// from the two dates.
         /// </summary>
-        [ColumnInfo(10, (byte)0, DbType.Int32, false, "int")]
+        [ColumnInfo(10, 0, DbType.Int32, false, "int")]
         protected int _czas = 0;
-        [ColumnInfo(255, (byte)0, DbType.String, false, "varchar")]
+        [ColumnInfo(255, 0, DbType.String, false, "varchar")]
         protected string _uwagi = string.Empty;
 
 

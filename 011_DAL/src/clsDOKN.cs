@@ -26,80 +26,80 @@ namespace DAL
             }
         }
 
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _dokn = new decimal();
         /// <summary>
         /// The ids marked nullable in ColumnInfo are still plain decimals, so a missing link can
         /// only appear as zero.
         /// </summary>
-        [ColumnInfo(10, (byte)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _zamn = new decimal();
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _kth = new decimal();
         /// <summary>
         /// KH_KOD may be at most 6 characters.
         /// </summary>
-        [ColumnInfo(6, (byte)0, DbType.String, false, "D_KODSAFO")]
+        [ColumnInfo(6, 0, DbType.String, false, "D_KODSAFO")]
         protected string _kh_kod = string.Empty;
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _mag = new decimal();
-        [ColumnInfo(10, (byte)0, DbType.Decimal, false, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, false, "D_ID")]
         protected decimal _prc = new decimal();
-        [ColumnInfo(10, (byte)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _racn = new decimal();
         /// <summary>
         /// STATUS and TYP are one-character codes, and RODZAJ and RODZAJSKAD three characters, as
         /// set in ColumnInfo.
         /// </summary>
-        [ColumnInfo(1, (byte)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _status = string.Empty;
-        [ColumnInfo(1, (byte)0, DbType.String, false, "D_SYMBOL")]
+        [ColumnInfo(1, 0, DbType.String, false, "D_SYMBOL")]
         protected string _typ = string.Empty;
-        [ColumnInfo(3, (byte)0, DbType.String, false, "D_KOD")]
+        [ColumnInfo(3, 0, DbType.String, false, "D_KOD")]
         protected string _rodzaj = string.Empty;
         /// <summary>
         /// NR is an int even though it is described as D_ILOSCK in ColumnInfo.
         /// </summary>
-        [ColumnInfo(10, (byte)0, DbType.Int32, false, "D_ILOSCK")]
+        [ColumnInfo(10, 0, DbType.Int32, false, "D_ILOSCK")]
         protected int _nr = 0;
-        [ColumnInfo(20, (byte)0, DbType.String, false, "D_NUMDOK")]
+        [ColumnInfo(20, 0, DbType.String, false, "D_NUMDOK")]
         protected string _numer = string.Empty;
         /// <summary>
         /// The four values are decimals with precision 12 and scale 2, so at most 10 digits before
         /// the decimal point, for example 9999999999.99.
         /// </summary>
-        [ColumnInfo(12, (byte)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartzn = new decimal();
-        [ColumnInfo(12, (byte)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartzb = new decimal();
-        [ColumnInfo(12, (byte)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsn = new decimal();
-        [ColumnInfo(12, (byte)2, DbType.Decimal, false, "D_WARTOSC")]
+        [ColumnInfo(12, 2, DbType.Decimal, false, "D_WARTOSC")]
         protected decimal _wartsb = new decimal();
-        [ColumnInfo((byte)0, (byte)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _datadok = DateTime.MinValue;
         /// <summary>
         /// DATAANUL and KTOANUL are nullable in ColumnInfo; an unset date stays at
         /// DateTime.MinValue.
         /// </summary>
-        [ColumnInfo((byte)0, (byte)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _dataanul = DateTime.MinValue;
-        [ColumnInfo(10, (byte)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _ktodok = new decimal();
-        [ColumnInfo(10, (byte)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _ktoanul = new decimal();
-        [ColumnInfo(3, (byte)0, DbType.String, false, "D_KOD")]
+        [ColumnInfo(3, 0, DbType.String, false, "D_KOD")]
         protected string _rodzajskad = string.Empty;
-        [ColumnInfo(20, (byte)0, DbType.String, false, "D_NUMDOK")]
+        [ColumnInfo(20, 0, DbType.String, false, "D_NUMDOK")]
         protected string _numerzew = string.Empty;
         /// <summary>
         /// DOKNK holds the id of another record from this same table.
         /// </summary>
-        [ColumnInfo(10, (byte)0, DbType.Decimal, true, "D_ID")]
+        [ColumnInfo(10, 0, DbType.Decimal, true, "D_ID")]
         protected decimal _doknk = new decimal();
-        [ColumnInfo(255, (byte)0, DbType.String, false, "D_OPIS")]
+        [ColumnInfo(255, 0, DbType.String, false, "D_OPIS")]
         protected string _uwagi = string.Empty;
-        [ColumnInfo((byte)0, (byte)0, DbType.DateTime, true, "D_DATA")]
+        [ColumnInfo(0, 0, DbType.DateTime, true, "D_DATA")]
         protected DateTime _dataoryg = DateTime.MinValue;
 
 
