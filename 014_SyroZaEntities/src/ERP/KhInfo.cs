@@ -144,7 +144,7 @@ namespace SyroZa.Entities.ERP
                 // Passes the whole flota_kh_typ element as XML text, tags included, or null when
                 // the element is absent.
                 newKhInfo.FleetUser = new FleetUser(item.Element("flota_kh_typ") != null ? item.Element("flota_kh_typ").ToString() : null);
-                newKhInfo.Subkonto = (string)item.OptionalElementOrDefault<string>("subkonto", string.Empty);
+                newKhInfo.Subkonto = item.OptionalElementOrDefault<string>("subkonto", string.Empty);
 
                 #region Filie
 
