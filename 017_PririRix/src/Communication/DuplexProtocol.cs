@@ -9,7 +9,7 @@ namespace PririRix.Communication
     {
         public byte[] Read(Stream stream)
         {
-            int length = (int)(stream.ReadByte() * 256 + stream.ReadByte());
+            int length = stream.ReadByte() * 256 + stream.ReadByte();
             byte[] bytes = new byte[length];
 
             int offset = 0;
