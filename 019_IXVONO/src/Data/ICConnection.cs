@@ -36,7 +36,7 @@ namespace IXVONO.Data
         private object _connection;
         private string _connectionString = "Data Source=;";
         private bool _autokillConnection = true;
-        private int _autokillConnectionTime = (int)600;
+        private int _autokillConnectionTime = 600;
 
         /// <summary>Konstruktor</summary>
         /// <param name="connectionString">ConnectionString do bazy danych</param>
