@@ -134,7 +134,7 @@ namespace IXVONO.Controls
             if(ExternalEditor != null)
                 if (e.KeyData == Keys.Return)
                 {
-                    this.Text = ((IXVONO.Interfaces.IExternalEditor)ExternalEditor).EditValue(this.Text).ToString();
+                    this.Text = ExternalEditor.EditValue(this.Text).ToString();
                 }
                 else
                 {
