@@ -220,8 +220,7 @@ namespace BrisaTia.DATA
                     doc.CenaC = (decimal)xPDokZa.Element("cena_c");
                 if (dateTime != null)
                 {
-                    // The cast to DateTime means a null result from the helper would throw here.
-                    doc.DateTime = (DateTime)Helpers.GetDateTime(dateTime);
+                    doc.DateTime = Helpers.GetDateTime(dateTime);
                 }
 
                 ERPPDokZaCollection.Add(doc);
