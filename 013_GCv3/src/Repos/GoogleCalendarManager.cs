@@ -101,8 +101,7 @@ namespace GCv3.Repos
                  Summary = name, Description = "Utworzone przez oblaLio", ETag = Guid.NewGuid().ToString(), TimeZone = "Europe/Warsaw" 
             };
 
-            var res = await service.Calendars.Insert(calendar).ExecuteAsync();
-            return res;
+            return await service.Calendars.Insert(calendar).ExecuteAsync();
         }
 
         private async void RenameCalendar(CalendarService service, string calId, string newName)
