@@ -47,10 +47,9 @@ namespace SyroZa.Entities.Fleet
         {
             // ToLower lets the fault texts match in any letter case. A reply only one character
             // long also counts as faulted.
-            var result = getKhTypResultXml.ToLower().Contains("fleet connection timed out") || 
-                         getKhTypResultXml.ToLower().Contains("fleet runtime exception") || 
-                         getKhTypResultXml.Length == 1;
-            return result;
+            return getKhTypResultXml.ToLower().Contains("fleet connection timed out") || 
+                   getKhTypResultXml.ToLower().Contains("fleet runtime exception") || 
+                   getKhTypResultXml.Length == 1;
         }
 
         private void SerializeFleetUser(string getKhTypResultXml)
