@@ -152,8 +152,7 @@ namespace BrisaTia.Repositories
                     // last attempt returned.
                     var responseStream = executor.WithNetRetry();
 
-                    TResult parsedResult = converter(responseStream);
-                    return parsedResult;
+                    return converter(responseStream);
                 }
                 catch (Exception ex)
                 {
