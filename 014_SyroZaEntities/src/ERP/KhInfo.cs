@@ -88,7 +88,6 @@ namespace SyroZa.Entities.ERP
 
         public string MIUrl { get; set; }
 
-        //-> ICP-3156
         public bool ICPCNotVisible { get; set; }
 
         public bool DataExportPermission { get; set; }
@@ -262,7 +261,6 @@ namespace SyroZa.Entities.ERP
 
                 #endregion
 
-                //-> ICP-3156
                 #region ukryj kategorię ICP-C
                 newKhInfo.ICPCNotVisible = false;
                 if (item.Element("icpc_not_visible") != null)
