@@ -349,7 +349,7 @@ internal unsafe partial class Module
         // example, a saved word of 0x7FFF sets all 15 flags.
         Module.lu((PortParam*) c);
         *((int*) ((byte*) c + 276)) = (*((int*) ((byte*) c + 348)) ^ *((int*) ((byte*) c + 276))) & 32767 ^ *((int*) ((byte*) c + 348));
-        *((ushort*) ((byte*) c + 280)) = (ushort) (*((ushort*) ((byte*) c + 352)));
+        *((ushort*) ((byte*) c + 280)) = *((ushort*) ((byte*) c + 352));
         Module.SetCommTimeouts((void*) *((int*) ((byte*) c + 336)), (_COMMTIMEOUTS*) ((int) c + 296));
         Module.SetCommState((void*) *((int*) ((byte*) c + 336)), (_DCB*) ((int) c + 268));
         // This requests 4096-byte input and output queues.
@@ -386,7 +386,7 @@ internal unsafe partial class Module
         uint index = 0u;
         int flag = 0;
 
-        while (flag == 0 && Module.mn((SerialPort*) c, (byte*) (((int) lpszBlock + (int) index))) != 0)
+        while (flag == 0 && Module.mn(c, (byte*) (((int) lpszBlock + (int) index))) != 0)
         {
             if (((int) index == nMaxLength || ((*(sbyte*) ((int) lpszBlock + (int) index)) == '\\') && ((*(sbyte*) ((int) lpszBlock + (int) index - 1)) == '\u001b')))
             {

@@ -54,7 +54,7 @@ namespace Velsavel
            // The native routine reports success as any nonzero int. Only zero maps to false.
            if (Module.kq((dfThermal), py, pm, pd) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
                 __return_value_holder = 1;
@@ -70,7 +70,7 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.kp((dfThermal)) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
                 __return_value_holder = 1;
@@ -89,10 +89,10 @@ namespace Velsavel
             // plain bytes and a swap would not be caught.
             if (Module.kr((dfThermal), py1, pm1, pd1, py2, pm2, pd2, pt) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -105,10 +105,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.kz((dfThermal), ps) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -123,10 +123,10 @@ namespace Velsavel
             // range check on this side.
             if (Module.ky((dfThermal), ps, wpl) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -139,10 +139,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.kx((dfThermal), ps, wyp) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -155,10 +155,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.kl((dfThermal)) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -171,10 +171,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.kk((dfThermal)) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -187,10 +187,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.jt((dfThermal)) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -203,10 +203,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.kj((dfThermal), kwota) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -219,10 +219,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.jx((dfThermal)) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -260,10 +260,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.lk((dfThermal), ps) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -276,10 +276,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.ji((dfThermal)) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -292,10 +292,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.kf((dfThermal), ps) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -308,10 +308,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.ks((dfThermal), wyp) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -324,10 +324,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.lg((dfThermal)) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
@@ -340,10 +340,10 @@ namespace Velsavel
             int __return_value_holder;
             if (Module.lh((dfThermal)) == 0)
             {
-                __return_value_holder = ((int)(0));
+                __return_value_holder = 0;
             }
             else {
-                __return_value_holder = ((int)(1));
+                __return_value_holder = 1;
             }
 
             return __return_value_holder != 0;
