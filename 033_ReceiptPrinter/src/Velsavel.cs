@@ -207,7 +207,7 @@ namespace ReceiptPrinter
                         }
 
                         if (disType != DiscountType.None)
-                            printer.THLAddRab((short)disPos, 0, Format(discount), "");
+                            printer.THLAddRab(disPos, 0, Format(discount), "");
 
                         if (!string.IsNullOrWhiteSpace(NumerNip))
                         {
