@@ -36,7 +36,7 @@ namespace plugin_ksiegowosc
             {
                 DataOd = frm.DataOd,
                 DataDo = frm.DataDo,
-                MagId = (int)(((clsMAG)frm.Magazyn)?.MAG ?? 0m),
+                MagId = (int)(frm.Magazyn?.MAG ?? 0m),
                 RodzajeRachunkow = rodzajeRachunkow
             };
             // Data is gathered before Zapisz, so a failed query leaves no partial file.

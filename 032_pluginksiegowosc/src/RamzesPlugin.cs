@@ -42,7 +42,7 @@ namespace plugin_ksiegowosc
                 {
                     DataOd = frm.DataOd,
                     DataDo = frm.DataDo,
-                    MagId = (int)(((clsMAG)frm.Magazyn)?.MAG ?? 0m),
+                    MagId = (int)(frm.Magazyn?.MAG ?? 0m),
                     RodzajeRachunkow = rodzajeRachunkow
                 };
                 // The whole export is built in memory first, so no file is written if building it
