@@ -3,8 +3,10 @@ using System.Security;
 
 
 /// <summary>
-/// The driver's compiled native routines, which are not in the tree: the two-letter ones that the managed
-/// half calls and the members of the other half of DfThermal. Here they are imports of the native library
+/// The driver's compiled native routines, which are not in the tree: the ones that the managed half calls
+/// and the members of the other half of DfThermal. The former are exported under two-letter names, kept
+/// as EntryPoint; each one behind a DfThermal member is named here after that member, and ReadByte after
+/// what it does. Here they are imports of the native library
 /// libVelsavelNative (the stand-in in stubs/VelsavelNative). Each returns nonzero when the printer took the
 /// command.
 /// </summary>
@@ -12,107 +14,107 @@ internal unsafe partial class Module
 {
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "je")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern DfThermal* je(DfThermal* c);
+    public static extern DfThermal* ConstructDfThermal(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kq")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kq(DfThermal* c, byte py, byte pm, byte pd);
+    public static extern int DayRepExt(DfThermal* c, byte py, byte pm, byte pd);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kp")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kp(DfThermal* c);
+    public static extern int DayRepStd(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kr")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kr(DfThermal* c, byte py1, byte pm1, byte pd1, byte py2, byte pm2, byte pd2, byte pt);
+    public static extern int FskRep(DfThermal* c, byte py1, byte pm1, byte pd1, byte py2, byte pm2, byte pd2, byte pt);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kz")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kz(DfThermal* c, byte ps);
+    public static extern int CshSts(DfThermal* c, byte ps);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ky")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int ky(DfThermal* c, byte ps, uint wpl);
+    public static extern int IncCsh(DfThermal* c, byte ps, uint wpl);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kx")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kx(DfThermal* c, byte ps, uint wyp);
+    public static extern int DecCsh(DfThermal* c, byte ps, uint wyp);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kl")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kl(DfThermal* c);
+    public static extern int DBRepEnd(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kk")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kk(DfThermal* c);
+    public static extern int DBRepStart(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "jt")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int jt(DfThermal* c);
+    public static extern int TrsExitCancel(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kj")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kj(DfThermal* c, uint kwota);
+    public static extern int DSPDep(DfThermal* c, uint kwota);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "jx")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int jx(DfThermal* c);
+    public static extern int CAN(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "jh")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern byte jh(DfThermal* c);
+    public static extern byte ENQ(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "jp")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern byte jp(DfThermal* c);
+    public static extern byte DLE(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "jr")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern byte jr(DfThermal* c);
+    public static extern byte ErNRq(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "lk")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int lk(DfThermal* c, byte ps);
+    public static extern int SErMStd(DfThermal* c, byte ps);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ji")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int ji(DfThermal* c);
+    public static extern int Bel(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kf")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kf(DfThermal* c, byte ps);
+    public static extern int Feed(DfThermal* c, byte ps);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ks")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int ks(DfThermal* c, uint wyp);
+    public static extern int StoCsh(DfThermal* c, uint wyp);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "lg")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int lg(DfThermal* c);
+    public static extern int SendMDOn(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "lh")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int lh(DfThermal* c);
+    public static extern int SendMDOff(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "jl")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int jl(DfThermal* c, ushort wYear, ushort wMonth, ushort wDay, ushort wHour, ushort wMinute, ushort wSecond);
+    public static extern int SetCk(DfThermal* c, ushort wYear, ushort wMonth, ushort wDay, ushort wHour, ushort wMinute, ushort wSecond);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ln")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int ln(DfThermal* c, ushort wYear, ushort wMonth, ushort wDay, ushort wHour, ushort wMinute, ushort wSecond);
+    public static extern int DSvSetCk(DfThermal* c, ushort wYear, ushort wMonth, ushort wDay, ushort wHour, ushort wMinute, ushort wSecond);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "kb")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int kb(DfThermal* c);
+    public static extern int ClearDSP(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "jy")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int jy(DfThermal* c, byte pNum);
+    public static extern int Connect(DfThermal* c, byte pNum);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "jo")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int jo(DfThermal* c);
+    public static extern int LastCmdOk(DfThermal* c);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "mj")]
     [SuppressUnmanagedCodeSecurity]
@@ -128,7 +130,7 @@ internal unsafe partial class Module
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "mn")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int mn(SerialPort* c, byte* b);
+    public static extern int ReadByte(SerialPort* c, byte* b);
 
     [DllImport("VelsavelNative", CallingConvention = CallingConvention.Cdecl, EntryPoint = "SendCk")]
     [SuppressUnmanagedCodeSecurity]

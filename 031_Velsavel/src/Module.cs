@@ -376,8 +376,8 @@ internal unsafe partial class Module
     
     
     /// <summary>
-    /// This reads one byte at a time through mn until mn returns 0, until the two-byte terminator
-    /// ESC followed by a backslash is seen, or until nMaxLength is reached. The buffer needs
+    /// This reads one byte at a time through ReadByte until ReadByte returns 0, until the two-byte
+    /// terminator ESC followed by a backslash is seen, or until nMaxLength is reached. The buffer needs
     /// nMaxLength + 2 bytes, because a byte is stored at index nMaxLength and the NUL is written
     /// after it.
     /// </summary>
@@ -386,7 +386,7 @@ internal unsafe partial class Module
         uint index = 0u;
         int flag = 0;
 
-        while (flag == 0 && Module.mn(c, (byte*) (((int) lpszBlock + (int) index))) != 0)
+        while (flag == 0 && Module.ReadByte(c, (byte*) (((int) lpszBlock + (int) index))) != 0)
         {
             if (((int) index == nMaxLength || ((*(sbyte*) ((int) lpszBlock + (int) index)) == '\\') && ((*(sbyte*) ((int) lpszBlock + (int) index - 1)) == '\u001b')))
             {

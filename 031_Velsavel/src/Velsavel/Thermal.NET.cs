@@ -8,9 +8,9 @@ namespace Velsavel
         private unsafe global::DfThermal* dfThermal;
     
         /// <summary>
-        /// Allocates the 404-byte native object and runs its constructor (je) on it. If je throws,
-        /// constructed stays false and the finally block frees the memory, so a failed construction
-        /// leaks nothing and the exception still propagates.
+        /// Allocates the 404-byte native object and runs its constructor (ConstructDfThermal) on it.
+        /// If that throws, constructed stays false and the finally block frees the memory, so a
+        /// failed construction leaks nothing and the exception still propagates.
         /// </summary>
         public unsafe DfThermal()
         {
@@ -23,11 +23,11 @@ namespace Velsavel
                 // When the allocation returns null the constructor is skipped and the wrapper
                 // keeps a null pointer. Every later call then passes null to the native routine.
                 if (memory != null)
-                    retval = Module.je(memory);
+                    retval = Module.ConstructDfThermal(memory);
                 else
                     retval = null;
-                // This is set only after je returns. An exception thrown inside je therefore
-                // leaves it false and the raw block gets freed.
+                // This is set only after ConstructDfThermal returns. An exception thrown inside it
+                // therefore leaves it false and the raw block gets freed.
                 constructed = true;
             }
             finally
@@ -52,7 +52,7 @@ namespace Velsavel
             // C++: bool Velsavel::DfThermal::DayRepExt(unsigned char, unsigned char, unsigned char)
             int __return_value_holder;
            // The native routine reports success as any nonzero int. Only zero maps to false.
-           if (Module.kq((dfThermal), py, pm, pd) == 0)
+           if (Module.DayRepExt((dfThermal), py, pm, pd) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -68,7 +68,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::DayRepStd(void)
             int __return_value_holder;
-            if (Module.kp((dfThermal)) == 0)
+            if (Module.DayRepStd((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -87,7 +87,7 @@ namespace Velsavel
             // The first date triple gives the start of the period and the second gives its end.
             // The argument order must match the native signature exactly, because all seven are
             // plain bytes and a swap would not be caught.
-            if (Module.kr((dfThermal), py1, pm1, pd1, py2, pm2, pd2, pt) == 0)
+            if (Module.FskRep((dfThermal), py1, pm1, pd1, py2, pm2, pd2, pt) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -103,7 +103,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::CshSts(unsigned char)
             int __return_value_holder;
-            if (Module.kz((dfThermal), ps) == 0)
+            if (Module.CshSts((dfThermal), ps) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -121,7 +121,7 @@ namespace Velsavel
             int __return_value_holder;
             // The amount goes to the native code as an unsigned 32-bit value with no scaling or
             // range check on this side.
-            if (Module.ky((dfThermal), ps, wpl) == 0)
+            if (Module.IncCsh((dfThermal), ps, wpl) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -137,7 +137,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::DecCsh(unsigned char, unsigned long)
             int __return_value_holder;
-            if (Module.kx((dfThermal), ps, wyp) == 0)
+            if (Module.DecCsh((dfThermal), ps, wyp) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -153,7 +153,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::DBRepEnd(void)
             int __return_value_holder;
-            if (Module.kl((dfThermal)) == 0)
+            if (Module.DBRepEnd((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -169,7 +169,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::DBRepStart(void)
             int __return_value_holder;
-            if (Module.kk((dfThermal)) == 0)
+            if (Module.DBRepStart((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -185,7 +185,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::TrsExitCancel(void)
             int __return_value_holder;
-            if (Module.jt((dfThermal)) == 0)
+            if (Module.TrsExitCancel((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -201,7 +201,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::DSPDep(unsigned long)
             int __return_value_holder;
-            if (Module.kj((dfThermal), kwota) == 0)
+            if (Module.DSPDep((dfThermal), kwota) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -217,7 +217,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::CAN(void)
             int __return_value_holder;
-            if (Module.jx((dfThermal)) == 0)
+            if (Module.CAN((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -235,13 +235,13 @@ namespace Velsavel
         public unsafe byte ENQ()
         {
             // C++: unsigned char Velsavel::DfThermal::ENQ(void)
-            return Module.jh((dfThermal));
+            return Module.ENQ((dfThermal));
         }
 
         public unsafe byte DLE()
         {
             // C++: unsigned char Velsavel::DfThermal::DLE(void)
-            return Module.jp((dfThermal));
+            return Module.DLE((dfThermal));
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace Velsavel
         public unsafe byte ErNRq()
         {
             // C++: unsigned char Velsavel::DfThermal::ErNRq(void)
-            return Module.jr((dfThermal));
+            return Module.ErNRq((dfThermal));
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -258,7 +258,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::SErMStd(unsigned char)
             int __return_value_holder;
-            if (Module.lk((dfThermal), ps) == 0)
+            if (Module.SErMStd((dfThermal), ps) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -274,7 +274,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::Bel(void)
             int __return_value_holder;
-            if (Module.ji((dfThermal)) == 0)
+            if (Module.Bel((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -290,7 +290,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::Feed(unsigned char)
             int __return_value_holder;
-            if (Module.kf((dfThermal), ps) == 0)
+            if (Module.Feed((dfThermal), ps) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -306,7 +306,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::StoCsh(unsigned long)
             int __return_value_holder;
-            if (Module.ks((dfThermal), wyp) == 0)
+            if (Module.StoCsh((dfThermal), wyp) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -322,7 +322,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::SendMDOn(void)
             int __return_value_holder;
-            if (Module.lg((dfThermal)) == 0)
+            if (Module.SendMDOn((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -338,7 +338,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::SendMDOff(void)
             int __return_value_holder;
-            if (Module.lh((dfThermal)) == 0)
+            if (Module.SendMDOff((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -357,7 +357,7 @@ namespace Velsavel
 
             // Values go out as unsigned 16-bit with no validation here. A month of 13 or an hour
             // of 25 reaches the native routine unchanged.
-            if (Module.jl((dfThermal), wYear, wMonth, wDay, wHour, wMinute, wSecond) == 0)
+            if (Module.SetCk((dfThermal), wYear, wMonth, wDay, wHour, wMinute, wSecond) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -373,7 +373,7 @@ namespace Velsavel
         {
             // C++: bool Velsavel::DfThermal::ClearDSP(void)
             int __return_value_holder;
-            if (Module.kb((dfThermal)) == 0)
+            if (Module.ClearDSP((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -411,7 +411,7 @@ namespace Velsavel
 
             // pNum is forwarded as given. Any mapping to a port name happens in the native
             // routine.
-            if (Module.jy((dfThermal), pNum) == 0)
+            if (Module.Connect((dfThermal), pNum) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -428,7 +428,7 @@ namespace Velsavel
             // C++: bool Velsavel::DfThermal::LastCmdOk(void)
             int __return_value_holder;
 
-            if (Module.jo((dfThermal)) == 0)
+            if (Module.LastCmdOk((dfThermal)) == 0)
             {
                 __return_value_holder = 0;
             }
@@ -446,8 +446,8 @@ namespace Velsavel
             int __return_value_holder;
 
             // This takes the same six clock fields as SetCk but calls a different native routine
-            // (ln).
-            if (Module.ln((dfThermal), wYear, wMonth, wDay, wHour, wMinute, wSecond) == 0)
+            // (DSvSetCk, exported as ln).
+            if (Module.DSvSetCk((dfThermal), wYear, wMonth, wDay, wHour, wMinute, wSecond) == 0)
             {
                 __return_value_holder = 0;
             }
