@@ -76,6 +76,13 @@ public class Wydruki027Tests
         Assert.Contains("1 | Olej | 100.00 | 23% | 23.00 | 123.00", text);
         Assert.Contains("Udzielono rabatu", text);
         Assert.DoesNotContain("[QRCode]", text);
+
+        // Without related-document rows the rate has nowhere to go, and the invoice still prints.
+        var bezPowiazan = Invoice("EUR");
+        bezPowiazan.Tables["DOKUMENTPOWIAZANY"].Rows.Clear();
+        var drugi = Faktura(bezPowiazan);
+        drugi.CreateDocument();
+        Assert.Contains("1 | Olej | 19.20 | 2 | l | 50.00 | 0 | 100.00 | 23% | 23.00 | 123.00", string.Join("\n", drugi.Document));
     }
 
     [Fact]

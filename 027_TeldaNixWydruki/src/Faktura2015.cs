@@ -372,10 +372,10 @@ namespace TeldaNix.Wydruki
 	        // The sum comes in as a parameter string and is parsed with the current culture. The
 	        // band shows only above 0.01: a sum of 0.01 hides it and 0.02 shows it.
 	        bandRabat.Visible = decimal.Parse(Parameters["sumaRabatow"].Value.ToString()) > 0.01m;
-			if (dataSet.Tables["DOKUMENT"].Rows[0]["WALKOD"].ToString() != "PLN")
+			if (dataSet.Tables["DOKUMENT"].Rows[0]["WALKOD"].ToString() != "PLN" && dataSet.Tables["DOKUMENTPOWIAZANY"].Rows.Count > 0)
             {
                 // For a currency other than PLN, the exchange rate taken from the document's WART
-                // field is added to the notes on the first related-document row.
+                // field is added to the notes on the first related-document row, when there is one.
                 dataSet.Tables["DOKUMENTPOWIAZANY"].Rows[0]["UWAGI"] += "\r\nKurs waluty: ";
                 dataSet.Tables["DOKUMENTPOWIAZANY"].Rows[0]["UWAGI"] += dataSet.Tables["DOKUMENT"].Rows[0]["WART"].ToString();
             }
