@@ -57,6 +57,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Cash_reports_take_a_bank_payment_without_a_report_only_once()
+        {
+            using (var con = new SqlConnection(_baza.ConnectionString))
+            using (var cmd = new SqlCommand(@"insert into RAPK (PRC, MAG, NR, NUMER, DATARAP, STATUS) values (1, 1, 1, 'RK 1/2023', '2023-01-02', '2');
+insert into RAPK (PRC, MAG, NR, NUMER, DATARAP, STATUS) values (1, 1, 2, 'RK 2/2023', '2023-01-09', '2');
+insert into ZAPN (KTH, RAPK, PRC, MAG, KH_KOD, NR, NUMER, TYP, RODZAJ, KTHNAZWA, KTHADRES, KTHMIASTO, KTHKODPOCZT, KTHUWAGI, DATAZAP) values (1, 0, 1, 1, 'K1', 1, 'BP 1/2023', '+', 'BP', 'Auto-Serwis Kowalski Sp. z o.o.', 'Lipowa 5', 'Kraków', '30-001', '', '2023-01-10');", con))
+            {
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+
+            var raporty = new plugin_ksiegowosc.Logic.RepoZaplaty(_baza.ConnectionString).DajRaporty(new DateTime(2023, 1, 1), new DateTime(2023, 1, 31), 0);
+
+            Assert.Equal(2, raporty.Count);
+            Assert.Equal(new[] { "BP 1/2023" }, raporty.SelectMany(r => r.Rozliczenia).Select(z => z.NUMER));
+        }
+
+        [Fact]
         public void Rachmistrz_writes_bills_with_vat_rates_their_jpk_flags_and_the_lines_of_documents_without_a_bill()
         {
             var plik = _baza.Plik("eksport.epp");

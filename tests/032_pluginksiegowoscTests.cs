@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using System.Xml.Serialization;
 using plugin_ksiegowosc;
 using plugin_ksiegowosc.DTO;
 using plugin_ksiegowosc.Logic;
@@ -52,6 +53,11 @@ namespace Tests
             Assert.Equal(new[] { "23:100.00:23.00", "8:50.00:4.00" }, stawki.Select(s => $"{s.Element("KOD_VAT").Value}:{s.Element("NETTO").Value}:{s.Element("VAT").Value}"));
             Assert.Equal("200.00", xml.Descendants("DOKUMENT").ElementAt(1).Descendants("NETTO").First().Value);
             Assert.Equal(new[] { "1", "2" }, xml.Descendants("KONTRAHENT").Select(k => (string)k.Element("ID_KONTRAHENTA")));
+
+            // A rate without a tax point date leaves DATA_VAT out.
+            var zapis = new StringWriter();
+            new XmlSerializer(typeof(plugin_ksiegowosc.Model.Kaper.StawkaVat)).Serialize(zapis, new plugin_ksiegowosc.Model.Kaper.StawkaVat { KodVat = "23" });
+            Assert.DoesNotContain("DATA_VAT", zapis.ToString());
         }
 
         [Fact]
@@ -110,6 +116,11 @@ namespace Tests
             Assert.Equal("Kraków", fv["KONTRAHENT-MIEJSCOWOSC"]);
             Assert.Equal(new[] { "5", "10", "Zakup towarów" }, new[] { bloki[2]["REJESTR"], bloki[2]["KOLUMNA"], bloki[2]["OPIS"] });
             Assert.Equal(new[] { "TAK", "-12.30" }, new[] { bloki[3]["KOREKTA"], bloki[3]["KWOTA"] });
+
+            // A second export numbers its file's sections from 1 again.
+            var drugi = _baza.Plik("mk2.ini");
+            Plugin032Host.Uruchom(new MalaKsiegowoscPlugin(), _baza.ConnectionString, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "", drugi);
+            Assert.StartsWith("[Dokument 1]", File.ReadAllText(drugi, Encoding.GetEncoding(1250)));
         }
 
         [Fact]
@@ -164,8 +175,8 @@ namespace Tests
             var vat = new Vat { VAT = 1, VATPROC = 23 };
             var pozycje = new List<RacP>
             {
-                new RacP { RACP = 1, LP = 1, NAZWA = "Olej", ILOSC = 2, CENASN = 10, WARTSN = 20, VAT = 1, Vat = vat, STATUS = "1" },
-                new RacP { RACP = 2, LP = 2, NAZWA = "Filtr", RACPK = 1, ILOSC = 1, CENASN = 5, WARTSN = 5, VAT = 1, Vat = vat, STATUS = "1" },
+                new RacP { RACP = 1, LP = 1, NAZWA = "Olej", ILOSC = 2, CENASN = 10, WARTSN = 20, WARTSN_WAL = 5, VAT = 1, Vat = vat, STATUS = "1" },
+                new RacP { RACP = 2, LP = 2, NAZWA = "Filtr", RACPK = 1, ILOSC = 1, CENASN = 5, WARTSN = 5, WARTSN_WAL = 1.25m, VAT = 1, Vat = vat, STATUS = "1" },
                 new RacP { RACP = 3, LP = 3, NAZWA = "Usługa", ILOSC = 1, CENASN = 50, WARTSN = 50, VAT = 1, Vat = vat, STATUS = "1" },
                 new RacP { RACP = 4, LP = 4, NAZWA = "Usługa", ILOSC = 2, CENASN = 50, WARTSN = 100, VAT = 1, Vat = vat, STATUS = "1" }
             };
@@ -174,6 +185,8 @@ namespace Tests
 
             Assert.Equal(new[] { "Olej:1:25:25", "Usługa:3:50:150" }, wynik.Select(p => $"{p.NAZWA}:{p.ILOSC}:{p.CENASN}:{p.WARTSN}"));
             Assert.Equal(184.50m, wynik[1].WARTSB);
+            // The merged line's currency price takes in the linked line's currency value too.
+            Assert.Equal(6.25m, wynik[0].CENASN_WAL);
         }
     }
 

@@ -50,10 +50,10 @@ namespace plugin_ksiegowosc.Logic
                 p.WARTSB += g.WARTSB;
                 p.CENASN = p.WARTSN;
                 p.CENASB = p.WARTSB;
-                p.CENASN_WAL = p.WARTSN_WAL;
-                p.CENASB_WAL = p.WARTSB_WAL;
                 p.WARTSN_WAL += g.WARTSN_WAL;
                 p.WARTSB_WAL += g.WARTSB_WAL;
+                p.CENASN_WAL = p.WARTSN_WAL;
+                p.CENASB_WAL = p.WARTSB_WAL;
 
                 if (p.STATUS == "3")
                 {

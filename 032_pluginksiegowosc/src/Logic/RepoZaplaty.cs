@@ -55,10 +55,9 @@ where
 
             foreach (var rap in raporty)
             {
-                // A payment whose RODZAJ is "BP" goes into every report's Rozliczenia, not only
-                // the report whose RAPK it matches; any other payment goes only where RAPK
-                // matches.
-                rap.Rozliczenia = zaplaty.Where(z => z.RAPK == rap.RAPK || bank.Contains(z.RODZAJ)).ToList();
+                // A payment goes into the report whose RAPK it matches; a "BP" payment outside any
+                // report (RAPK 0) goes into the first report only, so it is exported once.
+                rap.Rozliczenia = zaplaty.Where(z => z.RAPK == rap.RAPK || bank.Contains(z.RODZAJ) && z.RAPK == 0 && rap == raporty[0]).ToList();
             }
         }
 

@@ -69,14 +69,15 @@ namespace plugin_ksiegowosc.Logic.MalaKsiegowosc
 
         public void Zapisz(List<Dokument> dane, string file)
         {
-            // The file is written in Windows-1250, one ToINI block per document. Characters
-            // outside that code page are replaced.
+            // The file is written in Windows-1250, one ToINI block per document, numbered from 1.
+            // Characters outside that code page are replaced.
             Encoding winEncoding = Encoding.GetEncoding("Windows-1250");
             using (StreamWriter wr = new StreamWriter(file, false, winEncoding))
             {
+                var nr = 1;
                 foreach (var dokument in dane)
                 {
-                    wr.WriteLine(dokument.ToINI());
+                    wr.WriteLine(dokument.ToINI(nr++));
                 }
             }
         }

@@ -59,7 +59,8 @@ namespace plugin_ksiegowosc.Model.Kaper
         /// This is the Specified switch for DATA_VAT, so the element is left out when there is no
         /// tax point date.
         /// </summary>
-        public bool DataPowstaniaObowiazkuPodatkowegoSpecified => DataPowstaniaObowiazkuPodatkowego.HasValue;
+        [XmlIgnore]
+        public bool DataPowstaniaObowiazkuPodatkowegoAsClarionSpecified => DataPowstaniaObowiazkuPodatkowego.HasValue;
 
         /// <summary>
         /// Data w formacie clariona. Format wyjsciowy - INT

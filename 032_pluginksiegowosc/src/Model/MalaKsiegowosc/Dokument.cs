@@ -42,15 +42,12 @@ namespace plugin_ksiegowosc.Model.MalaKsiegowosc
         public string Konto { get; set; }
 
         /// <summary>
-        /// Counter shared by all instances that numbers the INI sections; it grows on each ToINI
-        /// call and is never reset, so a second export in the same process continues the count.
+        /// The INI section of this document; nr is its position in the file, counted from 1.
         /// </summary>
-        private static int _nr = 1;
-
-        public string ToINI()
+        public string ToINI(int nr)
         {
             var txt = new StringBuilder();
-            txt.AppendLine($"[Dokument {_nr}]");
+            txt.AppendLine($"[Dokument {nr}]");
             txt.AppendLine("TYP=" + this.Typ);
             if (!string.IsNullOrWhiteSpace(this.NumerEwidencji))
                 txt.AppendLine("NUMER EWIDENCJI=" + NumerEwidencji);
@@ -83,7 +80,6 @@ namespace plugin_ksiegowosc.Model.MalaKsiegowosc
             txt.AppendLine("KONTRAHENT-KOD POCZTOWY=" + Kontrahent.KODPOCZT);
 
             txt.AppendLine("KONTRAHENT-NIP=" + this.Kontrahent.NIP);
-            _nr++;
             return txt.ToString();
         }
 
