@@ -58,6 +58,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Load_OfASession_ReadsItByItsGuid()
+        {
+            Guid ses = Guid.NewGuid();
+            using (var con = new SqlConnection(CompatibilityClass.CONNECTIONSTRING))
+            using (var cmd = new SqlCommand("insert into SES (SES, PRC, NAZWA_KOMP) values (@ses, 7, 'KOMP-1')", con))
+            {
+                cmd.Parameters.AddWithValue("@ses", ses);
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+
+            clsSES loaded = new clsSES(ses);
+            Assert.False(loaded.IsNull);
+            Assert.Equal(new object[] { ses, 7m, "KOMP-1" }, new object[] { loaded.SES, loaded.PRC, loaded.NAZWA_KOMP });
+        }
+
+        [Fact]
         public void List_AllRows_RowsBySqlWithParameters_AndADataTable()
         {
             clsMAG mag = NewMag("Listowany");

@@ -424,10 +424,10 @@ namespace DAL {
 		}
 
 
-		protected void Construct(decimal Id, SqlTransaction pTrans, T instance) {
-			// The cast to uint throws on a negative Id when the check context is on, and otherwise
-			// wraps it.
-			string sql = String.Format("SELECT * FROM {0} WHERE {0} = {1}", TableName, (uint)Id);
+		protected void Construct(object Id, SqlTransaction pTrans, T instance) {
+			// A decimal Id goes into the text through a cast to uint, which throws on a negative
+			// Id; a Guid key (SES) is passed as the parameter @ID.
+			string sql = String.Format("SELECT * FROM {0} WHERE {0} = {1}", TableName, Id is Guid ? "@ID" : (object)(uint)(decimal)Id);
 			SqlConnection conn = null;
 			SqlCommand sqlCmd;
 			SqlDataReader dr = null;
@@ -437,6 +437,7 @@ namespace DAL {
 				sqlCmd = new SqlCommand(sql, conn);
 				sqlCmd.Transaction = pTrans;
 				sqlCmd.CommandType = CommandType.Text;
+				if (Id is Guid) sqlCmd.Parameters.Add("@ID", SqlDbType.UniqueIdentifier).Value = Id;
 				sqlCmd.Prepare();
 				dr = sqlCmd.ExecuteReader();
 

@@ -46,14 +46,14 @@ namespace DAL
 		/// <summary>
 		/// Pobierz
 		/// </summary>
-        public clsSES(decimal pSES) : this(pSES, null) { }
+        public clsSES(Guid pSES) : this(pSES, null) { }
 		/// <summary>
-		/// The decimal parameter does not match the Guid key; zero skips the read entirely.
+		/// Reads the session by its Guid key; Guid.Empty skips the read entirely.
 		/// </summary>
-		public clsSES(decimal pSES, SqlTransaction pTrans) 
+		public clsSES(Guid pSES, SqlTransaction pTrans) 
 		{
-			// Zero skips the read and leaves the session empty.
-			if (pSES == 0) return; // Nie ma sensu czytac Null
+			// An empty Guid skips the read and leaves the session empty.
+			if (pSES == Guid.Empty) return; // Nie ma sensu czytac Null
 
 			try { Construct(pSES, pTrans, this); }
 			catch 
