@@ -37,10 +37,8 @@ namespace BrisaTia.Repositories.Customers
         public void ValidateEmailSyntaxAsync(string email)
         {
             var erpComunication = new ERPDataAccessLayer();
-            // The request goes out before the CallCompleted handler is attached, unlike the other
-            // async methods here. If the call can complete synchronously, the handler may be
-            // missed and EmailSyntaxValidated never raised.
-            erpComunication.CallServiceAsync(inputGenerator.ValidateEmailSyntax(email));
+            // The handler is attached before CallServiceAsync, so a fast completion cannot be
+            // missed.
             erpComunication.CallCompleted += (s, ea) =>
                                              {
                                                  var args = new AsyncResultEventArgs();
@@ -65,6 +63,7 @@ namespace BrisaTia.Repositories.Customers
                                                  }
 
                                              };
+            erpComunication.CallServiceAsync(inputGenerator.ValidateEmailSyntax(email));
         }
         /// <summary>
         /// Raises EmailValidationCodeSent with the integer from the response element code as

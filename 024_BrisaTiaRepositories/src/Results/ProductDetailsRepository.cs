@@ -40,9 +40,7 @@ namespace BrisaTia.Repositories.Results
         public Task<IEnumerable<RestrictionsDetail>> GetRestrictions(string lang, ArtAtg artAtg)
         {
             var query = new ProductDetailsQuery { Lang = lang, ArtAtg = artAtg };
-            // This overload targets the ProductDetailsForPoduct controller, while the list
-            // overload uses ProductDetails. The route names must match the server exactly.
-            return webApiRepo.Post<IEnumerable<RestrictionsDetail>>("V2", "ProductDetailsForPoduct", "GetRestrictions", query);
+            return webApiRepo.Post<IEnumerable<RestrictionsDetail>>("V2", "ProductDetails", "GetRestrictions", query);
         }
 
         /// <summary>
