@@ -90,6 +90,10 @@ namespace Tests
             var refused = await Assert.ThrowsAsync<WebException>(() => api.Zamienniki("T1"));
             Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
             Assert.Contains("\"Type\": \"Unauthorized\"", refused.Message);
+
+            // A client whose Timeout is not set still waits for the answer.
+            var answer = Assert.Throws<WebException>(() => new WebClientWarapper().DownloadString(address + "/api/v2/none"));
+            Assert.Equal(WebExceptionStatus.ProtocolError, answer.Status);
         }
 
         [Fact]

@@ -5,13 +5,12 @@ namespace ICWebApi
 {
     public class WebClientWarapper: WebClient
     {
-        public TimeSpan Timeout { get; set; }
+        public TimeSpan Timeout { get; set; } = TimeSpan.FromSeconds(100);
 
         protected override WebRequest GetWebRequest(Uri uri)
         {
             WebRequest request = base.GetWebRequest(uri);
-            // Timeout is applied per request; it defaults to zero, which gives each request a
-            // zero-millisecond timeout, so callers must set it first.
+            // Timeout is applied per request; it defaults to 100 seconds, as ICWebClient's does.
             request.Timeout = (int)Timeout.TotalMilliseconds;
             return request;
         }
