@@ -348,7 +348,7 @@ internal unsafe partial class Module
         // the saved copy at offset 348 and keeps the upper 17 bits of the current word. For
         // example, a saved word of 0x7FFF sets all 15 flags.
         Module.lu((PortParam*) c);
-        *((int*) ((byte*) c + 276)) = (*((int*) ((byte*) c + 348)) ^ *((int*) ((byte*) c + 276))) & 32767 ^ *((int*) ((byte*) c + 348));
+        *((int*) ((byte*) c + 276)) = (*((int*) ((byte*) c + 348)) ^ *((int*) ((byte*) c + 276))) & 32767 ^ *((int*) ((byte*) c + 276));
         *((ushort*) ((byte*) c + 280)) = *((ushort*) ((byte*) c + 352));
         Module.SetCommTimeouts((void*) *((int*) ((byte*) c + 336)), (_COMMTIMEOUTS*) ((int) c + 296));
         Module.SetCommState((void*) *((int*) ((byte*) c + 336)), (_DCB*) ((int) c + 268));
